@@ -1,0 +1,204 @@
+using System;
+using System.Windows.Forms;
+using SeldeNor.Control.Pane;
+using SeldeNor.OperateProxy.FolderAndDocument;
+using SeldeNor.Entity.FolderAndDocument;
+using System.Drawing;
+using SeldeNor.OperateProxy.EventArgs;
+using SeldeNor.Utility;
+
+namespace SeldeNor.Control.Folder
+{
+    /// <summary>
+    /// 文件夹树控件
+    /// </summary>
+    public partial class CO_FolderTreeView : BasePane
+    {
+        #region 变量
+        private bool editable;
+        private bool manageable;
+        private ContextMenuStrip cMnuFolders;
+        private ElementObject currentElement;
+        private FolderProperty rootFolder;
+        private System.ComponentModel.IContainer extraContainer;
+        private ImageList imgFolders;
+        private ToolStripMenuItem mnuAddsubFolder;
+        private ToolStripMenuItem mnuCopyFolder;
+        private ToolStripMenuItem mnuDeleteFolder;
+        private ToolStripMenuItem mnuFolderFlag;
+        private ToolStripMenuItem mnuFolderSoft;
+        private ToolStripMenuItem mnuMoveFolder;
+        private ToolStripMenuItem mnuOutputFolder;
+        private ToolStripMenuItem mnuProprety;
+        private ToolStripMenuItem mnuRefresh;
+        private ToolStripMenuItem mnuSort;
+        private ToolStripMenuItem mnuSortCreateDate;
+        private ToolStripMenuItem mnuSortFolderName;
+        private ToolStripMenuItem mnuSortNone;
+        private Point dragStartPoint;
+        private ToolStripSeparator s1;
+        private ToolStripSeparator s2;
+        private ToolStripSeparator s3;
+        private ToolStripSeparator toolStripMenuItem1;
+        private TreeNode sourceNode;
+        private TreeNode targetNode;
+        private TreeView trvFolders;
+        private System.ComponentModel.IContainer components;
+        private ToolStripMenuItem mnuSortDoczZhiNeng;
+
+
+        #endregion
+
+        #region 事件
+        public event Folder_AfterAdd AfterAdd;
+
+        public event Folder_AfterDelete AfterDelete;
+
+        public event Folder_AfterDragDrop AfterDragDrop;
+
+        public event Folder_AfterSelect AfterSelect;
+
+        #endregion
+
+        #region 构造
+        public CO_FolderTreeView()
+        {
+            this.manageable = true;
+            this.editable = true;
+            this.dragStartPoint = new Point(0, 0);
+            this.InitializeComponent();
+        }
+
+        public CO_FolderTreeView(string rootFolderId, bool editable)
+        {
+            this.editable = true;
+            this.manageable = true;
+            this.dragStartPoint = new Point(0, 0);
+            this.InitializeComponent();
+            this.editable = editable;
+            this.rootFolder = FolderProxy.GetFolderProperty(rootFolderId, FolderHelper.GetFolderSortType());
+            TreeNode treeNode = new TreeNode(this.rootFolder.Name, 0, 1) { Tag = this.rootFolder, ToolTipText = "医学影像" };
+            this.AddNodes(treeNode);
+            this.trvFolders.Nodes.Add(treeNode);
+            this.trvFolders.SelectedNode = treeNode;
+            treeNode.Expand();
+
+        }
+
+        public CO_FolderTreeView(string rootFolderId, bool editable, bool manageable)
+        {            
+            this.editable = true;
+            this.manageable = true;
+            this.dragStartPoint = new Point(0, 0);
+            InitializeComponent();
+            this.editable = editable;
+            this.manageable = manageable;
+            this.rootFolder = FolderProxy.GetFolderProperty(rootFolderId, FolderHelper.GetFolderSortType());
+            TreeNode treeNode = new TreeNode(this.rootFolder.Name, 0, 1) { Tag = this.rootFolder, ToolTipText = "医学影像" };
+            this.AddNodes(treeNode);
+            this.trvFolders.Nodes.Add(treeNode);
+            this.trvFolders.SelectedNode = treeNode;
+            treeNode.Expand();
+            if (manageable)
+            {
+                this.LoadSubNodes(treeNode);
+            }
+        }
+
+        #endregion
+
+        #region 公用函数
+        /// <summary>
+        ///  添加文件夹
+        /// </summary>
+        public void AddSubFolder()
+        {
+            try
+            {
+                FolderProperty folder = FolderHelper.AddSubFolder(this.SelectedFolder);
+                bool flag = folder != null;
+                if (flag)
+                {
+                    int num = (folder.ObjectType != enmObjectType.Patient) ? 0 : 2;
+                    TreeNode treeNode = new TreeNode(folder.Name, num, num + 1);
+                    treeNode.Tag = folder;
+                    treeNode.ToolTipText = "Radio Care Program";
+                    this.trvFolders.SelectedNode.Nodes.Add(treeNode);
+                    this.trvFolders.SelectedNode = treeNode;
+                    this.trvFolders.Refresh();
+                    bool flag2 = this.AfterAdd != null;
+                    if (flag2)
+                    {
+                        this.AfterAdd(null, new ElementEventArgs(folder));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show("添加文件夹出现错误：" + ex.Message, "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                Log.AddErrorLog("文件夹管理", "趋噉", "添加文件夹", ex.Message);
+            }
+        }
+        #endregion
+
+        #region 右键菜单设置
+        private void cMnuFolders_Opening(object sender, System.ComponentModel.CancelEventArgs e)
+        {
+            if (this.SelectedFolder == null)
+            {
+                this.mnuAddsubFolder.Enabled = false;
+                this.mnuDeleteFolder.Enabled = false;
+                this.mnuMoveFolder.Enabled = false;
+                this.mnuCopyFolder.Enabled = false;
+                this.mnuProprety.Enabled = false;
+            }
+            else
+            {
+                bool flag = this.SelectedFolder.ID == "OTHERS";
+                enmObjectType objectType = this.SelectedFolder.ObjectType;
+                bool flag3 = this.SelectedFolder == this.rootFolder;
+                switch (objectType)
+                {
+                    case enmObjectType.Account:
+                        {
+                            this.mnuAddsubFolder.Enabled = true;
+                            this.mnuFolderSoft.Enabled = true;
+                            this.mnuRefresh.Enabled = true;
+                            break;
+                        }
+                    case enmObjectType.Patient:
+                        {
+                            this.mnuAddsubFolder.Enabled = false;
+                            break;
+                        }
+                    default:
+                        {
+                            this.mnuAddsubFolder.Enabled = false;
+                            this.mnuDeleteFolder.Enabled = false;
+                            this.mnuMoveFolder.Enabled = false;
+                            this.mnuCopyFolder.Enabled = false;
+                            this.mnuOutputFolder.Enabled = false;
+                            this.mnuFolderSoft.Enabled = false;
+                            this.mnuFolderFlag.Enabled = false;
+                            this.mnuProprety.Enabled = false;
+                            this.mnuRefresh.Enabled = false;
+                            break;
+                        }
+                }
+                if (flag)
+                {
+                    this.mnuRefresh.Enabled = true;
+                    this.mnuDeleteFolder.Enabled = !flag3;
+                    this.mnuMoveFolder.Enabled = !flag3;
+                    this.mnuCopyFolder.Enabled = !flag3;
+                    this.mnuProprety.Enabled = !flag3;
+                    this.mnuAddsubFolder.Enabled = flag3;
+                    this.mnuFolderFlag.Enabled = !flag3;
+                    this.mnuFolderFlag.Checked = (this.SelectedFolder.ColorValue == 1);
+                }
+            }          
+        }
+
+        #endregion
+    }
+}

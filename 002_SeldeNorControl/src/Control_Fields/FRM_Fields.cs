@@ -1,0 +1,42 @@
+namespace SeldeNor.Control.Index
+{
+    using SeldeNor.Control;
+    using SeldeNor.Entity;
+    using SeldeNor.Entity.Template;
+    using SeldeNor.Utility;
+    using System;
+    using System.ComponentModel;
+    using System.Runtime.CompilerServices;
+    using System.Windows.Forms;
+    using Telerik.WinControls;
+    using Telerik.WinControls.UI;
+
+    public partial class FRM_Fields : RadForm
+    {
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (this.icontainer_0 != null))
+            {
+                this.icontainer_0.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        private void dtDefaultValue_ValueChanged(object sender, EventArgs e)
+        {
+            if (this.fields_0 != null)
+            {
+                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.fields_0.FieldCtrol;
+                fieldCtrol.DefaultValue = this.dtDefaultValue.Value;
+            }
+        }
+
+        private void FRM_Fields_Shown(object sender, EventArgs e)
+        {
+            this.fields_0 = new Fields();
+            this.bool_0 = true;
+            this.method_1(this.fields_0);
+            this.bool_0 = false;
+        }
+    }
+}

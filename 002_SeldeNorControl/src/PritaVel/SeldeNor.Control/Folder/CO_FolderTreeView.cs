@@ -1,0 +1,174 @@
+using System;
+using System.Collections.Generic;
+using System.ComponentModel;
+using System.Windows.Forms;
+using SeldeNor.Control.Pane;
+using SeldeNor.Entity.FolderAndDocument;
+using SeldeNor.OperateProxy.EventArgs;
+using SeldeNor.OperateProxy.Folder;
+using SeldeNor.Utility;
+using Telerik.WinControls;
+using Telerik.WinControls.UI;
+
+namespace SeldeNor.Control.Folder
+{
+	public partial class CO_FolderTreeView : BasePane
+	{
+		private IContainer icontainer_0;
+
+		private TreeView trvFolders;
+
+		private Folder_AfterDelete folder_AfterDelete_0;
+
+		private Folder_AfterSelect folder_AfterSelect_0;
+
+		public FolderProperty SelectedFolder
+		{
+			get;
+			set;
+		}
+
+		public TreeNode SelectedFolderNode
+		{
+			get
+			{
+				return this.trvFolders.SelectedNode;
+			}
+		}
+
+		public void MoveSubFolder()
+		{
+			try
+			{
+				string text = null;
+				FolderProperty selectedFolder = this.SelectedFolder;
+				if (FolderHelper.MoveSubFolder(selectedFolder, out text))
+				{
+					TreeNode treeNode = this.method_6(this.trvFolders.Nodes, text);
+					this.method_3(this.trvFolders.SelectedNode.Parent);
+					this.method_3(this.trvFolders.Nodes[0]);
+					if (!string.IsNullOrEmpty(text))
+					{
+						this.method_3(treeNode);
+					}
+				}
+			}
+			catch (Exception exception)
+			{
+				Log.AddErrorLog("FolderActionsControl_UserControl_MoveSubFolderAction_Method", "CO_FolderTreeView", "MoveSubFolder", exception.Message);
+				System.Windows.Forms.MessageBox.Show("Có lỗi xảy ra trong quá trình cập nhật, cụ thể: " + exception.Message, "Move Sub Folder", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+		}
+
+		public void CopySubFolder(object sender, System.EventArgs e)
+		{
+			try
+			{
+				dlgFolderView dlgFolderView = new dlgFolderView("Select a destination folder", FolderViewType.CopyFolder, this.SelectedFolder);
+				this.Cursor = Cursors.WaitCursor;
+				dlgFolderView.ShowDialog();
+				FolderProperty selectedFolder = dlgFolderView.SelectedFolder;
+				bool flag1 = selectedFolder != null;
+				if (flag1)
+				{
+					bool flag2 = FolderHelper.CopySubFolderAndFile(this.SelectedFolder, dlgFolderView.SelectedFolder);
+					bool flag3 = flag2;
+					if (flag3)
+					{
+						TreeNode selectedFolderNode = this.method_6(this.trvFolders.Nodes, dlgFolderView.SelectedFolderNode.FullPath);
+						this.method_3(selectedFolderNode);
+					}
+				}
+			}
+			catch (Exception exception)
+			{
+				Log.AddErrorLog("FolderActionsControl_UserControl_CopySubFolderAction_Method", "CO_FolderTreeView", "CopySubFolder", exception.Message);
+				System.Windows.Forms.MessageBox.Show("Có lỗi xảy ra trong quá trình cập nhật, cụ thể: " + exception.Message, "Copy Sub Folder", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+			finally
+			{
+				this.Cursor = Cursors.Default;
+			}
+		}
+
+		public void DeleteSubFolder()
+		{
+			try
+			{
+				if (FolderHelper.DeleteSubFolder(this.SelectedFolder, true))
+				{
+					TreeNode parent = this.trvFolders.SelectedNode.Parent;
+					this.trvFolders.Nodes.Remove(this.trvFolders.SelectedNode);
+					this.trvFolders.SelectedNode = parent;
+					this.trvFolders.Refresh();
+					bool flag = this.folder_AfterDelete_0 != null;
+					if (flag)
+					{
+						this.folder_AfterDelete_0(null, new OperateProxy.EventArgs.ElementEventArgs(this.SelectedFolder));
+					}
+				}
+			}
+			catch (Exception exception)
+			{
+				Log.AddErrorLog("FolderActionsControl_UserControl_DeleteSubFolderAction_Method", "CO_FolderTreeView", "DeleteSubFolder", exception.Message);
+				System.Windows.Forms.MessageBox.Show("Có lỗi xảy ra trong quá trình cập nhật, cụ thể: " + exception.Message, "Delete Sub Folder", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+			}
+		}
+
+		protected override void Dispose(bool disposing)
+		{
+			bool flag = disposing && this.icontainer_0 != null;
+			if (flag)
+			{
+				this.icontainer_0.Dispose();
+			}
+			base.Dispose(disposing);
+		}
+
+		public bool FindAndOpenDocumentFolder(FolderProperty folderProperty_1)
+		{
+			bool isChoose = false;
+			TreeNode treeNode = null;
+			if (folderProperty_1 == null)
+			{
+				this.trvFolders.SelectedNode = null;
+			}
+			else
+			{
+				TreeNode treeNode1 = this.method_2(folderProperty_1, true);
+				if (treeNode1 == null)
+				{
+					isChoose = true;
+				}
+				else
+				{
+					treeNode = treeNode1;
+					List<TreeNode> treeNodes = new List<TreeNode>(10);
+					while (true)
+					{
+						treeNodes.Add(treeNode);
+						bool flag = treeNode.Parent != null;
+						if (!flag)
+						{
+							break;
+						}
+						treeNode = treeNode.Parent;
+					}
+					for (int i = treeNodes.Count - 1; i > -1; i--)
+					{
+						treeNodes[i].Expand();
+					}
+					this.trvFolders.SelectedNode = treeNode1;
+					treeNode1.Expand();
+					treeNode1.EnsureVisible();
+					bool flag1 = this.folder_AfterSelect_0 != null;
+					if (flag1)
+					{
+						this.folder_AfterSelect_0(null, new OperateProxy.EventArgs.ElementEventArgs(folderProperty_1));
+					}
+				}
+			}
+			return isChoose;
+		}
+	}
+}

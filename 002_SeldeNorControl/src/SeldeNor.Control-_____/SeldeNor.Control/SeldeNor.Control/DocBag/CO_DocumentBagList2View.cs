@@ -1,0 +1,263 @@
+using System;
+using System.Collections.Generic;
+using System.Drawing;
+using System.Windows.Forms;
+using SeldeNor.OperateProxy.Document;
+using SeldeNor.OperateProxy.FolderAndDocument;
+using SeldeNor.OperateProxy.Template;
+using SeldeNor.Entity.FolderAndDocument;
+using SeldeNor.Utility;
+using SeldeNor.Entity.SystemCore;
+using SeldeNor.OperateProxy;
+using SeldeNor.Entity.Template;
+
+namespace SeldeNor.Control.DocBag
+{
+    /// <summary>
+    /// 档案袋查看
+    /// </summary>
+    public partial class CO_DocumentBagList2View : SeldeNor.Control.Pane.BasePane
+    {
+        private void lsvDocument_DoubleClick(object sender, EventArgs e)
+        {
+            this.OpenDocument();
+        }
+
+        private void method_0()
+        {
+        }
+        /// <summary>
+        /// 按索引方案初始化列表的列
+        /// </summary>
+        /// <param name="string_2">索引方案标识</param>
+        private void method_1(string string_2)
+        {
+            IndexTemplate currentindexTemplate = IndexTemplateProxy.GetIndexTemplate(string_2);
+            if (currentindexTemplate != null)
+            {
+                int num = currentindexTemplate.FieldsCount;
+                lsvDocument.Columns.Clear();
+                lsvDocument.Columns.Add("文档名", 200);
+                for (int i = 0; i < num; i++)
+                {
+                    lsvDocument.Columns.Add(currentindexTemplate[i].Name, 150);
+                }
+            }
+        }
+        /// <summary>
+        /// 填充档案袋中文档对象的索引方案
+        /// </summary>
+        /// <param name="documentBag_1">文档袋</param>
+        private void method_10(DocumentBag documentBag_1)
+        {
+            for (int i = 0; i < documentBag_1.DocumentsCount; i++)
+            {
+                documentBag_1[i].IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(documentBag_1[i].ID);
+            }
+        }
+        /// <summary>
+        /// 索引更改
+        /// </summary>
+        /// <param name="sender"></param>
+        /// <param name="e"></param>
+        private void method_11(object sender, EventArgs e)
+        {
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+
+                ToolStripMenuItem item = (ToolStripMenuItem)sender;
+                string_0 = item.Name;
+                string_1 = item.Text;
+                item.Checked = true;
+
+                //写入注册表
+                SystemAndNet.WriteRegistry(Coordinator.RJReg.CO_DocumentBagList2View.ViewType, enmDocListView.eIndexTemplate.ToString());
+                SystemAndNet.WriteRegistry(Coordinator.RJReg.CO_DocumentBagList2View.IndexTemplateName, string_0);
+                SystemAndNet.WriteRegistry(Coordinator.RJReg.CO_DocumentBagList2View.ViewHeadName, string_1);
+
+                //显示相应的记录信息
+                mnuIndexInfo.Checked = true;
+                mnuLargeIcon.Checked = false;
+                mnuGeneralInfo.Checked = false;
+                this.method_2();
+            }
+            catch (Exception exception)
+            {
+                Log.AddErrorLog(Coordinator.RJLog.System.System, Coordinator.RJLog.System.Control, Coordinator.RJLog.Control.CO_DocumentBagList2View.WListView, exception.Message);
+                MessageBox.Show(Coordinator.RJError.Content.SetIndexView + exception.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+        /// <summary>
+        /// 展示函数
+        /// </summary>
+        /// <param name="currentSource"></param>
+        private void method_show(object currentSource)
+        {
+            try
+            {
+                this.Cursor = Cursors.WaitCursor;
+
+                //获取最近一次的显示方式
+                string viewtype = SystemAndNet.ReadRegistry(Coordinator.RJReg.CO_DocumentBagList2View.ViewType);
+                if (viewtype != null)
+                {
+                    bool sw1 = viewtype == enmDocListView.eLargeIcon.ToString();
+                    bool sw2 = viewtype == enmDocListView.eIndexTemplate.ToString();
+                    if (sw1)
+                    {
+                        enmDocListView_0 = enmDocListView.eLargeIcon;
+                    }
+                    else if (sw2)
+                    {
+                        enmDocListView_0 = enmDocListView.eIndexTemplate;
+                    }
+                    else if (viewtype == enmDocListView.eGeneralIndex.ToString())
+                    {
+                        enmDocListView_0 = enmDocListView.eGeneralIndex;
+                    }
+                }
+
+                lsvDocument.Items.Clear();
+                enmDocListView mode = enmDocListView_0;
+                switch (mode)
+                {
+                    case enmDocListView.eLargeIcon:
+                        lsvDocument.LargeImageList = null;
+                        if (imageList_1 != null)
+                        {
+                            imageList_1.Dispose();
+                            imageList_1 = null;
+                        }
+                        imageList_1 = new ImageList();
+                        imageList_1.ColorDepth = ColorDepth.Depth24Bit;
+                        imageList_1.ImageSize = new Size(DocumentSettings.ImageThumbSize, DocumentSettings.ImageThumbSize);
+                        lsvDocument.LargeImageList = imageList_1;
+                        lsvDocument.View = View.LargeIcon;
+                        this.method_4();
+                        CaptionText = Coordinator.RJResult.Document.List.LargeIconTitle;
+                        break;
+                    case enmDocListView.eGeneralIndex:
+                        lsvDocument.Columns.Clear();
+                        lsvDocument.Columns.AddRange(columnHeader_0);
+                        lsvDocument.View = View.Details;
+                        this.method_6();
+                        method_7((List<object>)currentSource);
+                        CaptionText = Coordinator.RJResult.Document.List.Title;
+                        break;
+                    case enmDocListView.eIndexTemplate:
+                        method_1(string_0);
+                        lsvDocument.View = View.Details;
+                        this.method_6();
+                        method_8((List<object>)currentSource);
+                        CaptionText = Coordinator.RJResult.Document.List.IndexTitle + string_1 + Coordinator.RJResult.Document.List.IndexTitleEnd;
+                        break;
+                    default:
+                        break;
+                }
+            }
+            catch (Exception exception)
+            {
+                Log.AddErrorLog(Coordinator.RJLog.System.System, Coordinator.RJLog.System.Control, Coordinator.RJLog.Control.CO_DocumentBagList2View.WListView, exception.Message);
+                MessageBox.Show(Coordinator.RJError.Content.Show + exception.Message, "档案袋", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+            finally
+            {
+                this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// 获取文档的显示名称，已签出的文档加上标记
+        /// </summary>
+        /// <param name="documentProperty_0">文档属性</param>
+        /// <returns>文档显示名称</returns>
+        private String method_3(DocumentProperty documentProperty_0)
+        {
+            string retStr = "";
+            bool sw = documentProperty_0.DocumentState == enmDocumentState.已签出;
+            if (sw)
+            {
+                retStr = Coordinator.RJResult.Document.List.AuditOutDoc + documentProperty_0.Name;
+            }
+            else
+            {
+                retStr = documentProperty_0.Name;
+            }
+            return retStr;
+        }
+        /// <summary>
+        /// 按当前页填充文档缩图
+        /// </summary>
+        private void method_4()
+        {
+            try
+            {
+                int num = ucPagerControl21.StartIndex;
+                do
+                {
+                    Image image = DocumentHelper.GetThumbnailImageForDoc(documentBag_0[num]);
+                    int num2 = 0;
+                    if (image != null)
+                    {
+                        num2 = method_5(ref image);
+                    }
+                    ListViewItem item = new ListViewItem(method_3(documentBag_0[num]), num2);
+                    item.Tag = documentBag_0[num];
+                    item.ToolTipText = method_9(documentBag_0[num].IndexTemplate);
+                    lsvDocument.Items.Add(item);
+                    if (ac != null)
+                    {
+                        ac.DynamicInvoke(new object[0]);
+                    }
+                    num++;
+                }
+                while (((documentBag_0.DocumentsCount > 0) && (num < documentBag_0.DocumentsCount)) && (num < (ucPagerControl21.StartIndex + ucPagerControl21.PageSize)));
+            }
+            catch (Exception exception)
+            {
+                Log.AddErrorLog(Coordinator.RJLog.System.System, Coordinator.RJLog.System.Control, Coordinator.RJLog.Control.CO_DocumentBagList2View.WLargeIcon, exception.Message);
+                MessageBox.Show(Coordinator.RJError.Content.ShowLargeIcon + exception.Message, Coordinator.RJResult.Document.List.Title, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+        /// <summary>
+        /// 将缩图加入到imageList1中, 返回该缩图的位置
+        /// </summary>
+        /// <param name="image_0">指向的图片</param>
+        /// <returns>返回该缩图的位置</returns>
+        private int method_5(ref Image image_0)
+        {
+            int num2;
+            Bitmap image = new Bitmap(DocumentSettings.ImageThumbSize, DocumentSettings.ImageThumbSize);
+            Graphics graphics = Graphics.FromImage(image);
+            try
+            {
+                graphics.DrawImage(image_0, (DocumentSettings.ImageThumbSize - image_0.Width) / 2, (DocumentSettings.ImageThumbSize - image_0.Height) / 2, image_0.Width, image_0.Height);
+                imageList_1.Images.Add(image);
+                num2 = imageList_1.Images.Count - 1;
+            }
+            finally
+            {
+                image.Dispose();
+                graphics.Dispose();
+                image_0.Dispose();
+            }
+            return num2;
+        }
+        /// <summary>
+        /// 加载小图标列表
+        /// </summary>
+        private void method_6()
+        {
+            if (imageList_0.Images.Count == 0)
+            {
+                GeneralFunction.FillIDocSmallListIcon(ref imageList_0);
+            }
+        }
+
+    }
+}

@@ -1,0 +1,183 @@
+using System;
+using System.Drawing;
+using System.Data;
+using System.Windows.Forms;
+
+using Telerik.WinControls.UI;
+using Telerik.WinControls;
+
+using SeldeNor.Utility;
+using SeldeNor.Entity.Module;
+using SeldeNor.Entity.Document;
+using SeldeNor.Entity.Source;
+using SeldeNor.Entity.Office;
+using SeldeNor.Entity.Outbound;
+using SeldeNor.Entity.Project;
+using SeldeNor.Entity.Facility;
+using SeldeNor.Entity.Class;
+using SeldeNor.Entity.ComputerRoom;
+using SeldeNor.Entity.Service;
+using SeldeNor.Entity.RewardPunish;
+using SeldeNor.Entity.RewardPunishT;
+using SeldeNor.Entity.MilitaryPolitic;
+using SeldeNor.Entity.Examination;
+using SeldeNor.Entity.SystemManager;
+using SeldeNor.Entity.Recruit;
+using SeldeNor.Entity.ServicesApplication;
+using SeldeNor.OperateProxy;
+using SeldeNor.Entity.FolderAndDocument;
+using SeldeNor.Entity.Manpower;
+
+namespace SeldeNor.Control.Folder
+{
+  public partial class CO_FolderTreeView : SeldeNor.Control.Pane.BasePane
+  {
+    private void CO_FolderTreeView_DragOver(object sender, DragEventArgs e)
+    {
+      try
+      {
+        if (treeNode_0 != null && treeNode_0.BackColor == Color.Blue)
+        {
+          treeNode_0.BackColor = Color.White;
+        }
+
+        Point tmpP = new Point(0, 0);
+        tmpP.X = e.X;
+        tmpP.Y = e.Y;
+        tmpP = trvFolders.PointToClient(tmpP);
+        treeNode_0 = trvFolders.GetNodeAt(tmpP);
+
+        if (treeNode_0 == null)
+        {
+          e.Effect = DragDropEffects.None;
+          return;
+        }
+
+        treeNode_0.BackColor = Color.Blue;
+
+        FolderProperty folderProperty = (FolderProperty)treeNode_0.Tag;
+        if (folderProperty == null)
+        {
+          e.Effect = DragDropEffects.None;
+          return;
+        }
+
+        if (elementObject_0 != null)
+        {
+          if (elementObject_0.ObjectType == enmObjectType.Folder
+            || (folderProperty.ObjectType == enmObjectType.FileDocument && elementObject_0.ObjectType == enmObjectType.FileDocument))
+          {
+            e.Effect = DragDropEffects.None;
+            return;
+          }
+
+          if (folderProperty.ObjectType == enmObjectType.Folder && elementObject_0.ObjectType == enmObjectType.Source)
+          {
+            e.Effect = DragDropEffects.Move;
+            return;
+          }
+        }
+
+        if (!e.Data.GetDataPresent(DataFormats.Text))
+        {
+          e.Effect = DragDropEffects.None;
+          return;
+        }
+
+        string data = (string)(e.Data.GetData(DataFormats.Text, false));
+        if (data == null)
+        {
+          e.Effect = DragDropEffects.None;
+          return;
+        }
+
+        elementObject_0 = GeneralFunction.ElementObjectFactory(data);
+
+        if (e.KeyState == 9 || folderProperty.ObjectType != enmObjectType.FileDocument)
+        {
+          e.Effect = DragDropEffects.Copy;
+        }
+        else
+        {
+          e.Effect = DragDropEffects.None;
+        }
+      }
+      catch (Exception)
+      {
+      }
+    }
+
+    public FolderProperty SelectedFolder
+    {
+      get
+      {
+        FolderProperty tmpFolderProperty = null;
+
+        if (trvFolders.SelectedNode != null)
+        {
+          tmpFolderProperty = (FolderProperty)trvFolders.SelectedNode.Tag;
+        }
+
+        return tmpFolderProperty;
+      }
+
+      set
+      {
+        if (value == null)
+        {
+          trvFolders.SelectedNode = null;
+        }
+        else
+        {
+          TreeNode tmpTreeNode = FindTreeNodeByTag(value, false);
+          trvFolders.SelectedNode = tmpTreeNode;
+
+          if (tmpTreeNode != null)
+          {
+            tmpTreeNode.Expand();
+            tmpTreeNode.EnsureVisible();
+          }
+        }
+      }
+    }
+
+    public TreeNode SelectedFolderNode
+    {
+      get
+      {
+        return trvFolders.SelectedNode;
+      }
+    }
+
+    public bool ShowFolderDocument
+    {
+      get
+      {
+        return bool_0;
+      }
+      set
+      {
+        bool_0 = value;
+      }
+    }
+    
+    public bool ShowOperateMenu
+    {
+      get
+      {
+        return trvFolders.ContextMenuStrip != null;
+      }
+      set
+      {
+        if (value)
+        {
+          trvFolders.ContextMenuStrip = cMnuFolders;
+        }
+        else
+        {
+          trvFolders.ContextMenuStrip = null;
+        }
+      }
+    }
+  }
+}

@@ -1,0 +1,7 @@
+namespace SeldeNor.Control.Folder.FolderComboxTreeView.Win32
+{
+    public enum ComboBoxMessages : int
+    {
+        CB_GETDROPPEDSTATE = 0x0157
+    }
+}

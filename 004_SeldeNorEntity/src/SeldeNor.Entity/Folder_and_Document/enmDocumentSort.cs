@@ -1,0 +1,10 @@
+namespace SeldeNor.Entity.FolderAndDocument
+{
+    public enum enmFolderSort
+    {
+        eNone,
+        eCreateDate,
+        eFolderName,
+        eFolderNameZhiNeng
+    }
+}

@@ -1,0 +1,11 @@
+namespace SeldeNor.Entity.FolderAndDocument
+{
+    public enum enmObjectType
+    {
+        eDocument,
+        eDocumentFolder,
+        eFolder,
+        eDocumentBag,
+        eHTMLDocument
+    }
+}

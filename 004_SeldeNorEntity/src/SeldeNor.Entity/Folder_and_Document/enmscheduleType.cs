@@ -1,0 +1,8 @@
+namespace SeldeNor.Entity.FolderAndDocument
+{
+    public enum enmScheduleType
+    {
+        eScheduleEvent,
+        eScheduleDocument
+    }
+}

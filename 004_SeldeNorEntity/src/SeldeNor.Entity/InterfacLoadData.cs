@@ -1,0 +1,7 @@
+namespace SeldeNor.Entity
+{
+    public interface InterfacLoadData
+    {
+        void InitUserControl();
+    }
+}

@@ -1,0 +1,13 @@
+namespace SeldeNor.Entity.Template
+{
+    public enum enmFieldType
+    {
+        eTextBox,
+        eIntTextBox,
+        eComBoxList,
+        eOptionList,
+        eCheckList,
+        eDate,
+        eDBTextBox
+    }
+}

@@ -1,0 +1,10 @@
+namespace SeldeNor.Entity.Template
+{
+    public enum enmFieldValueType
+    {
+        eInt,
+        eString,
+        eDate,
+        eBool
+    }
+}

@@ -1,0 +1,10 @@
+namespace SeldeNor.Entity
+{
+    public enum enmObjectModifyType
+    {
+        eAdd,
+        eModify,
+        eDelete,
+        eNone
+    }
+}

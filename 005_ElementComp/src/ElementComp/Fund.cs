@@ -1,0 +1,20 @@
+namespace LaJiFenLei.ElementComp
+{
+    public class FundModel
+    {
+        public FundModel()
+        {
+            Enabled = false;
+        }
+
+        public string Desc { get; set; }
+
+        public bool Enabled { get; set; }
+
+        public string Name { get; set; }
+
+        public TimerPeriodModel TimerPeriod { get; set; }
+
+        public TimerTimeModel TimerTime { get; set; }
+    }
+}

@@ -1,0 +1,13 @@
+using System.Xml.Serialization;
+
+namespace LaJiFenLei.ElementComp
+{
+    public class ShModel
+    {
+        public string Desc { get; set; }
+
+        public bool Enabled { get; set; }
+
+        public string Name { get; set; }
+    }
+}

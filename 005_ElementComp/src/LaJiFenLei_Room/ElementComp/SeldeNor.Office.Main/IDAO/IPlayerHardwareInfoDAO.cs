@@ -1,0 +1,9 @@
+using System.Data.Common;
+
+namespace LaJiFenLei
+{
+    public interface IPlayerHardwareInfoDAO
+    {
+        bool Add(PlayerHardwareInfoModel playerhardwareModel, DbConnection conn);
+    }
+}

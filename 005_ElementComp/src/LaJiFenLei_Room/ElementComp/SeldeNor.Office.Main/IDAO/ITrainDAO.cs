@@ -1,0 +1,9 @@
+using System.Data.Common;
+
+namespace LaJiFenLei
+{
+    public interface ITrainDAO
+    {
+        int ExecuteSql(string sql, DbConnection conn);
+    }
+}

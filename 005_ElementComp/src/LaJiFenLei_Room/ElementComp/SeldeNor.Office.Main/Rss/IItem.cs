@@ -1,0 +1,17 @@
+using System;
+
+namespace LaJiFenLei.Rss
+{
+    public interface IItem
+    {
+        String Description
+        {
+            get;
+        }
+
+        String Title
+        {
+            get;
+        }
+    }
+}

@@ -1,0 +1,7 @@
+namespace LaJiFenLei
+{
+    public interface IAirDAO
+    {
+        int ExecuteSql(string sql, System.Data.Common.DbConnection conn);
+    }
+}

@@ -1,0 +1,9 @@
+using System.Data.Common;
+
+namespace LaJiFenLei
+{
+    public interface IStockDAO
+    {
+        int ExecuteSql(string sql, DbConnection conn);
+    }
+}

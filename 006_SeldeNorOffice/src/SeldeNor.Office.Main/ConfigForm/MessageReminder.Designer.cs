@@ -1,0 +1,4 @@
+namespace SeldeNor.AppSetings
+{
+    public delegate void CO_OpenFileSetting_Modified();
+}
