@@ -3,6 +3,10 @@ namespace SeldeNor.Entity.UserAndGroup
     public class RightType
     {
         protected int mHasRigth = 0;
+
+        protected const string strXmlBegin = "<Right>";
+
+        protected const string strXmlEnd = "</Right>";
     
         public virtual string ToXML()
         {

@@ -1,3 +1,4 @@
+using SeldeNor.Entity.FolderAndDocument;
 namespace SeldeNor.Entity
 {
 	public abstract class ElementObject : BaseObject

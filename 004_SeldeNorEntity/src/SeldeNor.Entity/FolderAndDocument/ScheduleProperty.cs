@@ -34,7 +34,7 @@ namespace SeldeNor.Entity.FolderAndDocument
 			}
 			this.readCount = Convert.ToInt16(row["READ_COUNT"]);
 			this.meno = row["MENO"].ToString();
-			this.scheduleType = ((this.documentId == "DATA") ? enmScheduleType.eScheduleForm : enmScheduleType.eScheduleDocument);
+			this.scheduleType = ((this.documentId == "DATA") ? enmScheduleType.eScheduleEvent : enmScheduleType.eScheduleDocument);
 			if (loadDocument && this.scheduleType == enmScheduleType.eScheduleDocument)
 			{
 				this.operationDocument = new DocumentProperty(row, true);

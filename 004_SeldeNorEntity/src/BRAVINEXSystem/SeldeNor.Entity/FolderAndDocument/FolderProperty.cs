@@ -15,7 +15,7 @@ namespace SeldeNor.Entity.FolderAndDocument
      */
 
 
-    public class FolderProperty : SeldeNor.Entity.FolderAndDocument.ElementObject
+    public class FolderProperty : SeldeNor.Entity.ElementObject
     {
         System.Collections.ArrayList subFolders;
         FolderDocumentProperty documentFolder;
@@ -209,7 +209,7 @@ namespace SeldeNor.Entity.FolderAndDocument
             }
         }
 
-        public bool AddSubFolder(SeldeNor.Entity.FolderAndDocument.ElementObject elementObject)
+        public bool AddSubFolder(SeldeNor.Entity.ElementObject elementObject)
         {
             if (this.subFolders == null)
             {
@@ -284,7 +284,7 @@ namespace SeldeNor.Entity.FolderAndDocument
             return null;
         }
 
-        public bool IsExistSubFolder(SeldeNor.Entity.FolderAndDocument.ElementObject elementObject)
+        public bool IsExistSubFolder(SeldeNor.Entity.ElementObject elementObject)
         {
             if (this.subFolders != null)
             {
@@ -300,7 +300,7 @@ namespace SeldeNor.Entity.FolderAndDocument
             return false;
         }
 
-        public bool RemoveSubFolder(SeldeNor.Entity.FolderAndDocument.ElementObject elementObject)
+        public bool RemoveSubFolder(SeldeNor.Entity.ElementObject elementObject)
         {
             if (this.subFolders != null)
             {

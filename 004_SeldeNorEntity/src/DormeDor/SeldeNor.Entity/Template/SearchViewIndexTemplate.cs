@@ -1,5 +1,4 @@
 using System.Collections.Generic;
-using SeldeNor.CommonClass;
 
 namespace SeldeNor.Entity.Template
 {

@@ -2,7 +2,6 @@ using System;
 using System.Data;
 using System.Text;
 using System.Xml;
-using SeldeNor.Entity.SystemObject;
 
 namespace SeldeNor.Entity.FolderAndDocument
 {

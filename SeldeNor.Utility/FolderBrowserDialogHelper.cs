@@ -1,0 +1,29 @@
+using System.Windows.Forms;
+
+namespace SeldeNor.Utility
+{
+    /// <summary>
+    /// 选择文件夹对话框
+    /// </summary>
+    public class FolderBrowserDialogHelper
+    {
+        /// <summary>
+        /// 选中的文件夹
+        /// </summary>
+        public string DirectoryPath { get; set; }
+
+        public DialogResult ShowDialog()
+        {
+            using (FolderBrowserDialog dialog = new FolderBrowserDialog())
+            {
+                dialog.SelectedPath = DirectoryPath ?? "";
+                DialogResult result = dialog.ShowDialog();
+                if (result == DialogResult.OK)
+                {
+                    DirectoryPath = dialog.SelectedPath;
+                }
+                return result;
+            }
+        }
+    }
+}
