@@ -3,6 +3,8 @@ namespace SeldeNor.Entity.FolderAndDocument
     public enum enmDocumentBagType
     {
         eSystem,
-        eUserDefine
+        eUserDefine,
+        InternalType = eSystem,
+        UserDefine = eUserDefine
     }
 }

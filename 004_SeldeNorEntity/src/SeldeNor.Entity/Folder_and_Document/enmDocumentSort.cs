@@ -5,6 +5,8 @@ namespace SeldeNor.Entity.FolderAndDocument
         eNone,
         eCreateDate,
         eFolderName,
-        eFolderNameZhiNeng
+        eFolderNameZhiNeng,
+        Default = eNone, ByName = eFolderName, ByUpdate = eCreateDate, ByCreate = eFolderNameZhiNeng,
+        SortByType = eNone, SortByName = eFolderName, SortByDate = eCreateDate, SortByState = eFolderNameZhiNeng
     }
 }

@@ -84,7 +84,7 @@ namespace SeldeNor.OperateImp
         {
             bool isexisthtmldocument = false;           
             string strsql = "SELECT COUNT('WWW') FROM tblHTMLDocument WHERE WWW = ? ";           
-            DbParameter[] dbparameters = new DbParameter[] {new OleDbParameter("@ID", strWWW)};
+            OleDbParameter[] dbparameters = new OleDbParameter[] {new OleDbParameter("@ID", strWWW)};
             object readerresult = impDataBase.ExecuteScalar(strsql, dbparameters);
 
             if (readerresult != null)
