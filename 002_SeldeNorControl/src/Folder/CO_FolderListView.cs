@@ -10,7 +10,6 @@ using SeldeNor.Entity;
 
 namespace SeldeNor.Control.Folder
 {
-    public delegate void Folder_ReLoad(object sender, EventArgs e);
 	public partial class CO_FolderListView: BasePane
 	{
         #region 事件和方法

@@ -1,0 +1,58 @@
+using System;
+using System.Windows.Forms;
+
+namespace SeldeNor.Control.Pane
+{
+    /// <summary>
+    /// 面板基类：顶部一条标题栏，面板得到焦点时标题栏显示为激活
+    /// </summary>
+    public class BasePane : UserControl
+    {
+        protected PaneCaption caption;
+
+        public BasePane()
+        {
+            this.caption = this.CreateCaption();
+            this.caption.Dock = DockStyle.Top;
+            this.caption.Name = "caption";
+            this.Controls.Add(this.caption);
+        }
+
+        protected virtual PaneCaption CreateCaption()
+        {
+            return new PaneCaption();
+        }
+
+        /// <summary>
+        /// 标题栏文字
+        /// </summary>
+        public string CaptionText
+        {
+            get { return this.caption.Text; }
+            set { this.caption.Text = value; }
+        }
+
+        protected override void OnEnter(EventArgs e)
+        {
+            base.OnEnter(e);
+            this.caption.Active = true;
+        }
+
+        protected override void OnLeave(EventArgs e)
+        {
+            base.OnLeave(e);
+            this.caption.Active = false;
+        }
+    }
+
+    /// <summary>
+    /// 标题栏带底边线的面板基类
+    /// </summary>
+    public class BasePaneEx : BasePane
+    {
+        protected override PaneCaption CreateCaption()
+        {
+            return new PaneCaptionEx();
+        }
+    }
+}
