@@ -314,9 +314,9 @@ namespace SeldeNor.OperateImp
             {
                 con = new OleDbConnection();
             }
-            con.ConnectionString = connectionString;
             if (con.State == ConnectionState.Closed)
             {
+                con.ConnectionString = connectionString;
                 con.Open();
             }
         }

@@ -1,0 +1,91 @@
+-- SeldeNor 数据库结构（Data\DataConfig.mdb）：OperateImp 各类与全文索引所读写的表和列。
+-- 程序找不到数据库文件时，由此脚本建库。类型：TEXT 文本，MEMO 备注，INT 长整型，DATETIME 日期/时间。
+
+-- 文件夹与文档（Tb_ 系列，ImpFolderDocOperate）
+CREATE TABLE Tb_Folder (FolderID TEXT PRIMARY KEY, FolderName TEXT, ParentID TEXT, ViewListIndexTemplateID TEXT,
+  CreateDate DATETIME, CreateUser TEXT, Description MEMO, ObjectType INT DEFAULT 0, FPath TEXT, ColorValue INT DEFAULT 0);
+CREATE TABLE Tb_Document (DocumentID TEXT PRIMARY KEY, DocumentName TEXT, DocumentTitle TEXT, FolderID TEXT,
+  CreateDate DATETIME, ModifyDate DATETIME, CreateUser TEXT, DocumentType TEXT, Size TEXT, DocumentState INT DEFAULT 0,
+  Description MEMO, CurrentVerID TEXT, SortIndex INT DEFAULT 0, ColorValue INT DEFAULT 0, LinkFlag INT DEFAULT 0,
+  ObjectStoreAreaID TEXT, PageCount INT DEFAULT 1);
+CREATE TABLE Tb_DocumentVer (DocumentVerID TEXT PRIMARY KEY, DocumentID TEXT, VerVolume TEXT, VerFile TEXT, VerIndex INT DEFAULT 0,
+  VerLastModifyDate DATETIME, VerLastSaveAsDate DATETIME, VerCreateUser TEXT, VerFileType TEXT, Size TEXT, VerState INT DEFAULT 0, LockUser TEXT);
+CREATE TABLE Tb_FileVolumn (FileVolumnID TEXT PRIMARY KEY, FileVolumnName TEXT, VolumnModifyTag INT DEFAULT 0,
+  FileVolumnType INT DEFAULT 0, ImportDate DATETIME, FileVolumnState INT DEFAULT 0);
+CREATE TABLE Tb_DocumentLink (FolderID TEXT, DocumentID TEXT, LinkAttr INT DEFAULT 0);
+CREATE TABLE Tb_DocumentVerContent (DocumentID TEXT, Content MEMO);
+CREATE TABLE Tb_FolderDocumRight (FolderID TEXT, DocumentID TEXT);
+CREATE TABLE Tb_Comment (DocumentID TEXT, Comment MEMO);
+CREATE TABLE Tb_ShareObject (ID TEXT, ObjectType INT DEFAULT 0);
+
+-- 目录、文档、版本（ImpFolderOperate、ImpDocOperate、ImpObjectTemplate）
+CREATE TABLE Folder (ObjectID TEXT PRIMARY KEY, Name TEXT, ParentID TEXT, CreateDate DATETIME, CreateUser TEXT, Description MEMO,
+  Type INT DEFAULT 0, ParentColor INT DEFAULT 0, SortIndex INT DEFAULT 0, intorderID TEXT, EnterpriseID TEXT, FolderID TEXT,
+  FPath TEXT, ViewList INT DEFAULT 0);
+CREATE TABLE [view] (objectid TEXT, iconid TEXT);
+CREATE TABLE FolderAndDoc (FolderID TEXT, DocumentID TEXT);
+CREATE TABLE DocAndAclInFolder (FolderID TEXT, DocumentID TEXT);
+CREATE TABLE folderclickcount (folderid TEXT, clickcount INT DEFAULT 0);
+CREATE TABLE Document (ID TEXT PRIMARY KEY, FolderID TEXT, EnterpriseID TEXT, CurrentVerID TEXT, FileType TEXT, Size TEXT,
+  CreateDate DATETIME, dModifyDate DATETIME, CreateUser TEXT, bCheckState INT DEFAULT 0, sCheckOutUserName TEXT, has_process INT DEFAULT 0,
+  DocReadNums INT DEFAULT 0, iPageCount INT DEFAULT 1, iColorValue INT DEFAULT 0, iSortIndex INT DEFAULT 0, wzh_sName TEXT, Title TEXT,
+  sDescription MEMO, Survey INT DEFAULT 0, sPageCount INT DEFAULT 0, DocumentState INT DEFAULT 0,
+  Index0 TEXT, Index1 TEXT, Index2 TEXT, Index3 TEXT, Index4 TEXT, Index5 TEXT, Index6 TEXT, Index7 TEXT,
+  Index8 TEXT, Index9 TEXT, Index10 TEXT, Index11 TEXT, Index12 TEXT, Index13 TEXT, Index14 TEXT, Index15 TEXT);
+CREATE TABLE Version (ID TEXT PRIMARY KEY, DocumentID TEXT, NAME TEXT, iByteVersion INT DEFAULT 0, dDate DATETIME, sModifyUser TEXT,
+  dSaveDate DATETIME, FileType TEXT, iSize DOUBLE DEFAULT 0, FileState INT DEFAULT 0, IS_Include_OCR INT DEFAULT 0);
+CREATE TABLE FullIndex (wzh_sDocumentID TEXT, wzh_sValid INT DEFAULT 0, wzh_sFolderID TEXT, wzh_WJM TEXT, wzh_BBH TEXT,
+  wzh_sWZNR MEMO, wzh_WJBT TEXT, wzh_LX TEXT);
+CREATE TABLE IndexTemplate (ID TEXT PRIMARY KEY, Name TEXT, Report TEXT);
+CREATE TABLE ObjectIndexTemplate (ObjectKindID TEXT,
+  Field0 TEXT, Field1 TEXT, Field2 TEXT, Field3 TEXT, Field4 TEXT, Field5 TEXT, Field6 TEXT, Field7 TEXT,
+  Field8 TEXT, Field9 TEXT, Field10 TEXT, Field11 TEXT, Field12 TEXT, Field13 TEXT, Field14 TEXT, Field15 TEXT, ID TEXT);
+CREATE TABLE FolderAndDocumentAcl (FolderID TEXT, DocumentID TEXT);
+CREATE TABLE FolderIndexTemplateSet (FolderID TEXT, TemplateID TEXT);
+CREATE TABLE FolderAcl (FolderID TEXT);
+CREATE TABLE DocumentLog (DocumentID TEXT, LogTime DATETIME);
+CREATE TABLE LinkModuleDocument (DocumentID TEXT);
+
+-- 文档包（ImpDocBagOperate）
+CREATE TABLE SeldeNorDocBag (DocBagID TEXT PRIMARY KEY, DocBagName TEXT, Description MEMO, DocBagType TEXT, CreateUser TEXT,
+  ImageIndex INT DEFAULT 0);
+CREATE TABLE SeldeNorDoc (DocID TEXT, DocBagID TEXT, DocName TEXT, ParentID TEXT, ID TEXT, Name TEXT, DTI TEXT,
+  CreateDate DATETIME, ModifyDate DATETIME, CreateUser TEXT, DocumentType TEXT, Size TEXT, DocumentState INT DEFAULT 0, Meno MEMO,
+  SortIndex INT DEFAULT 0, ColorValue INT DEFAULT 0, PageCount INT DEFAULT 1, IsDocumentLink INT DEFAULT 0);
+
+-- 日程与文档日志（ImpScheduleOperate、ImpLog）
+CREATE TABLE Doc_Schedule (ScheduleID TEXT PRIMARY KEY, DocumentID TEXT, PlanDate DATETIME, FinishDate DATETIME, Memo MEMO);
+CREATE TABLE Doc_Documents (DocumentId TEXT PRIMARY KEY, ParentID TEXT, Name TEXT, Title TEXT, CreateDate DATETIME, ModifyDate DATETIME,
+  CreateUser TEXT, DocumentType TEXT, Size TEXT, DocumentState INT DEFAULT 0, SortIndex INT DEFAULT 0, ColorValue INT DEFAULT 0,
+  PageCount INT DEFAULT 1, IsDocumentLink INT DEFAULT 0, ReadNums INT DEFAULT 0);
+CREATE TABLE Doc_Log (LogId TEXT PRIMARY KEY, DocumentId TEXT, Operation MEMO, UserId TEXT, UserName TEXT, HostIp TEXT,
+  IpAddress TEXT, LogTime DATETIME);
+
+-- 网页链接与存储区（ImpHTMLDocOperate、ImpObjectStoreArea），tblHTMLDocument 的列序即插入顺序
+CREATE TABLE tblHTMLDocument (ID TEXT PRIMARY KEY, WWW TEXT, Name TEXT, LogonName TEXT, LogonPws TEXT, Description MEMO,
+  ReadCount INT DEFAULT 0, CreateDate DATETIME);
+CREATE TABLE tblDocumentIndexer (DocumentID TEXT);
+CREATE TABLE tblObjectStoreArea (ID TEXT PRIMARY KEY, Name TEXT, Descript TEXT, Path TEXT, MaxNum_Size INT DEFAULT 0,
+  MaxNum_Number INT DEFAULT 0, IsUseFullText INT DEFAULT 0, ISDefaultStoreArea TEXT);
+
+-- 后台用户与查询视图（ImpOperator、ImpSvTemplate）
+CREATE TABLE COR_USER (ID TEXT PRIMARY KEY, NAME TEXT, PASSWORD TEXT, DESCRIPTION TEXT);
+CREATE TABLE COR_SEARCH (ID TEXT PRIMARY KEY);
+CREATE TABLE COR_SEARCHVIEW (ID INTEGER PRIMARY KEY AUTOINCREMENT, SVID TEXT, FIELD TEXT, SHOW INT DEFAULT 0, VIEWINDEX INT DEFAULT 0);
+CREATE TABLE COR_RECEIVE (FIELD TEXT, VIEWINDEX INT DEFAULT 0, CHINESENAME TEXT, ENGLISHNAME TEXT);
+
+-- 索引模板与字段（ImpTemplate、ImpFields）
+CREATE TABLE 索引模板 (ID TEXT PRIMARY KEY, 索引名称 TEXT, 报表格式名 TEXT);
+CREATE TABLE 索引字段集合 (ID TEXT PRIMARY KEY, 索引字段集合名称 TEXT, 字段1 TEXT, 字段2 TEXT, 字段3 TEXT, 字段4 TEXT, 字段5 TEXT,
+  字段6 TEXT, 字段7 TEXT, 字段8 TEXT, 字段9 TEXT, 字段10 TEXT, 字段11 TEXT, 字段12 TEXT, 字段13 TEXT, 字段14 TEXT, 字段15 TEXT, 字段16 TEXT);
+CREATE TABLE 索引字段 (索引字段集合ID TEXT, 字段ID TEXT);
+CREATE TABLE 任务信息表 (ID TEXT PRIMARY KEY, 所选索引模板ID TEXT);
+CREATE TABLE SetupData (ProID TEXT PRIMARY KEY, Name TEXT, Ctrol INT DEFAULT 0, Value INT DEFAULT 0, FieldCtrol MEMO);
+-- 索引模板读取的字段信息就是字段设置里建立的字段
+CREATE VIEW 字段信息表 AS SELECT ProID AS ID, Name AS 字段名, Ctrol AS 字段类型, Value AS 字段值类型, FieldCtrol AS 字段值 FROM SetupData;
+
+-- 全文索引（TelneDex 的 LuceneNet）
+CREATE TABLE T_DocI (DID TEXT PRIMARY KEY, FVID TEXT, DN TEXT, DTY TEXT, DSI INT DEFAULT 0, DMD DATETIME);
+CREATE TABLE T_FdrI (FID TEXT PRIMARY KEY, FN TEXT);
+CREATE TABLE T_FDR (FID TEXT, DID TEXT, DL INT DEFAULT 0);
+CREATE TABLE T_DocCIndex (DCID INTEGER PRIMARY KEY AUTOINCREMENT, FID TEXT, IndexFlag INT DEFAULT 0, DID TEXT, FVID TEXT, DN TEXT, DTY TEXT);
