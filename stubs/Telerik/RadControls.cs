@@ -167,6 +167,13 @@ namespace Telerik.WinControls.UI
 
         public string ThemeName { get; set; }
 
+        /// <summary>经由 CheckState 设置，CheckStateChanged 随之发生（Mono 的 CheckBox.Checked 不发此事件）</summary>
+        public new bool Checked
+        {
+            get { return base.Checked; }
+            set { CheckState = value ? CheckState.Checked : CheckState.Unchecked; }
+        }
+
         public ContentAlignment TextAlignment { get { return TextAlign; } set { TextAlign = value; } }
 
         public ContentAlignment CheckAlignment { get { return CheckAlign; } set { CheckAlign = value; } }
