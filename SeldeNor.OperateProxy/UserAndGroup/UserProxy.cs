@@ -1,0 +1,24 @@
+using SeldeNor.Entity.UserAndGroup;
+using SeldeNor.OperateImp;
+
+namespace SeldeNor.OperateProxy.UserAndGroup
+{
+    /// <summary>
+    /// 用户
+    /// </summary>
+    public class UserProxy
+    {
+        /// <summary>
+        /// 当前登录的用户（登录时设定，未登录为 null）
+        /// </summary>
+        public static User LogonedUser { get; set; }
+
+        /// <summary>
+        /// 修改用户信息（名称、密码、说明）
+        /// </summary>
+        public static ReturnMessage UpdateUser(User user)
+        {
+            return ReturnMessage.Result(new ImpOperator().UpdateUserInfo(user), "修改用户“" + user.Name + "”的信息失败。");
+        }
+    }
+}
