@@ -29,7 +29,7 @@ CREATE TABLE folderclickcount (folderid TEXT, clickcount INT DEFAULT 0);
 CREATE TABLE Document (ID TEXT PRIMARY KEY, FolderID TEXT, EnterpriseID TEXT, CurrentVerID TEXT, FileType TEXT, Size TEXT,
   CreateDate DATETIME, dModifyDate DATETIME, CreateUser TEXT, bCheckState INT DEFAULT 0, sCheckOutUserName TEXT, has_process INT DEFAULT 0,
   DocReadNums INT DEFAULT 0, iPageCount INT DEFAULT 1, iColorValue INT DEFAULT 0, iSortIndex INT DEFAULT 0, wzh_sName TEXT, Title TEXT,
-  sDescription MEMO, Survey INT DEFAULT 0, sPageCount INT DEFAULT 0, DocumentState INT DEFAULT 0,
+  sDescription MEMO, Survey INT DEFAULT 0, sPageCount INT DEFAULT 0, LinkFlag INT DEFAULT 0,
   Index0 TEXT, Index1 TEXT, Index2 TEXT, Index3 TEXT, Index4 TEXT, Index5 TEXT, Index6 TEXT, Index7 TEXT,
   Index8 TEXT, Index9 TEXT, Index10 TEXT, Index11 TEXT, Index12 TEXT, Index13 TEXT, Index14 TEXT, Index15 TEXT);
 CREATE TABLE Version (ID TEXT PRIMARY KEY, DocumentID TEXT, NAME TEXT, iByteVersion INT DEFAULT 0, dDate DATETIME, sModifyUser TEXT,
@@ -49,7 +49,7 @@ CREATE TABLE LinkModuleDocument (DocumentID TEXT);
 -- 文档包（ImpDocBagOperate）
 CREATE TABLE SeldeNorDocBag (DocBagID TEXT PRIMARY KEY, DocBagName TEXT, Description MEMO, DocBagType TEXT, CreateUser TEXT,
   ImageIndex INT DEFAULT 0);
-CREATE TABLE SeldeNorDoc (DocID TEXT, DocBagID TEXT, DocName TEXT, ParentID TEXT, ID TEXT, Name TEXT, DTI TEXT,
+CREATE TABLE SeldeNorDoc (DocID TEXT, DocBagID TEXT, DocName TEXT, ParentID TEXT, DTI TEXT,
   CreateDate DATETIME, ModifyDate DATETIME, CreateUser TEXT, DocumentType TEXT, Size TEXT, DocumentState INT DEFAULT 0, Meno MEMO,
   SortIndex INT DEFAULT 0, ColorValue INT DEFAULT 0, PageCount INT DEFAULT 1, IsDocumentLink INT DEFAULT 0);
 

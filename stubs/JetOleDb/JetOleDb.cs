@@ -2,7 +2,8 @@
 // Mono 不实现 System.Data.OleDb，这里只有程序调用的类型与成员，交给 SQLite（Mono.Data.Sqlite，Debian 的 libsqlite3-0）：
 // - 连接串中的 Data Source 按 Jet 的写法取（反斜杠、相对于程序目录），库文件不存在时用同名 .sql 脚本建库；
 // - 参数按位置绑定（? 与 @名称 都按出现的先后取参数集合中的下一个），与 Jet 相同；
-// - 只把程序实际发出的 Jet 专有 SQL 改成 SQLite 的：Delete * From、Now()、Select Top n、#日期# 常量；
+// - 只把程序实际发出的 Jet 专有 SQL 改成 SQLite 的：Delete * From、Now()、Select Top n、#日期# 常量、多表 Update；
+// - 日期文本参数按 Jet 存日期的方式统一成 yyyy-MM-dd HH:mm:ss；
 // - 数据库密码（Jet OLEDB:Database Password）不起作用。
 using System.Collections;
 using System.Collections.Generic;
@@ -241,6 +242,7 @@ namespace System.Data.OleDb
         private static readonly Regex Token = new Regex(@"'(?:[^']|'')*'|#(\d{4}-\d{1,2}-\d{1,2}(?: \d{1,2}:\d{2}(?::\d{2})?)?)#|(\bDelete\s+\*\s+From\b)|(\bNow\s*\(\s*\))|\?|@\w+", RegexOptions.IgnoreCase | RegexOptions.Compiled);
         private static readonly Regex Top = new Regex(@"^\s*Select\s+Top\s+(\d+)\s", RegexOptions.IgnoreCase | RegexOptions.Compiled);
 
+        private static readonly Regex UpdateJoin = new Regex(@"^\s*Update\s+(\w+)\s+(\w+)\s*,\s*(\w+)\s+(\w+)\s+Set\s+(.+?)\s+Where\s+(.+)$", RegexOptions.IgnoreCase | RegexOptions.Singleline | RegexOptions.Compiled);
         private static readonly Regex DateText = new Regex(@"^\d{4}-\d{1,2}-\d{1,2}(?: \d{1,2}:\d{2}(?::\d{2})?)?\s*$", RegexOptions.Compiled);
 
         /// <summary>Jet 把日期文本存成日期：这里统一成 SQLite 能比较、能读回的 yyyy-MM-dd HH:mm:ss</summary>
@@ -267,6 +269,20 @@ namespace System.Data.OleDb
                 return "?";
             });
             parameterCount = count;
+            Match update = UpdateJoin.Match(text);
+            if (update.Success)
+            {
+                // Jet 的多表 Update a, b Set a.X=b.Y Where …：SQLite 写作 Update a Set X=b.Y From b Where …
+                string alias = update.Groups[2].Value + ".";
+                string[] sets = update.Groups[5].Value.Split(',');
+                for (int i = 0; i < sets.Length; i++)
+                {
+                    sets[i] = sets[i].Trim();
+                    if (sets[i].StartsWith(alias, StringComparison.OrdinalIgnoreCase)) sets[i] = sets[i].Substring(alias.Length);
+                }
+                text = "Update " + update.Groups[1].Value + " AS " + update.Groups[2].Value + " Set " + string.Join(",", sets)
+                    + " From " + update.Groups[3].Value + " AS " + update.Groups[4].Value + " Where " + update.Groups[6].Value;
+            }
             Match top = Top.Match(text);
             if (top.Success)
                 text = "Select " + text.Substring(top.Length).TrimEnd().TrimEnd(';') + " LIMIT " + top.Groups[1].Value;

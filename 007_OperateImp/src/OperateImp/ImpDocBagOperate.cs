@@ -23,14 +23,15 @@ namespace SeldeNor.OperateImp
         public bool CreateDocumentBag(DocumentBag documentBag)
         {
             bool flag = false;
-            OleDbParameter[] arrayParameter = new OleDbParameter[5];
-            string sql = "insert into SeldeNorDocBag(DocBagID,DocBagName,Description,DocBagType," + "CreateUser,DocBagImageIndex) values(?,?,?,?,?,?)";
+            OleDbParameter[] arrayParameter = new OleDbParameter[6];
+            string sql = "insert into SeldeNorDocBag(DocBagID,DocBagName,Description,DocBagType," + "CreateUser,ImageIndex) values(?,?,?,?,?,?)";
 
             arrayParameter[0] = new OleDbParameter("DocBagID", documentBag.ID);
             arrayParameter[1] = new OleDbParameter("DocBagName", documentBag.Name);
             arrayParameter[2] = new OleDbParameter("Description", documentBag.Description);
-            arrayParameter[3] = new OleDbParameter("CreateUser", documentBag.CreateUser);
-            arrayParameter[4] = new OleDbParameter("DocBagtype",(documentBag.DocBagType==enmDocumentBagType.InternalType?0:1));
+            arrayParameter[3] = new OleDbParameter("DocBagtype",(documentBag.DocBagType==enmDocumentBagType.InternalType?"Internal":"UserDefine"));
+            arrayParameter[4] = new OleDbParameter("CreateUser", documentBag.CreateUser);
+            arrayParameter[5] = new OleDbParameter("ImageIndex", 0);
             flag = impDataBase.ExecuteUpdateSql(sql, arrayParameter);
             return flag;
         }
@@ -87,8 +88,8 @@ namespace SeldeNor.OperateImp
             {
                 string[] arrayCommand;
                 arrayCommand = new string[2];
-                arrayCommand[0] = "Select DocBagID,DocBagName,Description,DocBagType,CreateUser From SeldeNorDocBag Where DocBagID=" + "'" + EscapeSqlValue(docBagId) + "'";
-                arrayCommand[1] = "Select * From SeldeNorDoc Where DocBagID=" + "'" + EscapeSqlValue(docBagId) + "'" + " OrderBy DocName";
+                arrayCommand[0] = "Select DocBagID,DocBagName,Description,DocBagType,CreateUser,ImageIndex From SeldeNorDocBag Where DocBagID=" + "'" + EscapeSqlValue(docBagId) + "'";
+                arrayCommand[1] = "Select *,DocID As ID,DocName As Name From SeldeNorDoc Where DocBagID=" + "'" + EscapeSqlValue(docBagId) + "'" + " Order By DocName";
                 string[] arrayReceive;
                 arrayReceive = new string[2];
                 arrayReceive[0] = "DocBag";
@@ -108,7 +109,7 @@ namespace SeldeNor.OperateImp
                 }
                 DataRow dataRow = dataSet.Tables["DocBag"].Rows[0];
                 documentBag = new DocumentBag(dataRow["DocBagID"].ToString(),dataRow["DocBagName"].ToString(),
-                    dataRow["CreateUser"].ToString(), dataRow["Description"].ToString(), (dataRow["DocBagType"].ToString() == "Internal" ? enmDocumentBagType.InternalType : enmDocumentBagType.UserDefine), dataRow["ImageIndex"].ToString());
+                    dataRow["Description"].ToString(), dataRow["CreateUser"].ToString(), (dataRow["DocBagType"].ToString() == "Internal" ? enmDocumentBagType.InternalType : enmDocumentBagType.UserDefine), dataRow["ImageIndex"].ToString());
                 foreach (DataRow row in dataSet.Tables["Doc"].Rows)
                 {
                     DocumentProperty documentProperty;
@@ -161,7 +162,7 @@ namespace SeldeNor.OperateImp
                 listDocBag = new List<DocumentBag>(20);
                 while (reader.Read())
                 {
-                    documentBag = new DocumentBag(reader["DocBagID"].ToString(), reader["DocBagName"].ToString(), reader["CreateUser"].ToString(), reader["Description"].ToString(), (reader["DocBagType"].ToString() == "Internal" ? enmDocumentBagType.InternalType : enmDocumentBagType.UserDefine), reader["ImageIndex"].ToString());
+                    documentBag = new DocumentBag(reader["DocBagID"].ToString(), reader["DocBagName"].ToString(), reader["Description"].ToString(), reader["CreateUser"].ToString(), (reader["DocBagType"].ToString() == "Internal" ? enmDocumentBagType.InternalType : enmDocumentBagType.UserDefine), reader["ImageIndex"].ToString());
                    listDocBag.Add(documentBag);
                 }
             }
@@ -207,7 +208,7 @@ namespace SeldeNor.OperateImp
                 listDocBag = new List<DocumentBag>(20);
                 while (reader.Read())
                 {
-                    documentBag = new DocumentBag(reader["DocBagID"].ToString(), reader["DocBagName"].ToString(), reader["CreateUser"].ToString(), reader["Description"].ToString(), enmDocumentBagType.UserDefine, reader["ImageIndex"].ToString());
+                    documentBag = new DocumentBag(reader["DocBagID"].ToString(), reader["DocBagName"].ToString(), reader["Description"].ToString(), reader["CreateUser"].ToString(), enmDocumentBagType.UserDefine, reader["ImageIndex"].ToString());
                     listDocBag.Add(documentBag);
                 }
             }
@@ -241,7 +242,7 @@ namespace SeldeNor.OperateImp
 
             bool flag = false;
             OleDbParameter[] arrayParameter = new OleDbParameter[2];
-            string sql = "Update SeldeNorDoc Set DocBagID=? Where DocID=?";
+            string sql = "Insert Into SeldeNorDoc(DocBagID,DocID) Values(?,?)";
 
             arrayParameter[0] = new OleDbParameter("DocBagID", docBagId);
             arrayParameter[1] = new OleDbParameter("DocID", docId);
@@ -294,8 +295,8 @@ namespace SeldeNor.OperateImp
 
             string sql = "Select Count(*) From SeldeNorDoc Where DocID=? and DocBagID=?";
 
-            arrayParameter[0] = new OleDbParameter("DocBagID", docBagId);
-            arrayParameter[1] = new OleDbParameter("DocID", docId);
+            arrayParameter[0] = new OleDbParameter("DocID", docId);
+            arrayParameter[1] = new OleDbParameter("DocBagID", docBagId);
             result = impDataBase.ExecuteScalar(sql, arrayParameter);
             if (result == null)
             {
@@ -428,14 +429,14 @@ namespace SeldeNor.OperateImp
             reader = null;
             try
             {
-                reader = impDataBase.RunSelectTable("DocBagTypeIs" + name + "Order By DocBagName");
+                reader = impDataBase.RunSelectTable(DocBagTypeIs + "'" + EscapeSqlValue(name) + "'" + " Order By DocBagName");
                 if (reader == null)
                 {
                     return null;
                 }
                 if (reader.Read())
                 {
-                    documentBag = new DocumentBag(reader["DocBagID"].ToString(), reader["DocBagName"].ToString(),  reader["CreateUser"].ToString(),reader["Description"].ToString(), (reader["DocBagType"].ToString() == "Internal" ? enmDocumentBagType.InternalType : enmDocumentBagType.UserDefine), reader["ImageIndex"].ToString());
+                    documentBag = new DocumentBag(reader["DocBagID"].ToString(), reader["DocBagName"].ToString(),  reader["Description"].ToString(),reader["CreateUser"].ToString(), (reader["DocBagType"].ToString() == "Internal" ? enmDocumentBagType.InternalType : enmDocumentBagType.UserDefine), reader["ImageIndex"].ToString());
                 }
             }
             catch (Exception ex)
@@ -469,7 +470,7 @@ namespace SeldeNor.OperateImp
             reader = null;
             try
             {
-                reader = impDataBase.RunSelectTable("DocBagTypeIs" + "UserDefine" +"DocCotainThatDocName" + "'" + EscapeSqlValue(docName) + "'" + "Order By DocBagName");
+                reader = impDataBase.RunSelectTable(DocBagTypeIs + "'UserDefine' And" + DocCotainThatDocName + "'" + EscapeSqlValue(docName) + "')" + " Order By DocBagName");
                 if (reader == null)
                 {
                     return null;
@@ -478,7 +479,7 @@ namespace SeldeNor.OperateImp
                 listDocBag = new List<DocumentBag>(20);
                  while (reader.Read())
                  {
-                     documentBag = new DocumentBag(reader["DocBagID"].ToString(), reader["DocBagName"].ToString(), reader["CreateUser"].ToString(), reader["Description"].ToString(), enmDocumentBagType.UserDefine, reader["ImageIndex"].ToString());
+                     documentBag = new DocumentBag(reader["DocBagID"].ToString(), reader["DocBagName"].ToString(), reader["Description"].ToString(), reader["CreateUser"].ToString(), enmDocumentBagType.UserDefine, reader["ImageIndex"].ToString());
                     listDocBag.Add(documentBag);
                 }
               
@@ -514,7 +515,7 @@ namespace SeldeNor.OperateImp
             reader = null;
             try
             {
-                reader = impDataBase.RunSelectTable("DocCotainThatDocName" + "'" + EscapeSqlValue(docName) + "'" + "Order By DocBagName");
+                reader = impDataBase.RunSelectTable("Select * From SeldeNorDocBag Where" + DocCotainThatDocName + "'" + EscapeSqlValue(docName) + "')" + " Order By DocBagName");
                 if (reader == null)
                 {
                     return null;
@@ -523,7 +524,7 @@ namespace SeldeNor.OperateImp
                 listDocBag = new List<DocumentBag>(20);
                 while (reader.Read())
                 {
-                    documentBag = new DocumentBag(reader["DocBagID"].ToString(), reader["DocBagName"].ToString(), reader["CreateUser"].ToString(), reader["Description"].ToString(), (reader["DocBagType"].ToString() == "Internal" ? enmDocumentBagType.InternalType : enmDocumentBagType.UserDefine), reader["ImageIndex"].ToString());
+                    documentBag = new DocumentBag(reader["DocBagID"].ToString(), reader["DocBagName"].ToString(), reader["Description"].ToString(), reader["CreateUser"].ToString(), (reader["DocBagType"].ToString() == "Internal" ? enmDocumentBagType.InternalType : enmDocumentBagType.UserDefine), reader["ImageIndex"].ToString());
                     listDocBag.Add(documentBag);
                 }
 
@@ -543,6 +544,16 @@ namespace SeldeNor.OperateImp
             }
             return listDocBag;
         }
+
+        /// <summary>
+        /// 按文档包类型查询
+        /// </summary>
+        private const string DocBagTypeIs = "Select * From SeldeNorDocBag Where DocBagType=";
+
+        /// <summary>
+        /// 包含指定文档名的文档包
+        /// </summary>
+        private const string DocCotainThatDocName = " DocBagID In (Select DocBagID From SeldeNorDoc Where DocName=";
 
         private static string EscapeSqlValue(string value)
         {

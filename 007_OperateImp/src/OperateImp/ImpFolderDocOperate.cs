@@ -324,10 +324,11 @@ namespace SeldeNor.OperateImp
             }
             string safeFolderId = EscapeSqlValue(folderId);
             string[] sqls = { 
-                                "SELECT FolderName, FolderID, ParentID FROM Tb_Folder WHERE FolderID = '"
+                                "SELECT FolderID AS ID, FolderName AS NAME, CreateDate AS CREATE_DATE, CreateUser AS CREATE_USER, Description AS MENO, "
+                                + "ParentID AS PARENT_ID, ObjectType AS OBJECT_TYPE, FPath AS FPATH, ColorValue AS COLOR FROM Tb_Folder WHERE FolderID = '"
                                 + safeFolderId + "'",
-                                "SELECT DocumentName, DocumentID, DocumentType, DocumentState, DocumentTitle, "
-                                + "ColorValue, CreateDate, CreateUser, Description, CurrentVerID, SortIndex, LinkFlag, Size "
+                                "SELECT FolderID AS ParentID, DocumentID AS ID, DocumentName AS Name, DocumentType, DocumentState, DocumentTitle AS DTI, ModifyDate, PageCount, "
+                                + "ColorValue, CreateDate, CreateUser, Description AS Meno, CurrentVerID, SortIndex, LinkFlag AS IsDocumentLink, Size "
                                 + "FROM Tb_Document WHERE (FolderID = '" + safeFolderId 
                                 + "')" + orderBy, 
                                 "SELECT ViewListIndexTemplateID FROM Tb_Folder There "

@@ -52,7 +52,7 @@ namespace SeldeNor.OperateImp
             if (flag)
             {
                 str = string.Concat(str, num, ";");
-                string str1 = "select * from Folder where ObjectID=\u003F for update";
+                string str1 = "insert into Folder(ObjectID,Name,CreateDate,CreateUser,Description,ParentID,Type,intorderID,SortIndex,ParentColor) values(\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F)";
                 oleDbParameters[0] = new OleDbParameter("ObjectID", folderProperty.ID);
                 oleDbParameters[1] = new OleDbParameter("Name", folderProperty.Name);
                 DateTime createDate = folderProperty.CreateDate;
@@ -83,7 +83,7 @@ namespace SeldeNor.OperateImp
         public bool DeleteFolder(string folderID)
         {
             string safeID = EscapeSql(folderID);
-            string[] strArray = new string[] { "delete from  FolderAndDoc where  FolderID='" + safeID + "'", "delete from Document where FolderID in (select ObjectID from Folder where parent='" + safeID + "')", "delete from  DocAndAclInFolder where  FolderID in (select ObjectID from Folder where  parent='" + safeID + "')", "delete from Folder where  objectid='" + safeID + "';", "delete from folderclickcount where folderid='" + safeID + "';" };
+            string[] strArray = new string[] { "delete from  FolderAndDoc where  FolderID='" + safeID + "'", "delete from Document where FolderID in (select ObjectID from Folder where ParentID='" + safeID + "')", "delete from  DocAndAclInFolder where  FolderID in (select ObjectID from Folder where  ParentID='" + safeID + "')", "delete from Folder where  objectid='" + safeID + "';", "delete from folderclickcount where folderid='" + safeID + "';" };
             return impDataBase.ExecuteUpdateSql(strArray);
         }
 
@@ -208,7 +208,7 @@ namespace SeldeNor.OperateImp
         {
             string str;
             object objCountRow;
-            string str1 = string.Concat("select createTime from Folder where ObjectID='", EscapeSql(folderID), "' ;");
+            string str1 = string.Concat("select intorderID from Folder where ObjectID='", EscapeSql(folderID), "' ;");
             objCountRow = impDataBase.ExecuteScalar(str1);
             if (objCountRow == null)
             {
@@ -228,21 +228,12 @@ namespace SeldeNor.OperateImp
             StringBuilder stringBuilder;
             object obj;
             stringBuilder = new StringBuilder(150);
-            string strIDList = string.Concat("select intorderID from folder where Position(", level.ToString());
+            // MySQL 版的排序编号语句（Position/Concat）已残缺：新编号取现有目录数加一
+            string strIDList = "select count(*) from folder";
             obj = impDataBase.ExecuteScalar(strIDList);
             if (obj != null)
             {
                 result_1 = (Convert.ToInt32(obj)) + 1;
-            }
-            else
-            {
-                result_1 = 0;
-            }
-            stringBuilder.Append("update folder set intorderID=Concat(Left(Replace(intorderID,'_',''),");
-            stringBuilder.Append(level);
-            if (impDataBase.ExecuteUpdateSql(new string[] { stringBuilder.ToString() }))
-            {
-                result_1 = UpdateOrderNumber(level, 1);
             }
             else
             {
@@ -310,18 +301,18 @@ namespace SeldeNor.OperateImp
                     }
                 case enmFolderSort.ByName:
                     {
-                        str = "ViewByName";
+                        str = "Name";
                         break;
                     }
                 case enmFolderSort.ByUpdate:
                 case enmFolderSort.ByCreate:
                     {
-                        str = "ViewByDate";
+                        str = "CreateDate";
                         break;
                     }
             }
             string safeID = EscapeSql(folderID);
-            string[] sqlArray = new string[] { "select top 1 * from Folder where ObjectID='" + safeID + "'", "select * from Folder where parentid='" + safeID + "' Order by SortIndex," + str, "select top 1 iconid as viewlistindextemplate from view where objectid='" + safeID + "'" };
+            string[] sqlArray = new string[] { "select top 1 " + FolderColumns + " from Folder where ObjectID='" + safeID + "'", "select " + FolderColumns + " from Folder where parentid='" + safeID + "' Order by SortIndex," + str, "select top 1 iconid as viewlistindextemplate from [view] where objectid='" + safeID + "'" };
             string[] tableNames = new string[] { "Folder", "SubFolder", "ViewTemplate" };
             dataSet = impDataBase.RunSelectDataSet(sqlArray, tableNames);
             if (dataSet == null)
@@ -420,6 +411,10 @@ namespace SeldeNor.OperateImp
         #endregion
 
         #region 私有成员
+        /// <summary>
+        /// 目录表的列，以 FolderProperty 读取的名称返回
+        /// </summary>
+        private const string FolderColumns = "ObjectID as SID,Name as SNAME,ParentID as SPARENTID,CreateDate as DCREATEDATE,CreateUser as SCREATEUSER,Description as SMENO,Type as SEOBJTYPE,FPath as SFPATH,SortIndex as SIDX,ParentColor as SC";
         private static string EscapeSql(string value)
         {
             return value == null ? null : value.Replace("'", "''");

@@ -166,8 +166,8 @@ namespace SeldeNor.OperateImp
         {
             string[] tableNameArr;
             bool blnFlag;
-            tableNameArr = new string[] { "Document", "FullIndex", "FolderAndDocumentAcl", "IndexTemplate", "Version",
-                "FolderIndexTemplateSet", "FolderAcl", "Folder", "DocumentLog", "LinkModuleDocument" };
+            tableNameArr = new string[] { "Delete From Document", "Delete From FullIndex", "Delete From FolderAndDocumentAcl", "Delete From IndexTemplate", "Delete From Version",
+                "Delete From FolderIndexTemplateSet", "Delete From FolderAcl", "Delete From Folder", "Delete From DocumentLog", "Delete From LinkModuleDocument" };
             blnFlag = impDataBase.ExecuteUpdateSql(tableNameArr);
             return blnFlag;
         }
@@ -294,7 +294,7 @@ namespace SeldeNor.OperateImp
             string sqlStr;
             DataTable resDatatable;
             DocumentProperty docProperty;
-            sqlStr = "Select * From Document Where ID='" + EscapeSqlValue(docId) + "'";
+            sqlStr = "Select " + DocumentColumns + " From Document Where ID='" + EscapeSqlValue(docId) + "'";
             resDatatable = impDataBase.RunSelectDataTable(sqlStr);
             if (resDatatable == null)
             {
@@ -322,7 +322,7 @@ namespace SeldeNor.OperateImp
             DataTable resDatatable;
             DocumentProperty docProperty;
 
-            sqlStr = "Select * From Document Where ID='" + EscapeSqlValue(docId) + "'";
+            sqlStr = "Select " + DocumentColumns + " From Document Where ID='" + EscapeSqlValue(docId) + "'";
             resDatatable = impDataBase.RunSelectDataTable(sqlStr);
             if (resDatatable == null)
             {
@@ -350,7 +350,8 @@ namespace SeldeNor.OperateImp
             int intMaxVer;
             sqlStr = "Select max(iByteVersion) From Version Where DocumentID=?";
             oleDbParameters = new OleDbParameter[] { new OleDbParameter("ID", docId) };
-            intMaxVer = ((int)impDataBase.ExecuteScalar(sqlStr, oleDbParameters));
+            object objMax = impDataBase.ExecuteScalar(sqlStr, oleDbParameters);
+            intMaxVer = objMax is int ? (int)objMax : 0;
             return intMaxVer;
         }
         /// <summary>
@@ -392,15 +393,15 @@ namespace SeldeNor.OperateImp
             OleDbParameter[] oleDbParameters;
             bool blnMethodOk;
             oleDbParameters = new OleDbParameter[7];
-            sqlStr = @"Update Document set ID=?,iPageCount=?,FileType=?,Size=?,CreateDate=?,
+            sqlStr = @"Update Document set CurrentVerID=?,iPageCount=?,FileType=?,Size=?,CreateDate=?,
                         dModifyDate=? Where ID=?";
-            oleDbParameters[0] = new OleDbParameter("ID", fileVersionProperty.DocumentID);
-            oleDbParameters[1] = new OleDbParameter("ID", fileVersionProperty.ID);
+            oleDbParameters[0] = new OleDbParameter("ID", fileVersionProperty.ID);
+            oleDbParameters[1] = new OleDbParameter("iPageCount", fileVersionProperty.PageCount);
             oleDbParameters[2] = new OleDbParameter("FileType", fileVersionProperty.FileType);
             oleDbParameters[3] = new OleDbParameter("Size", fileVersionProperty.Size);
             oleDbParameters[4] = new OleDbParameter("CreateDate", fileVersionProperty.CreateDate.ToString("yyyy-MM-dd HH:mm:ss"));
             oleDbParameters[5] = new OleDbParameter("dDate", fileVersionProperty.ModifyDate.ToString("yyyy-MM-dd HH:mm:ss"));
-            oleDbParameters[6] = new OleDbParameter("iPageCount", fileVersionProperty.PageCount);
+            oleDbParameters[6] = new OleDbParameter("ID", fileVersionProperty.DocumentID);
             blnMethodOk = impDataBase.ExecuteUpdateSql(sqlStr, oleDbParameters);
             return blnMethodOk;
         }
@@ -524,6 +525,12 @@ namespace SeldeNor.OperateImp
 
             return returnFlag;
         }
+
+        /// <summary>
+        /// 文档表的列，以 DocumentProperty 读取的名称返回
+        /// </summary>
+        private const string DocumentColumns = "ID,FolderID As ParentID,CurrentVerID As FVID,wzh_sName As Name,Title As DTI,CreateDate,dModifyDate As ModifyDate,CreateUser,"
+            + "FileType As DocumentType,Size,bCheckState As DocumentState,sDescription As Meno,iSortIndex As SortIndex,iColorValue As ColorValue,iPageCount As PageCount,LinkFlag As IsDocumentLink";
 
         private static string EscapeSqlValue(string value)
         {
