@@ -355,17 +355,17 @@ namespace SeldeNor.Control
         {
             string enumString = SeldeNor.Utility.SystemAndNet.ReadRegistry(SeldeNor.Entity.RegisterItem.FolderSortType);
             SeldeNor.Entity.FolderAndDocument.enmFolderSort sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.ByName;
-            if (enumString == "Normail")
+            if (enumString == "CreateDate")
             {
-                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.ByIndex;
+                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.eCreateDate;
             }
-            else if (enumString == "Level")
+            else if (enumString == "DoczZhiNeng")
             {
-                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.ByLevel;
+                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.eFolderNameZhiNeng;
             }
-            else if (enumString == "DownLoad")
+            else if (string.IsNullOrEmpty(enumString))
             {
-                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.ByDownLoad;
+                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.eNone;
             }
             return sortType;
         }
@@ -374,17 +374,17 @@ namespace SeldeNor.Control
         {
             string enumString = SeldeNor.Utility.SystemAndNet.ReadRegistry(SeldeNor.Entity.RegisterItem.DocSortType);
             SeldeNor.Entity.FolderAndDocument.enmFolderSort sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.ByName;
-            if (enumString == "Normail")
+            if (enumString == "CreateDate")
             {
-                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.ByIndex;
+                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.eCreateDate;
             }
-            else if (enumString == "Level")
+            else if (enumString == "DoczZhiNeng")
             {
-                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.ByLevel;
+                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.eFolderNameZhiNeng;
             }
-            else if (enumString == "DownLoad")
+            else if (string.IsNullOrEmpty(enumString))
             {
-                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.ByDownLoad;
+                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.eNone;
             }
             return sortType;
         }

@@ -5,6 +5,7 @@ namespace SeldeNor.Entity
         eAdd,
         eModify,
         eDelete,
-        eNone
+        eNone,
+        Add = eAdd, Modify = eModify, Delete = eDelete, None = eNone
     }
 }

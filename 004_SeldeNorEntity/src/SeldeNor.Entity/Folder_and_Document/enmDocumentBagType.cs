@@ -5,6 +5,7 @@ namespace SeldeNor.Entity.FolderAndDocument
         eSystem,
         eUserDefine,
         InternalType = eSystem,
-        UserDefine = eUserDefine
+        UserDefine = eUserDefine,
+        消息 = eSystem, 公共 = eUserDefine
     }
 }

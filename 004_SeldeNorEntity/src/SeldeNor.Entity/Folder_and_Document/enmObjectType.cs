@@ -6,6 +6,8 @@ namespace SeldeNor.Entity.FolderAndDocument
         eDocumentFolder,
         eFolder,
         eDocumentBag,
-        eHTMLDocument
+        eHTMLDocument,
+        Folder = eFolder, enmFolder = eFolder, wDirFil = eFolder, Document = eDocument,
+        Documents = eDocumentFolder, File = eDocumentFolder, wFile = eDocumentFolder
     }
 }

@@ -3,6 +3,7 @@ namespace SeldeNor.Entity.FolderAndDocument
     public enum enmScheduleType
     {
         eScheduleEvent,
-        eScheduleDocument
+        eScheduleDocument,
+        Document = eScheduleDocument, 提醒 = eScheduleEvent
     }
 }

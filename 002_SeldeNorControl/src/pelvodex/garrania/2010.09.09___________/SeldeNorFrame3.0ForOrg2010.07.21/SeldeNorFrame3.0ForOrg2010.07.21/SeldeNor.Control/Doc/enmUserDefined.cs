@@ -102,7 +102,9 @@ namespace SeldeNor.Control
         /// <summary>
         /// 目录模版文件ITP
         /// </summary>
-        eIndexTemplate = 2
+        eIndexTemplate = 2,
+
+        eAll = eLargeIcon
     }
 
     /// <summary>
