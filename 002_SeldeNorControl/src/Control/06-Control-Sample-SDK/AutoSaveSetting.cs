@@ -112,7 +112,7 @@ namespace SeldeNor.Control
                 bool bHasChildNodes = mAutoSaveTemplates.Count > 0;
                 for (int i = 0; bHasChildNodes && i < mAutoSaveTemplates.Count; i++)
                 {
-                    node = xmldoc.SelectSingleNode("/AutoSaveSetting/IndexTemplate[@IndexTemplateID=" + mAutoSaveTemplates[i].IndexTemplateID + "]");
+                    node = xmldoc.SelectSingleNode("/AutoSaveSetting/IndexTemplate[@IndexTemplateID='" + mAutoSaveTemplates[i].IndexTemplateID + "']");
                     bContinue = node == null;
                     if (bContinue)
                     {

@@ -11,7 +11,7 @@ namespace SeldeNor.Control
 
         static SearchSettings()
         {
-            ConfigPath = GeneralFunction.ApplicationPath + "\\RunApplication_Settings.xml";
+            ConfigPath = GeneralFunction.ApplicationPath + "RunApplication_Settings.xml";
             bInitSettings = false;
             sDocGerenalIndexSearchView = "Công Việc";
             sFolderGerenalIndexSearchView = "";

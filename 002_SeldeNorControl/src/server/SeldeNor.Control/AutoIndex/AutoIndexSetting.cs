@@ -131,7 +131,7 @@ namespace SeldeNor.Control
 
                 for (int i = 0; i < mAutoIndexTemplates.Count; i++)
                 {
-                    node = doc.SelectSingleNode("AutoIndex[IndexTemplateID[" + mAutoIndexTemplates[i].IndexTemplateID + "]]");
+                    node = doc.DocumentElement.SelectSingleNode("AutoIndex[@IndexTemplateID='" + mAutoIndexTemplates[i].IndexTemplateID + "']");
                     if (node == null)
                     {
                         node = doc.CreateElement("AutoIndex");
