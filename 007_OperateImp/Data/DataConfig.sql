@@ -82,6 +82,11 @@ CREATE TABLE 索引字段 (索引字段集合ID TEXT, 字段ID TEXT);
 CREATE TABLE 任务信息表 (ID TEXT PRIMARY KEY, 所选索引模板ID TEXT);
 CREATE TABLE SetupData (ProID TEXT PRIMARY KEY, Name TEXT, Ctrol INT DEFAULT 0, Value INT DEFAULT 0, FieldCtrol MEMO);
 -- 索引模板读取的字段信息就是字段设置里建立的字段
+-- 字段是否被索引模板引用：模板的第一个字段记在 索引字段集合名称，其余在 字段1..字段16
+CREATE VIEW FieldUse AS SELECT ID AS Name, 索引字段集合名称 AS FieldCtrol, 字段1 AS FieldCtrol1, 字段2 AS FieldCtrol2, 字段3 AS FieldCtrol3,
+  字段4 AS FieldCtrol4, 字段5 AS FieldCtrol5, 字段6 AS FieldCtrol6, 字段7 AS FieldCtrol7, 字段8 AS FieldCtrol8, 字段9 AS FieldCtrol9,
+  字段10 AS FieldCtrol10, 字段11 AS FieldCtrol11, 字段12 AS FieldCtrol12, 字段13 AS FieldCtrol13, 字段14 AS FieldCtrol14,
+  字段15 AS FieldCtrol15, 字段16 AS FieldCtrol16 FROM 索引字段集合;
 CREATE VIEW 字段信息表 AS SELECT ProID AS ID, Name AS 字段名, Ctrol AS 字段类型, Value AS 字段值类型, FieldCtrol AS 字段值 FROM SetupData;
 
 -- 全文索引（TelneDex 的 LuceneNet）

@@ -49,7 +49,7 @@ namespace SeldeNor.OperateImp
 
             //建立sql语句
             string basicSql = string.Format("Select Count({0}) From {1} Where ", 
-                Item.ProType_Name, ProObject.SetupDataTable);
+                Item.ProType_Name, ProObject.FieldUseTable);
             string sql = string.Format("{0} = '{1}'", Item.FieldCtrol, safeName);
             int usedI = 1;
             while (usedI < struUsed)
@@ -105,9 +105,9 @@ namespace SeldeNor.OperateImp
             string fieldCtrol = Convert.ToString(dt.Rows[0][Item.Field_Ctrol]);
             enmFieldType fieldCtrolType = (enmFieldType)Convert.ToInt32(dt.Rows[0][Item.Field_CtrolType]);
             enmFieldValueType fieldValueType = (enmFieldValueType)Convert.ToInt32(dt.Rows[0][Item.Field_ValueType]);
-            string value = dt.Rows[0][Item.ProType_Value].ToString();
+            string id = dt.Rows[0][Item.ProType_ID].ToString();
 
-            Fields field = new Fields(name, fieldCtrol, fieldCtrolType, fieldValueType, value);
+            Fields field = new Fields(id, name, fieldCtrolType, fieldValueType, fieldCtrol);
 
             dt.Dispose();
             return field;
@@ -174,9 +174,9 @@ namespace SeldeNor.OperateImp
                     enmFieldType fieldCtrolType = (enmFieldType)Convert.ToInt32(row[Item.Field_CtrolType]);
                     enmFieldValueType fieldValueType = (enmFieldValueType)Convert.ToInt32(row[Item.Field_ValueType]);
 
-                    string value = row[Item.ProType_Value].ToString();
+                    string id = row[Item.ProType_ID].ToString();
 
-                    fieldList.AddField(new Fields(name, fieldCtrol, fieldCtrolType, fieldValueType, value));
+                    fieldList.AddField(new Fields(id, name, fieldCtrolType, fieldValueType, fieldCtrol));
                 }
             }
             else

@@ -6,6 +6,11 @@ namespace SeldeNor.OperateImp
     internal static class ProObject
     {
         public const string SetupDataTable = "SetupData";
+
+        /// <summary>
+        /// 索引模板所用的字段（查询字段是否被引用）
+        /// </summary>
+        public const string FieldUseTable = "FieldUse";
     }
 
     /// <summary>
@@ -18,7 +23,6 @@ namespace SeldeNor.OperateImp
         public const string Field_CtrolType = "Ctrol";
         public const string Field_ValueType = "Value";
         public const string Field_Ctrol = "FieldCtrol";
-        public const string ProType_Value = "Value";
         public const string FieldCtrol = "FieldCtrol";
     }
 }

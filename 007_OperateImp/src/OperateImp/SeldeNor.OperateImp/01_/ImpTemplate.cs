@@ -33,8 +33,8 @@ namespace SeldeNor.OperateImp
             oleDbParameters[0][1] = new OleDbParameter("@索引模板名称", indexTemplate.Name);
             oleDbParameters[0][2] = new OleDbParameter("@报表格式名", indexTemplate.ReportName);
 
-            strSql[1] = "UPDATE 索引字段集合 SET 索引字段集合名称=@ZdID";
-            oleDbParameters[1] = new OleDbParameter[] { new OleDbParameter("@ZdID", indexTemplate.ID) };
+            strSql[1] = "UPDATE 索引字段集合 SET 索引字段集合名称=@ZdID WHERE ID=@ZdID";
+            oleDbParameters[1] = new OleDbParameter[] { new OleDbParameter("@ZdID", indexTemplate.ID), new OleDbParameter("@ZdID", indexTemplate.ID) };
 
             int fieldCount = indexTemplate.FieldsCount;
             string submitString0 = "";
@@ -124,7 +124,7 @@ namespace SeldeNor.OperateImp
         /// </summary>
         public IndexTemplateList GetAllIndexTemplates()
         {
-            const string GET_INDEX_TEMPLATES = "SELECT A.ID,A.索引名称,A.报表格式名,B.索引字段集合名称,B.字段1,B.字段2,B.字段3,B.字段4,B.字段5,B.字段6,B.字段7,B.字段8,B.字段9,B.字段10,B.字段11,B.字段12,B.字段13,B.字段14,B.字段15,B.字段16 FROM 索引模板 AS A,索引字段集合 AS B WHERE A.ID=B.ID ORDER BY A.ID";
+            const string GET_INDEX_TEMPLATES = "SELECT A.ID AS templateid,A.索引名称 AS name,A.报表格式名 AS report,B.索引字段集合名称,B.字段1,B.字段2,B.字段3,B.字段4,B.字段5,B.字段6,B.字段7,B.字段8,B.字段9,B.字段10,B.字段11,B.字段12,B.字段13,B.字段14,B.字段15,B.字段16 FROM 索引模板 AS A,索引字段集合 AS B WHERE A.ID=B.ID ORDER BY A.ID";
 
             DataTable myDataTable;
             myDataTable = impDataBase.RunSelectDataTable(GET_INDEX_TEMPLATES);
@@ -153,7 +153,7 @@ namespace SeldeNor.OperateImp
         /// <param name="templateID">索引模板ID</param>
         public IndexTemplate GetIndexTemplateInfo(string templateID)
         {
-            string myString = "SELECT A.ID,A.索引名称,A.报表格式名,B.索引字段集合名称,B.字段1,B.字段2,B.字段3,B.字段4,B.字段5,B.字段6,B.字段7,B.字段8,B.字段9,B.字段10,B.字段11,B.字段12,B.字段13,B.字段14,B.字段15,B.字段16 FROM 索引模板 AS A,索引字段集合 AS B WHERE A.ID=B.ID AND A.ID='" + EscapeSqlValue(templateID) + "'";
+            string myString = "SELECT A.ID AS templateid,A.索引名称 AS name,A.报表格式名 AS report,B.索引字段集合名称,B.字段1,B.字段2,B.字段3,B.字段4,B.字段5,B.字段6,B.字段7,B.字段8,B.字段9,B.字段10,B.字段11,B.字段12,B.字段13,B.字段14,B.字段15,B.字段16 FROM 索引模板 AS A,索引字段集合 AS B WHERE A.ID=B.ID AND A.ID='" + EscapeSqlValue(templateID) + "'";
 
             DataTable myDataTable;
             myDataTable = impDataBase.RunSelectDataTable(myString);
@@ -190,14 +190,14 @@ namespace SeldeNor.OperateImp
             if (myDataTable.Rows.Count < 1)
                 return null;
 
-            findHashArray = new string[myDataTable.Columns.Count - 1];
-            findHashArray[0] = myDataTable.Rows[0][1].ToString();
-            sqlWhere = "'" + EscapeSqlValue(myDataTable.Rows[0][1].ToString()) + "'";
+            findHashArray = new string[myDataTable.Columns.Count];
+            findHashArray[0] = myDataTable.Rows[0][0].ToString();
+            sqlWhere = "'" + EscapeSqlValue(myDataTable.Rows[0][0].ToString()) + "'";
 
-            for (columnIndex = 2; columnIndex < myDataTable.Columns.Count; columnIndex++)
+            for (columnIndex = 1; columnIndex < myDataTable.Columns.Count; columnIndex++)
             {
                 indexFieldID = myDataTable.Rows[0][columnIndex].ToString();
-                findHashArray[columnIndex - 1] = indexFieldID;
+                findHashArray[columnIndex] = indexFieldID;
                 if (indexFieldID.Trim() != "")
                 {
                     sqlWhere = sqlWhere + ",'" + EscapeSqlValue(indexFieldID) + "'";

@@ -26,7 +26,7 @@ namespace SeldeNor.OperateImp
             parametersArray[0] = new OleDbParameter[2];
             parametersArray[0][0] = new OleDbParameter("@ObjectKindID", string_0);
             parametersArray[0][1] = new OleDbParameter("@ID", indexTemplate_0.ID);
-            strArray[1] = "";
+            strArray[1] = "UPDATE ObjectIndexTemplate SET ObjectKindID=@ObjectKindID";
             int length = indexTemplate_0.FieldsCount;
             if (length == 0)
             {
@@ -40,7 +40,7 @@ namespace SeldeNor.OperateImp
                 parametersArray[1][0] = new OleDbParameter("@ObjectKindID", string_0);
                 for (int i = 0; i < length; i++)
                 {
-                    str = str + ",Field" + i.ToString();
+                    str = str + ",Field" + i.ToString() + "=@Field" + i.ToString();
                     str2 = str2 + ",@Field" + i.ToString();
                     string str3 = (indexTemplate_0[i].Value == null)
                         ? ""
@@ -48,7 +48,7 @@ namespace SeldeNor.OperateImp
                     parametersArray[1][i + 1] = new OleDbParameter("@Field" + i.ToString(), str3);
                 }
                 string[] strArray2 = strArray;
-                strArray2[1] = strArray2[1] + str + "" + str2 + "";
+                strArray2[1] = strArray2[1] + str + " WHERE ObjectKindID='" + (string_0 ?? "").Replace("'", "''") + "'";
                 flag = this.impDataBase_0.ExecuteUpdateSql(strArray, parametersArray);
             }
             return flag;
@@ -113,7 +113,7 @@ namespace SeldeNor.OperateImp
         public IndexTemplate GetObjectIndexTemplate(string string_0)
         {
             IndexTemplate template1;
-            string str = "SELECT * FROM ObjectIndexTemplate WHERE ObjectKindID='" + (string_0 ?? "").Replace("'", "''") + "'";
+            string str = "SELECT O.ID AS templateid,T.Name AS name,T.Report AS report FROM ObjectIndexTemplate O LEFT JOIN IndexTemplate T ON O.ID=T.ID WHERE O.ObjectKindID='" + (string_0 ?? "").Replace("'", "''") + "'";
             DataTable table1 = this.impDataBase_0.RunSelectDataTable(str);
             if (table1 == null)
             {
@@ -169,7 +169,7 @@ namespace SeldeNor.OperateImp
             string str4 = "UPDATE ObjectIndexTemplate Set ID = @ID WHERE ObjectKindID=@Field0";
             OleDbParameter[][] parametersArray = new OleDbParameter[2][];
             parametersArray[0] = new OleDbParameter[] { new OleDbParameter("@ID", indexTemplate_0.ID), new OleDbParameter("@Field0", string_0) };
-            string str2 = "";
+            string str2 = "UPDATE ObjectIndexTemplate SET Field0=@Field0";
             int length = indexTemplate_0.FieldsCount;
             if (length == 0)
             {

@@ -21,7 +21,7 @@ namespace SeldeNor.OperateImp
         /// <param name="StrDocGuid"></param>
         public DataTable GetDocLog(string StrDocGuid)
         {
-            return impDataBase.RunSelectDataTable(StrDocGuid);
+            return impDataBase.RunSelectDataTable("select * from Doc_Log where DocumentId='" + (StrDocGuid ?? "").Replace("'", "''") + "' order by LogTime");
         }
 
         #region 数据访问操作类中的日志操作函数

@@ -57,7 +57,7 @@ namespace SeldeNor.OperateImp
 
         public List<ScheduleProperty> GetScheduleDocumentList(DateTime planDateStart, DateTime planDateEnd)
         {
-            string sql = "select doc.Title,ds.* From Doc_Schedule ds,Doc_Documents doc where ds.DocumentID = doc.documentid And FinishDate Is NULL And PlanDate >= ? And PlanDate < ?";
+            string sql = "select doc.*,doc.DocumentId As ID,doc.Title As DTI,ds.ScheduleID As SCHEDULE_ID,ds.DocumentID As DOCUMENT_ID,ds.PlanDate As PLAN_DATE,ds.FinishDate As FINISH_DATE,doc.ReadNums As READ_COUNT,ds.Memo As MENO From Doc_Schedule ds,Doc_Documents doc where ds.DocumentID = doc.documentid And FinishDate Is NULL And PlanDate >= ? And PlanDate < ?";
             OleDbParameter[] prams = new OleDbParameter[2];
             prams[0] = new OleDbParameter("PlanDateStart", planDateStart.ToString("yyyy-MM-dd 00:00:00"));
             prams[1] = new OleDbParameter("PlanDateEnd", planDateEnd.ToString("yyyy-MM-dd 23:59:59"));
@@ -82,7 +82,7 @@ namespace SeldeNor.OperateImp
 
         public DataTable GetFinishScheduleDocumentDataTable(string documentGuid)
         {
-            string sql = "SELECT ds.* From Doc_Schedule ds Where NOT ((ds.FinishDate) Is Null) And ds.DocumentID=?";
+            string sql = "SELECT ScheduleID As SCHEDULE_ID,DocumentID As DOCUMENT_ID,PlanDate As PLAN_DATE,FinishDate As FINISH_DATE,0 As READ_COUNT,Memo As MENO From Doc_Schedule ds Where NOT ((ds.FinishDate) Is Null) And ds.DocumentID=?";
             OleDbParameter[] prams = new OleDbParameter[1];
             prams[0] = new OleDbParameter("DocumentID", documentGuid);
             return impDataBase.RunSelectDataTable(sql, prams);
@@ -90,7 +90,7 @@ namespace SeldeNor.OperateImp
 
         public List<ScheduleProperty> GetFinishScheduleDocumentMemo(string documentGuid)
         {
-            string sql = "SELECT ds.* From Doc_Schedule ds Where NOT ((ds.FinishDate) Is Null) And ds.DocumentID=?";
+            string sql = "SELECT ScheduleID As SCHEDULE_ID,DocumentID As DOCUMENT_ID,PlanDate As PLAN_DATE,FinishDate As FINISH_DATE,0 As READ_COUNT,Memo As MENO From Doc_Schedule ds Where NOT ((ds.FinishDate) Is Null) And ds.DocumentID=?";
             OleDbParameter[] prams = new OleDbParameter[1];
             prams[0] = new OleDbParameter("DocumentID", documentGuid);
             List<ScheduleProperty> scheduleList;
@@ -131,7 +131,7 @@ namespace SeldeNor.OperateImp
         /// <returns></returns>
         public List<ScheduleProperty> GetScheduleList(DateTime planDateStart, DateTime planDateEnd)
         {
-            string sql = "select Memo,PlanDate,ScheduleID From Doc_Schedule Where PlanDate >= ? And PlanDate <= ?";
+            string sql = "select ScheduleID As SCHEDULE_ID,DocumentID As DOCUMENT_ID,PlanDate As PLAN_DATE,FinishDate As FINISH_DATE,0 As READ_COUNT,Memo As MENO From Doc_Schedule Where PlanDate >= ? And PlanDate <= ?";
             OleDbParameter[] prams = new OleDbParameter[2];
             prams[0] = new OleDbParameter("PlanDateStart", planDateStart.ToString("yyyy-MM-dd 00:00:00"));
             prams[1] = new OleDbParameter("PlanDateEnd", planDateEnd.ToString("yyyy-MM-dd 23:59:59"));

@@ -32,8 +32,8 @@ namespace SeldeNor.OperateImp
             OleDbParameter[][] oleDbParameters
                 = new OleDbParameter[strSql.Length][];
             const string strSqlMode =
-                @"Insert Into COR_SEARCHVIEW(SVID,FIELD,SHOW,VIEWINDEX) 
-values(@SVID,@FIELD,@SHOW,@VIEWINDEX)";
+                @"Insert Into COR_SEARCHVIEW(SVID,FIELD,VIEWINDEX,SHOW) 
+values(@SVID,@FIELD,@VIEWINDEX,@SHOW)";
             for (int i = 0; i < searchViewIndexTemplate_0.AllSearchViewField.Count; i++)
             {
                 oleDbParameters[i] = new OleDbParameter[4];
@@ -74,7 +74,7 @@ values(@SVID,@FIELD,@SHOW,@VIEWINDEX)";
             OleDbParameter[][] oleDbParameters
                 = new OleDbParameter[strSql.Length][];
             const string strSqlMode =
-                @"Update COR_SEARCHVIEW Set  VIEWINDEX = @VIEWINDEX, SHOW = @SHOW Where ID = @ID";
+                @"Update COR_SEARCHVIEW Set  VIEWINDEX = @VIEWINDEX, SHOW = @SHOW Where SVID = @ID And FIELD = @FIELD";
             for (int i = 0; i < searchViewIndexTemplate_0.AllSearchViewField.Count; i++)
             {
                 oleDbParameters[i] = new OleDbParameter[4];

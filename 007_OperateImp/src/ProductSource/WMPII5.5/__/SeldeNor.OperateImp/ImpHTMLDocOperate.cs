@@ -68,7 +68,7 @@ namespace SeldeNor.OperateImp
 
         public HTMLDocumentProperty GetHTMLDocumentInfo(string strID)
         {
-            string strsql = "SELECT * FROM tblHTMLDocument WHERE ID='" + (strID ?? string.Empty).Replace("'", "''") + "'";
+            string strsql = "SELECT ID AS ObjectID,Name,CreateDate,WWW,LogonName AS Look_Name,LogonPws AS Look_Pws,ReadCount AS Read_Count,Description FROM tblHTMLDocument WHERE ID='" + (strID ?? string.Empty).Replace("'", "''") + "'";
             DataTable datatable = impDataBase.RunSelectDataTable(strsql);
             if ((datatable == null) || (datatable.Rows.Count < 1))
             {
@@ -101,7 +101,7 @@ namespace SeldeNor.OperateImp
         /// </summary>        
         public List<HTMLDocumentProperty> GetAllHTMLDocumentInfo()
         {
-            string strsql = "SELECT * FROM tblHTMLDocument ";
+            string strsql = "SELECT ID AS ObjectID,Name,CreateDate,WWW,LogonName AS Look_Name,LogonPws AS Look_Pws,ReadCount AS Read_Count,Description FROM tblHTMLDocument";
             DataTable datatable = impDataBase.RunSelectDataTable(strsql);
             List<HTMLDocumentProperty> documentlist = null;
             if (datatable != null)
