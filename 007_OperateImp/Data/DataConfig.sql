@@ -2,8 +2,6 @@
 -- 程序找不到数据库文件时，由此脚本建库。类型：TEXT 文本，MEMO 备注，INT 长整型，DATETIME 日期/时间。
 
 -- 文件夹与文档（Tb_ 系列，ImpFolderDocOperate）
-CREATE TABLE Tb_Folder (FolderID TEXT PRIMARY KEY, FolderName TEXT, ParentID TEXT, ViewListIndexTemplateID TEXT,
-  CreateDate DATETIME, CreateUser TEXT, Description MEMO, ObjectType INT DEFAULT 0, FPath TEXT, ColorValue INT DEFAULT 0);
 CREATE TABLE Tb_Document (DocumentID TEXT PRIMARY KEY, DocumentName TEXT, DocumentTitle TEXT, FolderID TEXT,
   CreateDate DATETIME, ModifyDate DATETIME, CreateUser TEXT, DocumentType TEXT, Size TEXT, DocumentState INT DEFAULT 0,
   Description MEMO, CurrentVerID TEXT, SortIndex INT DEFAULT 0, ColorValue INT DEFAULT 0, LinkFlag INT DEFAULT 0,
@@ -23,6 +21,14 @@ CREATE TABLE Folder (ObjectID TEXT PRIMARY KEY, Name TEXT, ParentID TEXT, Create
   Type INT DEFAULT 0, ParentColor INT DEFAULT 0, SortIndex INT DEFAULT 0, intorderID TEXT, EnterpriseID TEXT, FolderID TEXT,
   FPath TEXT, ViewList INT DEFAULT 0);
 CREATE TABLE [view] (objectid TEXT, iconid TEXT);
+-- Tb_Folder 就是目录表 Folder（ImpFolderDocOperate 用的另一套名称）
+CREATE VIEW Tb_Folder AS SELECT ObjectID AS FolderID, Name AS FolderName, ParentID,
+  (SELECT iconid FROM [view] WHERE [view].objectid = Folder.ObjectID) AS ViewListIndexTemplateID,
+  CreateDate, CreateUser, Description, Type AS ObjectType, FPath, ParentColor AS ColorValue FROM Folder;
+CREATE TRIGGER Tb_Folder_Insert INSTEAD OF INSERT ON Tb_Folder BEGIN
+  INSERT INTO Folder (ObjectID, Name, ParentID, CreateDate, CreateUser, Description, Type, FPath, ParentColor)
+  VALUES (NEW.FolderID, NEW.FolderName, NEW.ParentID, NEW.CreateDate, NEW.CreateUser, NEW.Description, COALESCE(NEW.ObjectType, 0), NEW.FPath, COALESCE(NEW.ColorValue, 0));
+END;
 CREATE TABLE FolderAndDoc (FolderID TEXT, DocumentID TEXT);
 CREATE TABLE DocAndAclInFolder (FolderID TEXT, DocumentID TEXT);
 CREATE TABLE folderclickcount (folderid TEXT, clickcount INT DEFAULT 0);
@@ -67,6 +73,7 @@ CREATE TABLE tblHTMLDocument (ID TEXT PRIMARY KEY, WWW TEXT, Name TEXT, LogonNam
 CREATE TABLE tblDocumentIndexer (DocumentID TEXT);
 CREATE TABLE tblObjectStoreArea (ID TEXT PRIMARY KEY, Name TEXT, Descript TEXT, Path TEXT, MaxNum_Size INT DEFAULT 0,
   MaxNum_Number INT DEFAULT 0, IsUseFullText INT DEFAULT 0, ISDefaultStoreArea TEXT);
+INSERT INTO tblObjectStoreArea (ID, Name, Descript, Path, ISDefaultStoreArea) VALUES ('DefaultStoreArea', '默认存储区', '程序目录下的存储区', '', '1');
 
 -- 后台用户与查询视图（ImpOperator、ImpSvTemplate）
 CREATE TABLE COR_USER (ID TEXT PRIMARY KEY, NAME TEXT, PASSWORD TEXT, DESCRIPTION TEXT);

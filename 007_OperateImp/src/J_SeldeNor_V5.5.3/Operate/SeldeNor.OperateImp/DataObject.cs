@@ -255,7 +255,7 @@ namespace SeldeNor.OperateImp
             try
             {
                 xmlDoc.LoadXml(string_XMLSQL);
-                XmlNode xmlNode_objStoreArea = xmlDoc.SelectSingleNode("//CooRCode/StoreAreaManager/StoreArea");
+                XmlNode xmlNode_objStoreArea = xmlDoc.SelectSingleNode("//tblObjectstorearea");
                 if(xmlNode_objStoreArea!=null)
                 {
                     objectStoreArea = new ObjectStoreArea(xmlNode_objStoreArea);
