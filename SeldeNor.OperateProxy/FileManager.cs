@@ -8,7 +8,7 @@ namespace SeldeNor.OperateProxy
 {
     /// <summary>
     /// 文件管理：程序、文档存储区、临时文件区的路径，文档文件的命名，文件与文件夹的复制、删除。
-    /// 文档文件存放在“存储区路径\FMS\文档ID\”下，文件名为“版本ID+扩展名”，或按设置用“文档名+扩展名”。
+    /// 文档文件存放在“存储区路径\FMS\文档ID\”下，文件名为“文档ID+扩展名”，或按设置用“文档名+扩展名”。
     /// </summary>
     public class FileManager
     {
@@ -85,7 +85,7 @@ namespace SeldeNor.OperateProxy
         }
 
         /// <summary>
-        /// 文档文件是否以文档名命名（否则以版本ID命名）
+        /// 文档文件是否以文档名命名（否则以文档ID命名）
         /// </summary>
         public static bool IdOrFileNmae
         {
@@ -133,17 +133,17 @@ namespace SeldeNor.OperateProxy
 
         internal static string GetDocumentName(string storePath, DocumentProperty documentProperty)
         {
-            return GetDocumentName(storePath, documentProperty.CurrentVerID, documentProperty.Name_sName, documentProperty.DocumentType);
+            return GetDocumentName(storePath, documentProperty.ID, documentProperty.Name_sName, documentProperty.DocumentType);
         }
 
         /// <summary>
         /// 按设置取文件名；设置改过而文件仍是另一种命名时用已有的文件
         /// </summary>
-        private static string GetDocumentName(string storePath, string versionId, string name, string documentType)
+        private static string GetDocumentName(string storePath, string documentId, string name, string documentType)
         {
             bool byName = IdOrFileNmae;
-            string wanted = (byName ? name : versionId) + documentType;
-            string other = (byName ? versionId : name) + documentType;
+            string wanted = (byName ? name : documentId) + documentType;
+            string other = (byName ? documentId : name) + documentType;
             if (!File.Exists(Path.Combine(storePath, wanted)) && File.Exists(Path.Combine(storePath, other)))
             {
                 return other;
@@ -162,7 +162,7 @@ namespace SeldeNor.OperateProxy
         public static string GetDocumentStoreFilePath(string documentId, string versionId, string name, string documentType)
         {
             string storePath = GetDocumentStoreRootPath(documentId);
-            return storePath + GetDocumentName(storePath, versionId, name, documentType);
+            return storePath + GetDocumentName(storePath, documentId, name, documentType);
         }
 
         /// <summary>

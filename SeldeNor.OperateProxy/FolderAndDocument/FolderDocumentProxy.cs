@@ -126,7 +126,11 @@ namespace SeldeNor.OperateProxy.FolderAndDocument
                 {
                     foreach (string file in Directory.GetFiles(sourceRoot))
                     {
-                        string name = Path.GetFileName(file).Replace(documentProperty.CurrentVerID, newDocument.CurrentVerID);
+                        string name = Path.GetFileName(file).Replace(documentProperty.ID, newDocument.ID);
+                        if (!string.IsNullOrEmpty(documentProperty.CurrentVerID))
+                        {
+                            name = name.Replace(documentProperty.CurrentVerID, newDocument.CurrentVerID);
+                        }
                         ReturnMessage copyMessage = FileManager.CopyFile(file, Path.Combine(targetRoot, name));
                         if (!copyMessage.ReturnResult)
                         {
