@@ -6,6 +6,7 @@ using Telerik.WinControls.UI;
 using System.Windows.Forms;
 using System.Xml;
 using System.IO;
+using SeldeNor.Entity;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.Utility;
 

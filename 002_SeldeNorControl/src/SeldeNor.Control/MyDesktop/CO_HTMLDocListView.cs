@@ -4,6 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Text;
 using System.Windows.Forms;
+using SeldeNor.Entity;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.OperateProxy.EventArgs;
 using SeldeNor.OperateProxy.FolderAndDocument;

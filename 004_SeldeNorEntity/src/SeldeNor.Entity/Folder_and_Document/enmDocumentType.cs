@@ -11,6 +11,9 @@ namespace SeldeNor.Entity.FolderAndDocument
         eBMP,
         eGIF,
         eRAR,
-        eDefault = 9
+        eDefault = 9,
+        eOfficePowerpoint,
+        eHTML,
+        eOfficeWord = eDOC, eOfficeExcel = eXLS, eText = eTXT, eTIFF = eTIF, eError = eDefault
     }
 }

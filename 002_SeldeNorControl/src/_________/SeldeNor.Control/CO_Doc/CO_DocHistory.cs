@@ -7,7 +7,6 @@ using SeldeNor.OperateProxy;
 
 namespace SeldeNor.Control.Doc
 {
-    public delegate void Folder_GotoSelectFolder(string folderID, int cverid);
     public class CO_DocHistory : SeldeNor.Control.Pane.BasePaneEx
     {
         int m_ShowNum = 200;

@@ -254,7 +254,7 @@ namespace SeldeNor.Control.Scan
         public static string GetPageImagePath(string documentName, string pageId)
         {
             //取得页图片的绝对路径名（含路径）
-            return GetPageRootPath(documentName, pageId) + "\\" + pageId + "_A.jpg";
+            return System.IO.Path.Combine(GetPageRootPath(documentName, pageId), pageId + "_A.jpg");
         }
 
         /// <summary>
@@ -279,7 +279,7 @@ namespace SeldeNor.Control.Scan
         public static string GetPageThumbPath(string documentName, string pageId)
         {
             //取得页图片的缩略图绝对路径名（含路径）
-            return GetPageRootPath(documentName, pageId) + "\\" + pageId + "_B.jpg";
+            return System.IO.Path.Combine(GetPageRootPath(documentName, pageId), pageId + "_B.jpg");
         }
 
         /// <summary>

@@ -9,11 +9,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.Elements;
 using System.ComponentModel;
 using System.Security.Cryptography;
-using SeldeNor.Entity.Back;
-using SeldeNor.Entity.Logic;
-using SeldeNor.Entity.Query;
-using SeldeNor.Utility.Log;
-using SeldeNor.Utility.WinFormClass;
 using System.Net.NetworkInformation;
 
 namespace SeldeNor.Office.MastUpdate
@@ -42,13 +37,13 @@ namespace SeldeNor.Office.MastUpdate
         public AutoUpdateForm()
         {
             args = Module1.Cmile_96_05D28C916D<string>(1258233200u);
-            module.DownLoadManifestFile();
             module.CommandLine = args;
+            module.InitClass();
+            module.DownLoadManifestFile();
 
             InitializeComponent();
 
             iNeedUpdateFileCount = module.CheckUpdate();//检查需要更新的文件。
-            module.InitClass();
         }
 
 

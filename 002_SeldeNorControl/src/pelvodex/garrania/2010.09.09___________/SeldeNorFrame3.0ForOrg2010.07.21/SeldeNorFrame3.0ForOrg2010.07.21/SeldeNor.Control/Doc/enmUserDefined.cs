@@ -220,7 +220,9 @@ namespace SeldeNor.Control.Doc
         /// <summary>
         /// 下载
         /// </summary>
-        eAdd = 1
+        eAdd = 1,
+
+        eEdit = eRead
     }
 
     #endregion
