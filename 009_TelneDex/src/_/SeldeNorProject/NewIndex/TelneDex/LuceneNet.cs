@@ -17,7 +17,7 @@ namespace SeldeNor.Office.TelneDex
 {
     public class LuceneNet
     {
-        static string ConfigPath = Application.StartupPath + "\\AP.data";
+        static string ConfigPath = Path.Combine(Application.StartupPath, "AP.data");
         static int numSuoYin = 200;
         static LuceneNet()
         {
@@ -152,7 +152,7 @@ namespace SeldeNor.Office.TelneDex
                             Document document = new Document();
                             document.Add(new Field("FID", row["FID"].ToString(), Field.Store.YES, Field.Index.NO));
                             document.Add(new Field("FN", row["FN"].ToString(), Field.Store.YES, Field.Index.NOT_ANALYZED));
-                            document.Add(new Field("DID", row["DID"].ToString(), Field.Store.YES, Field.Index.ANALYZED));
+                            document.Add(new Field("DID", row["DID"].ToString(), Field.Store.YES, Field.Index.NOT_ANALYZED));
                             document.Add(new Field("FVID", row["FVID"].ToString(), Field.Store.YES, Field.Index.NO));
                             document.Add(new Field("DN", row["DN"].ToString(), Field.Store.YES, Field.Index.NOT_ANALYZED));
                             document.Add(new Field("DTY", row["DTY"].ToString(), Field.Store.YES, Field.Index.NOT_ANALYZED));
