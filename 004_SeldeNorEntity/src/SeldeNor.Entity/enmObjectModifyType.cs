@@ -6,6 +6,7 @@ namespace SeldeNor.Entity
         eModify,
         eDelete,
         eNone,
-        Add = eAdd, Modify = eModify, Delete = eDelete, None = eNone
+        Add = eAdd, Modify = eModify, Delete = eDelete, None = eNone,
+        eInsert = eAdd, ttUpdate = eModify, EditDetail = eModify
     }
 }

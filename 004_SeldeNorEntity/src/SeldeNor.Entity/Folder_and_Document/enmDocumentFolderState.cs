@@ -3,6 +3,8 @@ namespace SeldeNor.Entity.FolderAndDocument
     public enum enmDocumentState
     {
         eGeneral,
-        eCheckOut
+        eCheckOut,
+        eDeleted,
+        已签出 = eCheckOut
     }
 }

@@ -8,6 +8,8 @@ namespace SeldeNor.Entity.FolderAndDocument
         eDocumentBag,
         eHTMLDocument,
         Folder = eFolder, enmFolder = eFolder, wDirFil = eFolder, Document = eDocument,
-        Documents = eDocumentFolder, File = eDocumentFolder, wFile = eDocumentFolder
+        Documents = eDocumentFolder, File = eDocumentFolder, wFile = eDocumentFolder,
+        Account = eFolder, Patient = eDocumentFolder, Disk = eDocumentFolder, Source = eDocumentFolder, DocFolder = eDocumentFolder, 文档 = eDocumentFolder,
+        otDocument = eDocument, FileDocument = eDocument, SignDocument = eDocument
     }
 }

@@ -5,6 +5,7 @@ namespace SeldeNor.Entity.Template
         eInt,
         eString,
         eDate,
-        eBool
+        eBool,
+        Int = eInt, strField = eString, DateTimeField = eDate
     }
 }
