@@ -454,8 +454,8 @@ namespace ZALRAREX.TwainFast
 			{
 				colorCount = 1 << header.biBitCount;
 			}
-			colorCount = colorCount * 4 + header.biSize + (int)bitmapInfoPtr;
-			return (IntPtr)colorCount;
+			colorCount = colorCount * 4 + header.biSize;
+			return new IntPtr(bitmapInfoPtr.ToInt64() + colorCount);
 		}
 
 		private void InitializeComponent()
@@ -1248,10 +1248,6 @@ namespace ZALRAREX.TwainFast
 			case TwainCommand.TransferReady:
 				try
 				{
-					if (scanFinishHandler != null)
-					{
-						scanFinishHandler();
-					}
 					transferring = true;
 					ArrayList pictures = twain.TransferPictures();
 					if (pictures != null && pictures.Count > 0)
@@ -1268,6 +1264,10 @@ namespace ZALRAREX.TwainFast
 						}
 					}
 					transferring = false;
+					if (scanFinishHandler != null)
+					{
+						scanFinishHandler();
+					}
 					CloseTwain();
 				}
 				catch (Exception ex)

@@ -369,8 +369,8 @@ namespace ZALRAREX.TwainFast
 			{
 				num = 1 << bitmapinfoheader.biBitCount;
 			}
-			num = num * 4 + bitmapinfoheader.biSize + (int)bitmapPtr;
-			return new IntPtr(num);
+			num = num * 4 + bitmapinfoheader.biSize;
+			return new IntPtr(bitmapPtr.ToInt64() + num);
 		}
 
 		private void InitializeComponent()
