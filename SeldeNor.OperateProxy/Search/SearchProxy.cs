@@ -6,7 +6,7 @@ namespace SeldeNor.OperateProxy.Search
     /// <summary>
     /// 检索
     /// </summary>
-    public class SearchProxy
+    public partial class SearchProxy
     {
         /// <summary>
         /// 查询语句 LIKE 中的任意字符串通配符
