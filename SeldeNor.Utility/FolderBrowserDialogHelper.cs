@@ -14,10 +14,15 @@ namespace SeldeNor.Utility
 
         public DialogResult ShowDialog()
         {
+            return ShowDialog(null);
+        }
+
+        public DialogResult ShowDialog(IWin32Window owner)
+        {
             using (FolderBrowserDialog dialog = new FolderBrowserDialog())
             {
                 dialog.SelectedPath = DirectoryPath ?? "";
-                DialogResult result = dialog.ShowDialog();
+                DialogResult result = dialog.ShowDialog(owner);
                 if (result == DialogResult.OK)
                 {
                     DirectoryPath = dialog.SelectedPath;

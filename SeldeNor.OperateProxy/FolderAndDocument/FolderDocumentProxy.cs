@@ -167,6 +167,14 @@ namespace SeldeNor.OperateProxy.FolderAndDocument
         }
 
         /// <summary>
+        /// 在目标目录中建立文档的链接（文档与其文件不复制）
+        /// </summary>
+        public static ReturnMessage LinkDocument(DocumentProperty documentProperty, FolderProperty targetFolder)
+        {
+            return ReturnMessage.Result(new ImpFolderDocOperate().LinkDocument(documentProperty.ID, targetFolder.ID), "建立文档“" + documentProperty.Name + "”的链接失败。");
+        }
+
+        /// <summary>
         /// 删除目录中的文档：链接只去掉链接，文档连同存储区中的文件一起删除
         /// </summary>
         public static ReturnMessage DeleteDocument(DocumentProperty documentProperty, FolderDocumentProperty folderDocumentProperty)

@@ -15,9 +15,9 @@ namespace SeldeNor.Control.Index
     {
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.icontainer_0 != null))
+            if (disposing && (this.components != null))
             {
-                this.icontainer_0.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -34,9 +34,10 @@ namespace SeldeNor.Control.Index
         private void FRM_Fields_Shown(object sender, EventArgs e)
         {
             this.fields_0 = new Fields();
-            this.bool_0 = true;
-            this.method_1(this.fields_0);
-            this.bool_0 = false;
+            this.fields_0.ModifyType = enmObjectModifyType.Add;
+            this.isLoading = true;
+            this.SetFieldsDisplay(this.fields_0);
+            this.isLoading = false;
         }
     }
 }

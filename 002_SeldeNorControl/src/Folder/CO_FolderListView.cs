@@ -3,7 +3,6 @@ using System.ComponentModel;
 using System.Windows.Forms;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.OperateProxy.FolderAndDocument;
-using SeldeNor.Control.DataGrid;
 using SeldeNor.Control.Pane;
 using SeldeNor.Utility;
 using SeldeNor.Entity;
@@ -126,7 +125,7 @@ namespace SeldeNor.Control.Folder
                 mnuFolderSoft.Enabled = true;
                 mnuOutputFolder.Enabled = true;
                 mnuOutputExcel.Enabled = !this.mnuLargeIcon.Checked;
-                if (SelectedFolder.ID == FolderViewType.GlobalFolder)
+                if (SelectedFolder.ID == FolderHelper.UnionFolderID)
                 {
                     mnuFldDelete.Enabled = false;
                     mnuOutputFolder.Enabled = false;
@@ -203,21 +202,6 @@ namespace SeldeNor.Control.Folder
                     }
                 }
             }
-        }
-
-        
-		protected override void Dispose(bool disposing)
-		{
-			bool flag = disposing;
-			if (flag)
-			{
-				bool flag2 = icontainer_0 != null;
-				if (flag2)
-				{
-					icontainer_0.Dispose();
-				}
-			}
-			base.Dispose(disposing);
         }
 
         #endregion

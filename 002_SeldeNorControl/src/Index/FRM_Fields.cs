@@ -26,7 +26,7 @@ namespace SeldeNor.Control.Index
         private RadDropDownList cmbFieldControlType;
         private ContextMenuStrip cmLstFields;
         private RadDateTimePicker dtDefaultValue;
-        private Fields field;
+        private Fields fields_0;
         private FlowLayoutPanel flowPanel;
         private RadGroupBox gbDateTime;
         private RadGroupBox gbDBText;
@@ -36,7 +36,7 @@ namespace SeldeNor.Control.Index
         private RadGroupBox gbTextBox;
         private RadGroupBox gbView;
         private IContainer container;
-        private ImageList imageList;
+        private ImageList imageList_0;
         private RadTextBox intTxtDefaultValue;
         private RadLabel label1;
         private RadLabel label2;
@@ -108,7 +108,7 @@ namespace SeldeNor.Control.Index
             {
                 this.btnAddItem.Enabled = true;
                 this.btnDeleteItem.Enabled = false;
-                this.RemoveFieldItem(this.field, this.tvItems.SelectedNode.Text, this.tvItems.SelectedNode.Index);
+                this.Remove_Item(this.fields_0, this.tvItems.SelectedNode.Text, this.tvItems.SelectedNode.Index);
                 this.tvItems.Nodes.Remove(this.tvItems.SelectedNode);
                 this.btnModifyItem.Enabled = false;
             }
@@ -132,14 +132,14 @@ namespace SeldeNor.Control.Index
             {
                 this.Cursor = Cursors.WaitCursor;
                 ReturnMessage returnMessage = null;
-                bool flag = FieldsProxy.IsExistField(((BaseObject) this.field).ID);
-                if (((BaseObject) this.field).ModifyType == enmObjectModifyType.Add)
+                bool flag = FieldsProxy.IsExistField(((BaseObject) this.fields_0).ID);
+                if (((BaseObject) this.fields_0).ModifyType == enmObjectModifyType.Add)
                 {
-                    returnMessage = FieldsProxy.CreateField(this.field);
+                    returnMessage = FieldsProxy.CreateField(this.fields_0);
                 }
                 else
                 {
-                    returnMessage = FieldsProxy.UpdateField(this.field);
+                    returnMessage = FieldsProxy.UpdateField(this.fields_0);
                 }
 
                 if (returnMessage.ReturnResult)
@@ -164,18 +164,18 @@ namespace SeldeNor.Control.Index
 
         private void cboFormat_SelectedIndexChanged(object sender, PositionChangedEventArgs e)
         {
-            if ((this.cboFormat.SelectedIndex != -1) && (this.field != null))
+            if ((this.cboFormat.SelectedIndex != -1) && (this.fields_0 != null))
             {
-                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.field.FieldCtrol;
+                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.fields_0.FieldCtrol;
                 fieldCtrol.DateTimeFormat = this.cboFormat.Text;
             }
         }
 
         private void chkAutoPrompt_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.field != null)
+            if (this.fields_0 != null)
             {
-                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.field.FieldCtrol;
+                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.fields_0.FieldCtrol;
                 fieldCtrol.IsAutoPrompt = this.chkAutoPrompt.Checked;
             }
         }

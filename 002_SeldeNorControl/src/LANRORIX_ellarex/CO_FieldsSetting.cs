@@ -5,13 +5,8 @@ using SeldeNor.Utility;
 
 using SeldeNor.Entity.Template;
 using SeldeNor.OperateProxy.Template;
-using SeldeNor.Entity.Model;
-using SeldeNor.OperateProxy.Model;
-using SeldeNor.Entity.UserManager;
-using SeldeNor.OperateProxy.UserManager;
 
 using SeldeNor.Entity;
-using SeldeNor.Control.Class;
 
 using Telerik.WinControls.UI;
 using SeldeNor.Control.Index;
@@ -90,7 +85,7 @@ namespace SeldeNor.Control
                     tmpIntTextControl = (clsIntTextFieldCtrol)tmpField.FieldCtrol;
                     tmpIntTextControl.DefaultValue = Convert.ToInt32(txtvalue);
                     
-                    method_3(tmpField);
+                    MarkFieldModified(tmpField);
                 }
             }
             else

@@ -510,13 +510,13 @@ namespace SeldeNor.Control
             // cmbFieldControlType
             // 
             this.cmbFieldControlType.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            radListDataItem1.Text = "选项1";
-            radListDataItem2.Text = "选项2";
-            radListDataItem3.Text = "选项3";
-            radListDataItem4.Text = "选项4";
-            radListDataItem5.Text = "选项5";
-            radListDataItem6.Text = "选项6";
-            radListDataItem7.Text = "选项7";
+            radListDataItem1.Text = "单行文本";
+            radListDataItem2.Text = "整数文本";
+            radListDataItem3.Text = "选择项";
+            radListDataItem4.Text = "单选框";
+            radListDataItem5.Text = "多选框";
+            radListDataItem6.Text = "日期";
+            radListDataItem7.Text = "字典文本";
             radListDataItem8.Text = "选项8";
             this.cmbFieldControlType.Items.Add(radListDataItem1);
             this.cmbFieldControlType.Items.Add(radListDataItem2);

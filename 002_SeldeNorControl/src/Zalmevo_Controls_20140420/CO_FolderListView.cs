@@ -144,12 +144,12 @@ namespace SeldeNor.Control.Folder
             {
                 if (AU.AddOutExcelCheckSystemRegister())
                 {
-                    this.saveFileDialog_0.Title = "导出Excel";
-                    this.saveFileDialog_0.Filter = "excel文件(*.csv)|*.csv";
-                    this.saveFileDialog_0.DefaultExt = ".csv";
-                    if (this.saveFileDialog_0.ShowDialog() == DialogResult.OK)
+                    this.saveFileDialog.Title = "导出Excel";
+                    this.saveFileDialog.Filter = "excel文件(*.csv)|*.csv";
+                    this.saveFileDialog.DefaultExt = ".csv";
+                    if (this.saveFileDialog.ShowDialog() == DialogResult.OK)
                     {
-                        string fileName = this.saveFileDialog_0.FileName;
+                        string fileName = this.saveFileDialog.FileName;
                         this.Cursor = Cursors.WaitCursor;
                         StringBuilder builder = new StringBuilder();
                         for (int i = 0; i < this.lsvFolders.Columns.Count; i++)

@@ -9,7 +9,6 @@ using Telerik.WinControls.UI;
 using SeldeNor.Utility;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.OperateProxy.FolderAndDocument;
-using SeldeNor.OperateProxy.DocumentAndRelation;
 
 
 namespace SeldeNor.Control.Folder
@@ -238,7 +237,7 @@ namespace SeldeNor.Control.Folder
             {
                 SeldeNor.OperateProxy.FolderAndDocument.FolderProxy.FlagRedFolder(SelectedFolder.ID, 0);
             }
-            method_3(SelectedFolderNode.Parent);
+            LoadSubFolders(SelectedFolderNode.Parent);
         }
 
         /// <summary>

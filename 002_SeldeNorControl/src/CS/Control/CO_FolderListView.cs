@@ -2,6 +2,7 @@ using System;
 using System.Drawing;
 using System.Data;
 using System.Windows.Forms;
+using SeldeNor.Entity;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.OperateProxy;
 using SeldeNor.OperateProxy.FolderAndDocument;
@@ -28,7 +29,7 @@ namespace SeldeNor.Control.Folder
                 folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
                 folderProperty_0.PathString = text2;
             }
-            BindFolderItems();
+            method_1();
         }
 
         /// <summary>

@@ -8,17 +8,11 @@ using SeldeNor.Control.Pane;
 using SeldeNor.Control.Report;
 using SeldeNor.Entity;
 using SeldeNor.Entity.FolderAndDocument;
-using SeldeNor.Entity.Interface;
-using SeldeNor.Entity.Professional;
-using SeldeNor.Entity.System;
 using SeldeNor.Entity.Template;
 using SeldeNor.OperateProxy;
 using SeldeNor.OperateProxy.FolderAndDocument;
 using SeldeNor.OperateProxy.Rau;
-using SeldeNor.OperateProxy.SAAS;
-using SeldeNor.OperateProxy.System;
 using SeldeNor.OperateProxy.Template;
-using SeldeNor.OperateProxy.WebException;
 using SeldeNor.Utility;
 using Telerik.WinControls.UI;
 
@@ -113,7 +107,7 @@ namespace SeldeNor.Control.Doc
 
 		private void btnShowType_DropDownOpening(object sender, EventArgs e)
 		{
-			bool bool_ = Rau.AU.CheckSystemEditionRight(eSystemEditionRight.DocumentIndex);
+			bool bool_ = AU.CheckSystemEditionRight(eSystemEditionRight.DocumentIndex);
 			this.mnuIndexInfo.Visible = bool_;
 			if (bool_)
 			{

@@ -9,9 +9,6 @@ using SeldeNor.OperateProxy.Rau;
 using SeldeNor.OperateProxy.Template;
 using SeldeNor.Entity;
 using SeldeNor.Entity.FolderAndDocument;
-using SeldeNor.Entity.Generic;
-using SeldeNor.Entity.SystemSet;
-using SeldeNor.Entity.BFImage;
 using SeldeNor.Entity.Template;
 using SeldeNor.Utility;
 
@@ -89,15 +86,15 @@ namespace SeldeNor.Control.Folder
                         lsvFolders.View = System.Windows.Forms.View.Details;
                         lsvFolders.ListViewItemSorter = new ListViewColumnSorter();
                         method_2(this.folderProperty_0);
-                        method_4(this.folderProperty_0);
+                        AddFolders(this.folderProperty_0);
                         this.CaptionText = "文档管理 - ";
                         break;
                     case enmDocListView.eIndexTemplate:
-                        method_7(this.string_0);
+                        LoadColumns(this.string_0);
                         lsvFolders.ListViewItemSorter = new ListViewColumnSorter();
                         lsvFolders.View = System.Windows.Forms.View.Details;
                         method_2(this.folderProperty_0);
-                        method_5(this.folderProperty_0);
+                        AddTemplaceFolders(this.folderProperty_0);
                         this.CaptionText = "文件管理 - " + this.string_1;
                         break;
                 }
@@ -155,7 +152,7 @@ namespace SeldeNor.Control.Folder
                             }
                             ListViewItem item3 = new ListViewItem(folderProperty_1[j].Name, imageIndex);
                             item3.Tag = folderProperty_1[j];
-                            item3.ToolTipText = method_6(folderProperty_1[j].IndexTemplate);
+                            item3.ToolTipText = GetToolTipTemplate(folderProperty_1[j].IndexTemplate);
                             item3.ForeColor = folderProperty_1[j].Color;
                             lsvFolders.Items.Add(item3);
                         }

@@ -1,4 +1,3 @@
-using SeldeNor.Control.Object;
 using SeldeNor.Control.Pane;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.OperateProxy;
@@ -205,7 +204,7 @@ namespace SeldeNor.Control.Folder
                 }
                 else
                 {
-                    method_3(trvFolders.SelectedNode);
+                    LoadSubFolders(trvFolders.SelectedNode);
                     isSuccess = true;
                 }
 

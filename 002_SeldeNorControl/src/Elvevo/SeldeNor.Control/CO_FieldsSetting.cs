@@ -84,8 +84,8 @@ namespace SeldeNor.Control
                             field.FieldCtrol = new clsTextFieldCtrol();
                             field.FieldValueType = enmFieldValueType.strField;
                         }
-                        method_0(field);
-                        method_3(field);
+                        FieldsShow(field);
+                        MarkFieldModified(field);
                     }
                 }
             }
@@ -149,9 +149,9 @@ namespace SeldeNor.Control
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && this.icontainer_0 != null)
+            if (disposing && this.components != null)
             {
-                this.icontainer_0.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -162,7 +162,7 @@ namespace SeldeNor.Control
             if (field != null)
             {
                 ((clsDateTimeFieldCtrol)field.FieldCtrol).DefaultValue = this.dtDefaultValue.Value;
-                this.method_3(field);
+                this.MarkFieldModified(field);
             }
         }
     }

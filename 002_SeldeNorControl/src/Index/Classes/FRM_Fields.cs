@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using SeldeNor.Control.Library;
 using Telerik.WinControls;
 using SeldeNor.Utility.Common;
 using Telerik.WinControls.UI;
@@ -73,7 +72,7 @@ namespace SeldeNor.Control.Index
             this.btnSave = new Telerik.WinControls.UI.RadButton();
             this.btnExit = new Telerik.WinControls.UI.RadButton();
             this.telerikMetroTouchTheme1 = new Telerik.WinControls.Themes.TelerikMetroTouchTheme();
-            this.ucRegard1 = new SeldeNor.Control.Index.CO_Regard();
+            this.ucRegard1 = new SeldeNor.Control.CO_Regard();
             ((System.ComponentModel.ISupportInitialize)(this.txtDBCString)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.gbDBText)).BeginInit();
             this.gbDBText.SuspendLayout();
@@ -588,13 +587,13 @@ namespace SeldeNor.Control.Index
             // cmbFieldControlType
             // 
             this.cmbFieldControlType.DropDownStyle = Telerik.WinControls.RadDropDownStyle.DropDownList;
-            radListDataItem1.Text = "";
-            radListDataItem2.Text = "";
-            radListDataItem3.Text = "";
-            radListDataItem4.Text = "";
-            radListDataItem5.Text = "";
-            radListDataItem6.Text = "";
-            radListDataItem7.Text = "";
+            radListDataItem1.Text = "单行文本";
+            radListDataItem2.Text = "整数文本";
+            radListDataItem3.Text = "选择项";
+            radListDataItem4.Text = "单选框";
+            radListDataItem5.Text = "多选框";
+            radListDataItem6.Text = "日期";
+            radListDataItem7.Text = "字典文本";
             radListDataItem8.Text = "";
             this.cmbFieldControlType.Items.Add(radListDataItem1);
             this.cmbFieldControlType.Items.Add(radListDataItem2);
@@ -668,7 +667,7 @@ namespace SeldeNor.Control.Index
             // 
             this.ucRegard1.Location = new System.Drawing.Point(12, 452);
             this.ucRegard1.Name = "ucRegard1";
-            this.ucRegard1.RegardIcon = SeldeNor.Control.Library.enmRegardIcon.e提醒;
+            this.ucRegard1.RegardIcon = SeldeNor.Control.enmRegardIcon.e提醒;
             this.ucRegard1.RegardMessage = "请仔细仔细定义控件属性,相应的属性会发生变化.";
             this.ucRegard1.Size = new System.Drawing.Size(225, 28);
             this.ucRegard1.TabIndex = 20;

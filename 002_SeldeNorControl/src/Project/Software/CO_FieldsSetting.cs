@@ -75,7 +75,7 @@ namespace SeldeNor.Control
         {
             if (field != null)
             {
-                field.ModifyType = enmObjectModifyType.EditDetail;
+                if (field.ModifyType != enmObjectModifyType.Add) field.ModifyType = enmObjectModifyType.EditDetail;
                 if (this.fieldList_0.IsExistField(field))
                 {
                     this.fieldList_0[field.ID] = field;
@@ -156,6 +156,9 @@ namespace SeldeNor.Control
             try
             {
                 Fields tag = new Fields();
+                tag.ModifyType = enmObjectModifyType.Add;
+                tag.FieldCtrol = new clsTextFieldCtrol();
+                tag.FieldValueType = enmFieldValueType.strField;
                 this.ucRegard1.Visible = false;
                 this.tvFields.Focus();
                 tag.Name = Cmile_96_E2F0622090<string>(405367980u);

@@ -7,26 +7,8 @@ using Telerik.WinControls.UI;
 using Telerik.WinControls;
 
 using SeldeNor.Utility;
-using SeldeNor.Entity.Module;
-using SeldeNor.Entity.Document;
-using SeldeNor.Entity.Source;
-using SeldeNor.Entity.Office;
-using SeldeNor.Entity.Outbound;
-using SeldeNor.Entity.Project;
-using SeldeNor.Entity.Facility;
-using SeldeNor.Entity.Class;
-using SeldeNor.Entity.ComputerRoom;
-using SeldeNor.Entity.Service;
-using SeldeNor.Entity.RewardPunish;
-using SeldeNor.Entity.RewardPunishT;
-using SeldeNor.Entity.MilitaryPolitic;
-using SeldeNor.Entity.Examination;
-using SeldeNor.Entity.SystemManager;
-using SeldeNor.Entity.Recruit;
-using SeldeNor.Entity.ServicesApplication;
 using SeldeNor.OperateProxy;
 using SeldeNor.Entity.FolderAndDocument;
-using SeldeNor.Entity.Manpower;
 
 namespace SeldeNor.Control.Folder
 {
@@ -129,7 +111,7 @@ namespace SeldeNor.Control.Folder
         }
         else
         {
-          TreeNode tmpTreeNode = FindTreeNodeByTag(value, false);
+          TreeNode tmpTreeNode = FindNode(value, false);
           trvFolders.SelectedNode = tmpTreeNode;
 
           if (tmpTreeNode != null)

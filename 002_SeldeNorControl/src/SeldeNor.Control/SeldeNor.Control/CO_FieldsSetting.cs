@@ -19,11 +19,11 @@ namespace SeldeNor.Control
                 if (e.Label != null)
                 {
                     this.tvFields.SelectedNode = e.Node;
-                    tag.ModifyType = enmObjectModifyType.ttUpdate;
+                    if (tag.ModifyType != enmObjectModifyType.Add) tag.ModifyType = enmObjectModifyType.ttUpdate;
                     tag.Name = e.Label.ToString();
                     if (!this.fieldList_0.IsExistField(tag))
                     {
-                        this.method_0(tag);
+                        this.FieldsShow(tag);
                         this.fieldList_0[tag.ID] = tag;
                         this.gbTextBox.Visible = true;
                         this.gbIntTextBox.Visible = true;
@@ -40,7 +40,7 @@ namespace SeldeNor.Control
                 }
                 else
                 {
-                    this.method_0(tag);
+                    this.FieldsShow(tag);
                 }
             }
             catch (Exception exception)
@@ -74,10 +74,10 @@ namespace SeldeNor.Control
             this.bool_0 = false;
             if (e.Node.Text != "播放顺序")
             {
-                bool flag = FieldsProxy.IsUsedField(this.SelectedField.ID, this.IndexTemplateSettings.IndexFieldsCount);
+                bool flag = FieldsProxy.IsUsedField(this.SelectedField.ID, IndexTemplateSettings.IndexFieldsCount);
                 this.ucRegard1.Visible = flag;
                 this.tvFields.SelectedNode = e.Node;
-                this.method_0((Fields) e.Node.Tag);
+                this.FieldsShow((Fields) e.Node.Tag);
                 this.gbPro.Enabled = true;
                 this.bool_0 = true;
             }
@@ -103,7 +103,7 @@ namespace SeldeNor.Control
                     str = e.Node.Text;
                 }
                 this.tvItems.SelectedNode = e.Node;
-                bool flag = this.method_1(str, (enmFieldType) this.cmbFieldControlType.SelectedIndex, e.Node.Index);
+                bool flag = this.UpdateItem(str, (enmFieldType) this.cmbFieldControlType.SelectedIndex, e.Node.Index);
                 if (flag)
                 {
                     this.method_ADD((Fields) this.tvFields.SelectedNode.Tag, str);
@@ -141,7 +141,7 @@ namespace SeldeNor.Control
             {
                 clsDBTextFieldCtrol fieldCtrol = (clsDBTextFieldCtrol) selectedField.FieldCtrol;
                 fieldCtrol.DBConnectionString = this.txtDBCString.Text;
-                this.method_3(selectedField);
+                this.MarkFieldModified(selectedField);
             }
         }
 
@@ -152,7 +152,7 @@ namespace SeldeNor.Control
             {
                 clsDBTextFieldCtrol fieldCtrol = (clsDBTextFieldCtrol) selectedField.FieldCtrol;
                 fieldCtrol.SelectSql = this.txtDBSelectSql.Text;
-                this.method_3(selectedField);
+                this.MarkFieldModified(selectedField);
             }
         }
 
@@ -166,7 +166,7 @@ namespace SeldeNor.Control
                 if (str != "")
                 {
                     fieldCtrol.DefaultValue = str;
-                    this.method_3(selectedField);
+                    this.MarkFieldModified(selectedField);
                 }
             }
         }
@@ -185,7 +185,7 @@ namespace SeldeNor.Control
             if (selectedField != null)
             {
                 selectedField.Name = this.txtFieldName.Text.Trim();
-                this.method_3(selectedField);
+                this.MarkFieldModified(selectedField);
             }
         }
 

@@ -28,7 +28,7 @@ namespace SeldeNor.Control
         private RadCheckBox chkAutoPrompt;
         private RadDropDownList cmbFieldControlType;
         private ContextMenuStrip cmLstFields;
-        private ContextMenuStrip cmLstFields_1;
+        private ContextMenuStrip cmLstItems;
         private RadDateTimePicker dtDefaultValue;
         private FieldList fieldList_0;
         private FlowLayoutPanel flowPanel;
@@ -40,8 +40,7 @@ namespace SeldeNor.Control
         private RadGroupBox gbTextBox;
         private RadGroupBox gbView;
         private RadGroupBox groupBox1;
-        private IContainer icontainer_0;
-        private ImageList imageList_0;
+        private ImageList imageList;
         private RadTextBox intTxtDefaultValue;
         private RadLabel label1;
         private RadLabel label2;
@@ -74,7 +73,6 @@ namespace SeldeNor.Control
         private RadTextBox txtDBSelectSql;
         private RadTextBox txtDefaultValue;
         private RadTextBox txtFieldName;
-        private IContainer components;
         private CO_Regard ucRegard1;
 
         #endregion
@@ -136,7 +134,7 @@ namespace SeldeNor.Control
         {
             if (tvItems.SelectedNode != null)
             {
-                method_5((Fields)tvFields.SelectedNode.Tag, tvItems.SelectedNode.Text, tvItems.SelectedNode.Index);
+                method_REMOVE((Fields)tvFields.SelectedNode.Tag, tvItems.SelectedNode.Text, tvItems.SelectedNode.Index);
                 tvItems.Nodes.Remove(tvItems.SelectedNode);
                 this.btnAddItem.Enabled = true;
                 this.btnModifyItem.Enabled = false;
@@ -248,7 +246,7 @@ namespace SeldeNor.Control
                 {
                     expr_13.IsAutoPrompt = chkAutoPrompt.Checked;
                 }
-                method_3(fields);
+                MarkFieldModified(fields);
             }
             return;
         }
@@ -272,7 +270,7 @@ namespace SeldeNor.Control
                     _clsDateTime.DateTimeFormat = cboFormat.Text;
                 }
 
-                method_3(selectedField);
+                MarkFieldModified(selectedField);
             }
             return;
         }

@@ -4,7 +4,6 @@ using System.Windows.Forms;
 using SeldeNor.Control.Pane;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.Utility;
-using SeldeNor.Utility.Message;
 using Telerik.WinControls.UI;
 using Point = System.Drawing.Point;
 using Size = System.Drawing.Size;

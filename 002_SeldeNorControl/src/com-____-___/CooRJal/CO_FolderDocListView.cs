@@ -11,11 +11,7 @@ using System.IO;
 using System.Windows.Forms;
 using SeldeNor.Control.MyDesktop;
 using Telerik.WinControls.Themes;
-using SeldeNor.Control.RetrievalConditionSearch;
-using SeldeNor.Control.Collaborative;
 using Telerik.WinControls.Enumerations;
-using SeldeNor.Control.FolderAndDocument;
-using SeldeNor.Control.ObjectStore;
 
 
 namespace SeldeNor.Control.Doc
@@ -87,7 +83,7 @@ namespace SeldeNor.Control.Doc
                     bool _result = _Message.ReturnResult;
                     if (_result)
                     {
-                        method_3(_newDocument);
+                        AddDocumentToList(_newDocument);
                         bool _hasEvent = document_AfterAdd_0 != null;
                         if (_hasEvent)
                         {

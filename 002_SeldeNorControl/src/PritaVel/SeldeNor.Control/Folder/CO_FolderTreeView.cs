@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using SeldeNor.Control.Pane;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.OperateProxy.EventArgs;
-using SeldeNor.OperateProxy.Folder;
 using SeldeNor.Utility;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
@@ -14,27 +13,9 @@ namespace SeldeNor.Control.Folder
 {
 	public partial class CO_FolderTreeView : BasePane
 	{
-		private IContainer icontainer_0;
-
-		private TreeView trvFolders;
-
 		private Folder_AfterDelete folder_AfterDelete_0;
 
 		private Folder_AfterSelect folder_AfterSelect_0;
-
-		public FolderProperty SelectedFolder
-		{
-			get;
-			set;
-		}
-
-		public TreeNode SelectedFolderNode
-		{
-			get
-			{
-				return this.trvFolders.SelectedNode;
-			}
-		}
 
 		public void MoveSubFolder()
 		{
@@ -45,11 +26,11 @@ namespace SeldeNor.Control.Folder
 				if (FolderHelper.MoveSubFolder(selectedFolder, out text))
 				{
 					TreeNode treeNode = this.method_6(this.trvFolders.Nodes, text);
-					this.method_3(this.trvFolders.SelectedNode.Parent);
-					this.method_3(this.trvFolders.Nodes[0]);
+					this.LoadSubFolders(this.trvFolders.SelectedNode.Parent);
+					this.LoadSubFolders(this.trvFolders.Nodes[0]);
 					if (!string.IsNullOrEmpty(text))
 					{
-						this.method_3(treeNode);
+						this.LoadSubFolders(treeNode);
 					}
 				}
 			}
@@ -76,7 +57,7 @@ namespace SeldeNor.Control.Folder
 					if (flag3)
 					{
 						TreeNode selectedFolderNode = this.method_6(this.trvFolders.Nodes, dlgFolderView.SelectedFolderNode.FullPath);
-						this.method_3(selectedFolderNode);
+						this.LoadSubFolders(selectedFolderNode);
 					}
 				}
 			}
@@ -117,10 +98,10 @@ namespace SeldeNor.Control.Folder
 
 		protected override void Dispose(bool disposing)
 		{
-			bool flag = disposing && this.icontainer_0 != null;
+			bool flag = disposing && this.components != null;
 			if (flag)
 			{
-				this.icontainer_0.Dispose();
+				this.components.Dispose();
 			}
 			base.Dispose(disposing);
 		}
@@ -135,7 +116,7 @@ namespace SeldeNor.Control.Folder
 			}
 			else
 			{
-				TreeNode treeNode1 = this.method_2(folderProperty_1, true);
+				TreeNode treeNode1 = this.FindNode(folderProperty_1, true);
 				if (treeNode1 == null)
 				{
 					isChoose = true;

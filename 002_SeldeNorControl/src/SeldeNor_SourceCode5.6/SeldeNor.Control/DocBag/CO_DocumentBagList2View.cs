@@ -4,14 +4,8 @@ using SeldeNor.Entity;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.Control.Pane;
 using SeldeNor.OperateProxy.FolderAndDocument;
-using MSSQLServer.DataAccess;
-using SeldeNor.Entity.DocumentType;
 using SeldeNor.OperateProxy;
-using SeldeNor.Utility.DiskWork;
-using SeldeNor.Control.OperateHelper;
-using SeldeNor.OperateHelper.ViewOperateHelper.FolderAndDocument;
-using SeldeNor.OperateProxy.ViewProxy.FolderAndDocument;
-using SeldeNor.Entity.Expand;
+using SeldeNor.Utility;
 namespace SeldeNor.Control.DocBag
 {   
     public partial class CO_DocumentBagList2View : BasePane

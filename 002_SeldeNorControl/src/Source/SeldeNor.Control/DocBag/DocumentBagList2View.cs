@@ -4,10 +4,8 @@ using System.Drawing;
 using System.Windows.Forms;
 using SeldeNor.Entity;
 using SeldeNor.Entity.FolderAndDocument;
-using SeldeNor.Entity.Query;
 using SeldeNor.Entity.Template;
 using SeldeNor.OperateProxy;
-using SeldeNor.OperateProxy.Factory;
 using SeldeNor.Utility;
 
 namespace SeldeNor.Control.DocBag
@@ -31,7 +29,7 @@ namespace SeldeNor.Control.DocBag
                     for (; j < lists.Count; j++)
                     {
                         DocumentProperty p = (DocumentProperty)lists[j];
-                        ListViewItem li = new ListViewItem(GetItemText(p), GeneralFunction.GetDocSmallListIconIndex(ref this.imageList_0, p.DocumentType));
+                        ListViewItem li = new ListViewItem(method_3(p), GeneralFunction.GetDocSmallListIconIndex(ref this.imageList_0, p.DocumentType));
                         li.Tag = p;
                         i++;
                         if (i != 1)
@@ -121,7 +119,7 @@ namespace SeldeNor.Control.DocBag
                         DocumentProperty p = (DocumentProperty)lists[j];
                         if (p.IndexTemplate == null) continue;
                         if (p.IndexTemplate.ID != this.string_0) continue;
-                        ListViewItem li = new ListViewItem(GetItemText(p), GeneralFunction.GetDocSmallListIconIndex(ref this.imageList_0, p.DocumentType));
+                        ListViewItem li = new ListViewItem(method_3(p), GeneralFunction.GetDocSmallListIconIndex(ref this.imageList_0, p.DocumentType));
                         //添加子项信息
                         li.Tag = p;
                         
@@ -193,7 +191,7 @@ namespace SeldeNor.Control.DocBag
         {
             bool checkedValue = !mnuLargeIcon.Checked;
             this.Cursor = Cursors.WaitCursor;
-            LoadDocumentList();
+            LoadDocumentBag();
             mnuIndexInfo.Checked = false;
             mnuGeneralInfo.Checked = false;
             if (checkedValue)
@@ -210,7 +208,7 @@ namespace SeldeNor.Control.DocBag
         {
             bool checkedValue = !mnuGeneralInfo.Checked;
             this.Cursor = Cursors.WaitCursor;
-            LoadDocumentList();
+            LoadDocumentBag();
 
             mnuIndexInfo.Checked = false;
             mnuLargeIcon.Checked = false;

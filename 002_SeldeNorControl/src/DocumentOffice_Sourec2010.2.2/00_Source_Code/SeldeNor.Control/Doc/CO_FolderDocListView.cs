@@ -3,19 +3,16 @@ using System.Drawing;
 using System.Windows.Forms;
 using Telerik.WinControls.UI;
 using SeldeNor.Control.Pane;
+using SeldeNor.Entity;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.OperateProxy.FolderAndDocument;
 using SeldeNor.Utility;
 using ZALRAREX.Imaging;
 using SeldeNor.OperateProxy;
 using SeldeNor.OperateProxy.Rau;
-using SeldeNor.Control.Task;
 using SeldeNor.Entity.ObjectStoreArea;
 using System.Data.SqlClient;
-using SeldeNor.OperateProxy.Task;
-using SeldeNor.Control.Rau;
 using System.Xml.XPath;
-using SeldeNor.OperateProxy.System;
 using System.Xml.Xsl;
 using SeldeNor.OperateProxy.Template;
 using Telerik.WinControls.UI.Docking;
@@ -57,7 +54,7 @@ namespace SeldeNor.Control.Doc
         }
         private void lsvDocument_MouseUp(object sender, MouseEventArgs e)
         {
-            if (e.Button == MouseButtons.Middle)
+            if (e.Button != MouseButtons.Middle)
             {
                 string selectedPageTag = "";
                 if (tabMain.Tag != null)

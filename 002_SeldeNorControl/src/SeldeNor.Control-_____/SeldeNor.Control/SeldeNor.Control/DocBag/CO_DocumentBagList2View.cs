@@ -2,12 +2,10 @@ using System;
 using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
-using SeldeNor.OperateProxy.Document;
 using SeldeNor.OperateProxy.FolderAndDocument;
 using SeldeNor.OperateProxy.Template;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.Utility;
-using SeldeNor.Entity.SystemCore;
 using SeldeNor.OperateProxy;
 using SeldeNor.Entity.Template;
 
@@ -80,7 +78,7 @@ namespace SeldeNor.Control.DocBag
                 mnuIndexInfo.Checked = true;
                 mnuLargeIcon.Checked = false;
                 mnuGeneralInfo.Checked = false;
-                this.method_2();
+                this.LoadDocumentBag();
             }
             catch (Exception exception)
             {
@@ -146,14 +144,14 @@ namespace SeldeNor.Control.DocBag
                         lsvDocument.Columns.AddRange(columnHeader_0);
                         lsvDocument.View = View.Details;
                         this.method_6();
-                        method_7((List<object>)currentSource);
+                        LoadLargeLargeIconList((List<object>)currentSource);
                         CaptionText = Coordinator.RJResult.Document.List.Title;
                         break;
                     case enmDocListView.eIndexTemplate:
                         method_1(string_0);
                         lsvDocument.View = View.Details;
                         this.method_6();
-                        method_8((List<object>)currentSource);
+                        LoadLargeListFilterByOrder((List<object>)currentSource);
                         CaptionText = Coordinator.RJResult.Document.List.IndexTitle + string_1 + Coordinator.RJResult.Document.List.IndexTitleEnd;
                         break;
                     default:
@@ -208,7 +206,7 @@ namespace SeldeNor.Control.DocBag
                     }
                     ListViewItem item = new ListViewItem(method_3(documentBag_0[num]), num2);
                     item.Tag = documentBag_0[num];
-                    item.ToolTipText = method_9(documentBag_0[num].IndexTemplate);
+                    item.ToolTipText = GetItemText(documentBag_0[num].IndexTemplate);
                     lsvDocument.Items.Add(item);
                     if (ac != null)
                     {

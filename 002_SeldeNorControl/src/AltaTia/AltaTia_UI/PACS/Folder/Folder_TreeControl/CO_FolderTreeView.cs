@@ -6,6 +6,7 @@ using SeldeNor.Entity.FolderAndDocument;
 using System.Drawing;
 using SeldeNor.OperateProxy.EventArgs;
 using SeldeNor.Utility;
+using SeldeNor.Entity;
 
 namespace SeldeNor.Control.Folder
 {
@@ -18,10 +19,10 @@ namespace SeldeNor.Control.Folder
         private bool editable;
         private bool manageable;
         private ContextMenuStrip cMnuFolders;
-        private ElementObject currentElement;
+        private ElementObject elementObject_0;
         private FolderProperty rootFolder;
         private System.ComponentModel.IContainer extraContainer;
-        private ImageList imgFolders;
+        private ImageList imageList_0;
         private ToolStripMenuItem mnuAddsubFolder;
         private ToolStripMenuItem mnuCopyFolder;
         private ToolStripMenuItem mnuDeleteFolder;
@@ -36,12 +37,12 @@ namespace SeldeNor.Control.Folder
         private ToolStripMenuItem mnuSortFolderName;
         private ToolStripMenuItem mnuSortNone;
         private Point dragStartPoint;
-        private ToolStripSeparator s1;
-        private ToolStripSeparator s2;
-        private ToolStripSeparator s3;
+        private ToolStripSeparator toolStripMenuItem2;
+        private ToolStripSeparator toolStripMenuItem4;
+        private ToolStripSeparator toolStripMenuItem3;
         private ToolStripSeparator toolStripMenuItem1;
-        private TreeNode sourceNode;
-        private TreeNode targetNode;
+        private TreeNode treeNode_1;
+        private TreeNode treeNode_0;
         private TreeView trvFolders;
         private System.ComponentModel.IContainer components;
         private ToolStripMenuItem mnuSortDoczZhiNeng;
@@ -52,11 +53,11 @@ namespace SeldeNor.Control.Folder
         #region 事件
         public event Folder_AfterAdd AfterAdd;
 
-        public event Folder_AfterDelete AfterDelete;
+        public event Folder_AfterDelete AfterDelete { add { folder_AfterDelete_0 += value; } remove { folder_AfterDelete_0 -= value; } }
 
-        public event Folder_AfterDragDrop AfterDragDrop;
+        public event Folder_AfterDragDrop AfterDragDrop { add { folder_AfterDragDrop_0 += value; } remove { folder_AfterDragDrop_0 -= value; } }
 
-        public event Folder_AfterSelect AfterSelect;
+        public event Folder_AfterSelect AfterSelect { add { folder_AfterSelect_0 += value; } remove { folder_AfterSelect_0 -= value; } }
 
         #endregion
 
@@ -78,7 +79,7 @@ namespace SeldeNor.Control.Folder
             this.editable = editable;
             this.rootFolder = FolderProxy.GetFolderProperty(rootFolderId, FolderHelper.GetFolderSortType());
             TreeNode treeNode = new TreeNode(this.rootFolder.Name, 0, 1) { Tag = this.rootFolder, ToolTipText = "医学影像" };
-            this.AddNodes(treeNode);
+            this.method_4(treeNode);
             this.trvFolders.Nodes.Add(treeNode);
             this.trvFolders.SelectedNode = treeNode;
             treeNode.Expand();
@@ -95,13 +96,13 @@ namespace SeldeNor.Control.Folder
             this.manageable = manageable;
             this.rootFolder = FolderProxy.GetFolderProperty(rootFolderId, FolderHelper.GetFolderSortType());
             TreeNode treeNode = new TreeNode(this.rootFolder.Name, 0, 1) { Tag = this.rootFolder, ToolTipText = "医学影像" };
-            this.AddNodes(treeNode);
+            this.method_4(treeNode);
             this.trvFolders.Nodes.Add(treeNode);
             this.trvFolders.SelectedNode = treeNode;
             treeNode.Expand();
             if (manageable)
             {
-                this.LoadSubNodes(treeNode);
+                this.LoadSubFolders(treeNode);
             }
         }
 
