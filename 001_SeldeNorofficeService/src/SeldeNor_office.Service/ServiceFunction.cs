@@ -73,8 +73,8 @@ namespace SeldeNor.Office.Service
         {
             try
             {
-                SeldeNor.Entity.NeutralObject.Folder folder = new SeldeNor.Entity.NeutralObject.Folder("windows-save-tempfolder");
-                folder.ObjectType = Entity.NeutralObject.enmObjectType.Folder;
+                SeldeNor.Entity.FolderAndDocument.FolderProperty folder = new SeldeNor.Entity.FolderAndDocument.FolderProperty("windows-save-tempfolder");
+                folder.ObjectType = Entity.FolderAndDocument.enmObjectType.Folder;
                 folder.Name = "Windows快存";
                 folder.ParentID = "root";
                 SeldeNor.OperateProxy.DirectoryManager.directoryManager.CreateFolder(folder);
