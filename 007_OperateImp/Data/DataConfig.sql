@@ -2,12 +2,7 @@
 -- 程序找不到数据库文件时，由此脚本建库。类型：TEXT 文本，MEMO 备注，INT 长整型，DATETIME 日期/时间。
 
 -- 文件夹与文档（Tb_ 系列，ImpFolderDocOperate）
-CREATE TABLE Tb_Document (DocumentID TEXT PRIMARY KEY, DocumentName TEXT, DocumentTitle TEXT, FolderID TEXT,
-  CreateDate DATETIME, ModifyDate DATETIME, CreateUser TEXT, DocumentType TEXT, Size TEXT, DocumentState INT DEFAULT 0,
-  Description MEMO, CurrentVerID TEXT, SortIndex INT DEFAULT 0, ColorValue INT DEFAULT 0, LinkFlag INT DEFAULT 0,
-  ObjectStoreAreaID TEXT, PageCount INT DEFAULT 1);
-CREATE TABLE Tb_DocumentVer (DocumentVerID TEXT PRIMARY KEY, DocumentID TEXT, VerVolume TEXT, VerFile TEXT, VerIndex INT DEFAULT 0,
-  VerLastModifyDate DATETIME, VerLastSaveAsDate DATETIME, VerCreateUser TEXT, VerFileType TEXT, Size TEXT, VerState INT DEFAULT 0, LockUser TEXT);
+-- Tb_Document、Tb_DocumentVer 就是文档表 Document、版本表 Version（视图，见下）
 CREATE TABLE Tb_FileVolumn (FileVolumnID TEXT PRIMARY KEY, FileVolumnName TEXT, VolumnModifyTag INT DEFAULT 0,
   FileVolumnType INT DEFAULT 0, ImportDate DATETIME, FileVolumnState INT DEFAULT 0);
 CREATE TABLE Tb_DocumentLink (FolderID TEXT, DocumentID TEXT, LinkAttr INT DEFAULT 0);
@@ -35,11 +30,37 @@ CREATE TABLE folderclickcount (folderid TEXT, clickcount INT DEFAULT 0);
 CREATE TABLE Document (ID TEXT PRIMARY KEY, FolderID TEXT, EnterpriseID TEXT, CurrentVerID TEXT, FileType TEXT, Size TEXT,
   CreateDate DATETIME, dModifyDate DATETIME, CreateUser TEXT, bCheckState INT DEFAULT 0, sCheckOutUserName TEXT, has_process INT DEFAULT 0,
   DocReadNums INT DEFAULT 0, iPageCount INT DEFAULT 1, iColorValue INT DEFAULT 0, iSortIndex INT DEFAULT 0, wzh_sName TEXT, Title TEXT,
-  sDescription MEMO, Survey INT DEFAULT 0, sPageCount INT DEFAULT 0, LinkFlag INT DEFAULT 0,
+  sDescription MEMO, Survey INT DEFAULT 0, sPageCount INT DEFAULT 0, LinkFlag INT DEFAULT 0, ObjectStoreAreaID TEXT,
   Index0 TEXT, Index1 TEXT, Index2 TEXT, Index3 TEXT, Index4 TEXT, Index5 TEXT, Index6 TEXT, Index7 TEXT,
   Index8 TEXT, Index9 TEXT, Index10 TEXT, Index11 TEXT, Index12 TEXT, Index13 TEXT, Index14 TEXT, Index15 TEXT);
 CREATE TABLE Version (ID TEXT PRIMARY KEY, DocumentID TEXT, NAME TEXT, iByteVersion INT DEFAULT 0, dDate DATETIME, sModifyUser TEXT,
-  dSaveDate DATETIME, FileType TEXT, iSize DOUBLE DEFAULT 0, FileState INT DEFAULT 0, IS_Include_OCR INT DEFAULT 0);
+  dSaveDate DATETIME, FileType TEXT, iSize DOUBLE DEFAULT 0, FileState INT DEFAULT 0, IS_Include_OCR INT DEFAULT 0, VerVolume TEXT, LockUser TEXT);
+-- ImpFolderDocOperate 建立、复制、移动、删除的文档就是 ImpDocOperate 读写、签入签出的文档：Tb_Document、Tb_DocumentVer 是它们的另一套名称
+CREATE VIEW Tb_Document AS SELECT ID AS DocumentID, wzh_sName AS DocumentName, Title AS DocumentTitle, FolderID, CreateDate,
+  dModifyDate AS ModifyDate, CreateUser, FileType AS DocumentType, Size, bCheckState AS DocumentState, sDescription AS Description,
+  CurrentVerID, iSortIndex AS SortIndex, iColorValue AS ColorValue, LinkFlag, ObjectStoreAreaID, iPageCount AS PageCount FROM Document;
+CREATE TRIGGER Tb_Document_Insert INSTEAD OF INSERT ON Tb_Document BEGIN
+  INSERT INTO Document (ID, wzh_sName, Title, FolderID, CreateDate, dModifyDate, CreateUser, FileType, Size, bCheckState, sDescription,
+    CurrentVerID, iSortIndex, iColorValue, LinkFlag, ObjectStoreAreaID, iPageCount)
+  VALUES (NEW.DocumentID, NEW.DocumentName, NEW.DocumentTitle, NEW.FolderID, NEW.CreateDate, NEW.ModifyDate, NEW.CreateUser, NEW.DocumentType,
+    NEW.Size, COALESCE(NEW.DocumentState, 0), NEW.Description, NEW.CurrentVerID, COALESCE(NEW.SortIndex, 0), COALESCE(NEW.ColorValue, 0),
+    COALESCE(NEW.LinkFlag, 0), NEW.ObjectStoreAreaID, COALESCE(NEW.PageCount, 1));
+END;
+CREATE TRIGGER Tb_Document_Update INSTEAD OF UPDATE ON Tb_Document BEGIN
+  UPDATE Document SET wzh_sName = NEW.DocumentName, Title = NEW.DocumentTitle, FolderID = NEW.FolderID, CreateUser = NEW.CreateUser,
+    FileType = NEW.DocumentType, Size = NEW.Size, dModifyDate = NEW.ModifyDate, bCheckState = NEW.DocumentState, sDescription = NEW.Description,
+    iSortIndex = NEW.SortIndex, ObjectStoreAreaID = NEW.ObjectStoreAreaID WHERE ID = OLD.DocumentID;
+END;
+CREATE TRIGGER Tb_Document_Delete INSTEAD OF DELETE ON Tb_Document BEGIN DELETE FROM Document WHERE ID = OLD.DocumentID; END;
+CREATE VIEW Tb_DocumentVer AS SELECT ID AS DocumentVerID, DocumentID, VerVolume, NAME AS VerFile, iByteVersion AS VerIndex,
+  dSaveDate AS VerLastModifyDate, dDate AS VerLastSaveAsDate, sModifyUser AS VerCreateUser, FileType AS VerFileType, iSize AS Size,
+  FileState AS VerState, LockUser FROM Version;
+CREATE TRIGGER Tb_DocumentVer_Insert INSTEAD OF INSERT ON Tb_DocumentVer BEGIN
+  INSERT INTO Version (ID, DocumentID, VerVolume, NAME, iByteVersion, dSaveDate, dDate, sModifyUser, FileType, iSize, FileState, LockUser)
+  VALUES (NEW.DocumentVerID, NEW.DocumentID, NEW.VerVolume, NEW.VerFile, COALESCE(NEW.VerIndex, 0), NEW.VerLastModifyDate,
+    NEW.VerLastSaveAsDate, NEW.VerCreateUser, NEW.VerFileType, COALESCE(NEW.Size, 0), COALESCE(NEW.VerState, 0), NEW.LockUser);
+END;
+CREATE TRIGGER Tb_DocumentVer_Delete INSTEAD OF DELETE ON Tb_DocumentVer BEGIN DELETE FROM Version WHERE ID = OLD.DocumentVerID; END;
 CREATE TABLE FullIndex (wzh_sDocumentID TEXT, wzh_sValid INT DEFAULT 0, wzh_sFolderID TEXT, wzh_WJM TEXT, wzh_BBH TEXT,
   wzh_sWZNR MEMO, wzh_WJBT TEXT, wzh_LX TEXT);
 CREATE TABLE IndexTemplate (ID TEXT PRIMARY KEY, Name TEXT, Report TEXT);

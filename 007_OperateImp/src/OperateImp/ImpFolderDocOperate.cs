@@ -328,7 +328,7 @@ namespace SeldeNor.OperateImp
                                 + "ParentID AS PARENT_ID, ObjectType AS OBJECT_TYPE, FPath AS FPATH, ColorValue AS COLOR FROM Tb_Folder WHERE FolderID = '"
                                 + safeFolderId + "'",
                                 "SELECT FolderID AS ParentID, DocumentID AS ID, DocumentName AS Name, DocumentType, DocumentState, DocumentTitle AS DTI, ModifyDate, PageCount, "
-                                + "ColorValue, CreateDate, CreateUser, Description AS Meno, CurrentVerID, SortIndex, LinkFlag AS IsDocumentLink, Size "
+                                + "ColorValue, CreateDate, CreateUser, Description AS Meno, CurrentVerID AS FVID, SortIndex, LinkFlag AS IsDocumentLink, Size "
                                 + "FROM Tb_Document WHERE (FolderID = '" + safeFolderId 
                                 + "')" + orderBy, 
                                 "SELECT ViewListIndexTemplateID FROM Tb_Folder There "
@@ -349,7 +349,7 @@ namespace SeldeNor.OperateImp
                     foreach (DataRow dataRow in dataSet.Tables[1].Rows)
                     {
                         documentCount++;
-                        DocumentProperty documentProperty = new DocumentProperty(dataRow, true);
+                        DocumentProperty documentProperty = new DocumentProperty(dataRow, false);
                         folderProperty.AddDocument(documentProperty);
                     }
                     if (folderSort == enmFolderSort.SortByType)

@@ -219,7 +219,7 @@ namespace SeldeNor.OperateImp
             long lngReturnValue;
             object objSize = impDataBase.ExecuteScalar(sqlStr);
             lngReturnValue = 0;
-            if (objSize != null)
+            if (objSize != null && objSize != DBNull.Value)
             {
                 lngReturnValue = Convert.ToInt64(objSize);
             }

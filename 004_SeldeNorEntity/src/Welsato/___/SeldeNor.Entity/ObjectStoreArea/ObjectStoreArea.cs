@@ -59,7 +59,7 @@ namespace SeldeNor.Entity.ObjectStoreArea
 										}
 										else
 										{
-											this.descript = innerText;
+											this.storeAreaPath = innerText;
 										}
 									}
 									else
