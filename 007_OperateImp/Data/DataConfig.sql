@@ -117,8 +117,31 @@ CREATE VIEW FieldUse AS SELECT ID AS Name, 索引字段集合名称 AS FieldCtro
   字段15 AS FieldCtrol15, 字段16 AS FieldCtrol16 FROM 索引字段集合;
 CREATE VIEW 字段信息表 AS SELECT ProID AS ID, Name AS 字段名, Ctrol AS 字段类型, Value AS 字段值类型, FieldCtrol AS 字段值 FROM SetupData;
 
--- 全文索引（TelneDex 的 LuceneNet）
-CREATE TABLE T_DocI (DID TEXT PRIMARY KEY, FVID TEXT, DN TEXT, DTY TEXT, DSI INT DEFAULT 0, DMD DATETIME);
-CREATE TABLE T_FdrI (FID TEXT PRIMARY KEY, FN TEXT);
-CREATE TABLE T_FDR (FID TEXT, DID TEXT, DL INT DEFAULT 0);
-CREATE TABLE T_DocCIndex (DCID INTEGER PRIMARY KEY AUTOINCREMENT, FID TEXT, IndexFlag INT DEFAULT 0, DID TEXT, FVID TEXT, DN TEXT, DTY TEXT);
+-- 全文索引（TelneDex 的 LuceneNet）：T_DocI、T_FdrI、T_FDR 就是文档表 Document 与目录表 Folder（DL 为链接标记）
+CREATE VIEW T_DocI AS SELECT ID AS DID, CurrentVerID AS FVID, wzh_sName AS DN, FileType AS DTY, Size AS DSI, dModifyDate AS DMD FROM Document;
+CREATE TRIGGER T_DocI_Update INSTEAD OF UPDATE ON T_DocI BEGIN
+  UPDATE Document SET Size = NEW.DSI, dModifyDate = NEW.DMD WHERE ID = OLD.DID;
+END;
+CREATE VIEW T_FdrI AS SELECT ObjectID AS FID, Name AS FN FROM Folder;
+CREATE VIEW T_FDR AS SELECT FolderID AS FID, ID AS DID, LinkFlag AS DL FROM Document;
+-- 待索引的文档（IndexFlag：0 新建，1 修改，2 删除）：建立、签入新版本、移动、删除文档，以及客户端标记文档需重新索引
+-- （FullIndex 中 wzh_sValid=0）时登记；索引时取文档现在的目录、版本、名称与类型
+CREATE TABLE T_DocCIndexQueue (DCID INTEGER PRIMARY KEY AUTOINCREMENT, FID TEXT, IndexFlag INT DEFAULT 0, DID TEXT);
+CREATE VIEW T_DocCIndex AS SELECT q.DCID, COALESCE(d.FolderID, q.FID) AS FID, q.IndexFlag, q.DID,
+  d.CurrentVerID AS FVID, d.wzh_sName AS DN, d.FileType AS DTY FROM T_DocCIndexQueue q LEFT JOIN Document d ON d.ID = q.DID;
+CREATE TRIGGER T_DocCIndex_Delete INSTEAD OF DELETE ON T_DocCIndex BEGIN
+  DELETE FROM T_DocCIndexQueue WHERE DCID = OLD.DCID;
+END;
+CREATE TRIGGER Document_Index_Insert AFTER INSERT ON Document BEGIN
+  INSERT INTO T_DocCIndexQueue (FID, IndexFlag, DID) VALUES (NEW.FolderID, 0, NEW.ID);
+END;
+CREATE TRIGGER Document_Index_Modify AFTER UPDATE OF FolderID, CurrentVerID ON Document
+  WHEN OLD.FolderID <> NEW.FolderID OR OLD.CurrentVerID <> NEW.CurrentVerID BEGIN
+  INSERT INTO T_DocCIndexQueue (FID, IndexFlag, DID) VALUES (NEW.FolderID, 1, NEW.ID);
+END;
+CREATE TRIGGER Document_Index_Delete AFTER DELETE ON Document BEGIN
+  INSERT INTO T_DocCIndexQueue (FID, IndexFlag, DID) VALUES (OLD.FolderID, 2, OLD.ID);
+END;
+CREATE TRIGGER FullIndex_Index_Modify AFTER INSERT ON FullIndex WHEN NEW.wzh_sValid = 0 BEGIN
+  INSERT INTO T_DocCIndexQueue (FID, IndexFlag, DID) VALUES (NEW.wzh_sFolderID, 1, NEW.wzh_sDocumentID);
+END;
