@@ -25,6 +25,16 @@ namespace SeldeNor.OperateProxy.FolderAndDocument
             return ReturnMessage.Result(new ImpDocBagOperate().DeleteDocument(documentProperty.ID, documentBag.ID), "从文档袋“" + documentBag.Name + "”中移除文档“" + documentProperty.Name + "”失败。");
         }
 
+        public static ReturnMessage CreateDocumentBag(DocumentBag documentBag)
+        {
+            return ReturnMessage.Result(new ImpDocBagOperate().CreateDocumentBag(documentBag), "新建文档袋“" + documentBag.Name + "”失败。");
+        }
+
+        public static ReturnMessage UpdateDocumentBag(DocumentBag documentBag)
+        {
+            return ReturnMessage.Result(new ImpDocBagOperate().UpdateDocumentBag(documentBag), "修改文档袋“" + documentBag.Name + "”失败。");
+        }
+
         public static ReturnMessage DeleteDocumentBag(DocumentBag documentBag)
         {
             return ReturnMessage.Result(new ImpDocBagOperate().DeleteDocumentBag(documentBag.ID), "删除文档袋“" + documentBag.Name + "”失败。");

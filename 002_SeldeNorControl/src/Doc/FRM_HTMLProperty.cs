@@ -1,7 +1,3 @@
-using Cmile_96_220F0F6855;
-using Cmile_96_EFCBFCC8F5;
-using SeldeNor.Control.CO_Interface;
-using SeldeNor.Control.Common;
 using SeldeNor.Control.Doc;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.OperateProxy;
@@ -217,7 +213,7 @@ namespace SeldeNor.Control.Doc
             this.ucHTMLGerenalProperty1.Name = Module1.Cmile_96_E65BC236DD<string>(434609093u);
             this.ucHTMLGerenalProperty1.Size = new Size(376, 361);
             this.ucHTMLGerenalProperty1.TabIndex = 0;
-            ((System.Windows.Forms.Control)this).AccessibleRole = AccessibleRole.GraphicalEditor;
+            ((System.Windows.Forms.Control)this).AccessibleRole = AccessibleRole.Dialog;
             this.AutoScaleDimensions = new SizeF(6f, 12f);
             this.AutoScaleMode = AutoScaleMode.Font;
             this.ClientSize = new Size(380, 419);

@@ -55,7 +55,7 @@ namespace SeldeNor.Office
 
 		private RadButton btnSave;
 
-		private FolderComboxTreeView.Combos.TreeCombo cboTreeView;
+		private SeldeNor.Control.Folder.FolderComboxTreeView.Combos.TreeCombo cboTreeView;
 
 		private ContextMenuStrip cMnuLocalDoc;
 
@@ -578,14 +578,14 @@ namespace SeldeNor.Office
 		private void CreateFolderTree()
 		{
 			gbSaveFolder.SuspendLayout();
-			cboTreeView = new FolderComboxTreeView.Combos.TreeCombo(Module.Cmile_96_CA96B813E2<string>(103281588u), false);
+			cboTreeView = new SeldeNor.Control.Folder.FolderComboxTreeView.Combos.TreeCombo(Module.Cmile_96_CA96B813E2<string>(103281588u), false);
 			gbSaveFolder.Controls.Add(cboTreeView);
 			cboTreeView.Dock = DockStyle.Fill;
 			cboTreeView.Name = Module.Cmile_96_B2A53A7A8E<string>(445182428u);
 			cboTreeView.TabIndex = 0;
 			cboTreeView.Text = Module.Cmile_96_AF91824183<string>(811971362u);
 			cboTreeView.Visible = true;
-			((FolderComboxTreeView.Combos.CustomCombo)cboTreeView).DropDownHeigth = 500;
+			((SeldeNor.Control.Folder.FolderComboxTreeView.Combos.CustomCombo)cboTreeView).DropDownHeigth = 500;
 			if (folderImageList != null)
 			{
 				cboTreeView.TreeImageList = folderImageList;

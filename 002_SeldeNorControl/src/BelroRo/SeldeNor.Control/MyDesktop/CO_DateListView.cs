@@ -10,7 +10,6 @@ using SeldeNor.Entity;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.OperateProxy.FolderAndDocument;
 using SeldeNor.Control.Pane;
-using SeldeNor.Control.Ui;
 
 namespace SeldeNor.Control.MyDesktop
 {

@@ -20,9 +20,9 @@ namespace SeldeNor.Control.Folder
         private System.Windows.Forms.RadioButton rbTiff;
         private SplitContainer scMain;
         private IContainer components;
-        private RadButton btnOK;
+        protected RadButton btnOK;
         private RadButton btnExit;
-        private CO_FolderTreeView ucFolderTreeView1;
+        protected CO_FolderTreeView ucFolderTreeView1;
 
         public dlgScanCommitFolderView()
         {

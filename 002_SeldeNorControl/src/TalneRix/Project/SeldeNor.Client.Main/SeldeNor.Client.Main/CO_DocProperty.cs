@@ -6,7 +6,6 @@ using SeldeNor.OperateProxy.FolderAndDocument;
 using SeldeNor.OperateProxy.Rau;
 using SeldeNor.OperateProxy;
 using SeldeNor.Control.Index;
-using SeldeNor.Control.Utility;
 using SeldeNor.Control.Folder;
 using SeldeNor.Utility;
 using SeldeNor.OperateProxy.Template;
@@ -92,7 +91,7 @@ namespace SeldeNor.Control.Doc
         {
             try
             {
-                if (ucDocGerenalProPerty1.CheckInputError() == true)
+                if (ucDocGerenalProPerty1.CheckInputError() == false)
                 {
                   return;  
                 }

@@ -29,13 +29,13 @@ namespace SeldeNor.Control.Search
         private ToolStripButton btnPrint;
         private ToolStripButton btnSetSvIdxTemplate;
         private ContextMenuStrip dgViewMenu;
-        private DataGridView dgView;
+        protected DataGridView dgView;
         private DocumentProperty currentDocument;
         private enmSearchType searchType;
         private System.ComponentModel.IContainer container;
         private IndexTemplate indexTemplate;
         private ToolStripLabel lblDocOp;
-        private ToolStripLabel lblRowCount;
+        protected ToolStripLabel lblRowCount;
         private ToolStripMenuItem mnuSetSvIndexTemplate;
         private SaveFileDialog saveFileDialog;
         private SearchViewIndexTemplate searchViewTemplate;
@@ -220,7 +220,7 @@ namespace SeldeNor.Control.Search
             this.ShowSetSvIndexTemplate();
         }
 
-        private void dgView_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
+        protected void dgView_RowPrePaint(object sender, DataGridViewRowPrePaintEventArgs e)
         {
             if (e.RowIndex == (this.dgView.RowCount - 1))
             {
