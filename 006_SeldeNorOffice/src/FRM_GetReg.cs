@@ -55,7 +55,7 @@ namespace SeldeNor.Office
             }
             catch (Exception ex)
             {
-                Log.AddErrorLog(SystemConfig.AppName, "FRM_GetReg.btnOK_Click", "在线注册", ex.Message);
+                Log.AddErrorLog(SystemConfig.ApplicationName, "FRM_GetReg.btnOK_Click", "在线注册", ex.Message);
                 MessageBox.Show("无法连接注册服务器：" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
             }
             finally

@@ -1,5 +1,5 @@
 using SeldeNor.Control;
-using SeldeNor.Office.Main.Properties;
+using SeldeNor.Office.Properties;
 using SeldeNor.Utility;
 using System;
 using System.Collections;

@@ -142,7 +142,7 @@ namespace SeldeNor.Office
             catch (System.Exception ex)
             {
                 MessageBox.Show("系统异常：" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.AddErrorLog(SystemConfig.AppName, "CO_SysInfo.txtGetDataSpace_Click", "系统异常", ex.Message);
+                Log.AddErrorLog(SystemConfig.ApplicationName, "CO_SysInfo.txtGetDataSpace_Click", "系统异常", ex.Message);
             }
             finally
             {
@@ -165,7 +165,7 @@ namespace SeldeNor.Office
             catch (System.Exception ex)
             {
                 MessageBox.Show("系统异常：" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
-                Log.AddErrorLog(SystemConfig.AppName, "CO_SysInfo.linkDiskCount_Click", "系统异常", ex.Message);
+                Log.AddErrorLog(SystemConfig.ApplicationName, "CO_SysInfo.linkDiskCount_Click", "系统异常", ex.Message);
             }
             finally
             {

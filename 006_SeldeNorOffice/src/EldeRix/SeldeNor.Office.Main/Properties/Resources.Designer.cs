@@ -1,4 +1,4 @@
-namespace Properties
+namespace SeldeNor.Office.Properties
 {
     [global::System.Diagnostics.DebuggerNonUserCodeAttribute()]
     [global::System.CodeDom.Compiler.GeneratedCodeAttribute("System.Resources.Tools.StronglyTypedResourceBuilder", "15.0.0.0")]
