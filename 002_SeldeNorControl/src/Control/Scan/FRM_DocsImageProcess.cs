@@ -8,8 +8,6 @@ using Telerik.WinControls;
 using Telerik.WinControls.UI;
 using SeldeNor.Utility;
 using SeldeNor.Entity;
-using SeldeNor.Entity.Auth;
-using SeldeNor.Desktop;
 using ZALRAREX.Imaging;
 using ZALRAREX.TwainFast;
 
