@@ -1,0 +1,123 @@
+using System;
+using System.IO;
+using System.Linq;
+using System.Windows.Forms;
+using SeldeNor.Control.Doc;
+using SeldeNor.Control.Folder;
+using SeldeNor.Control.Scan;
+using SeldeNor.Entity.FolderAndDocument;
+using SeldeNor.OperateProxy;
+using SeldeNor.OperateProxy.FolderAndDocument;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace SeldeNor.Control.Tests
+{
+    /// <summary>
+    /// 文件夹、文档的手工排序，扫描文档的页序，以及排序窗体、扫描目录对输入的检查
+    /// </summary>
+    public class SortAndScanTests
+    {
+        private static FolderProperty NewFolder(string name, string parentId)
+        {
+            FolderProperty folder = new FolderProperty { Name = name, ParentID = parentId, ObjectType = enmObjectType.eDocumentFolder };
+            Assert.True(FolderProxy.CreateFolder(folder).ReturnResult);
+            return folder;
+        }
+
+        /// <summary>
+        /// 在排序窗体中依次选中各项加入新顺序，然后保存
+        /// </summary>
+        private static void SortInDialog(Form dialog, params string[] order)
+        {
+            dialog.Show();
+            ListView source = AppFolder.Field<ListView>(dialog, "lstSource");
+            foreach (string name in order)
+            {
+                source.Items.Cast<ListViewItem>().First(i => i.Text == name).Selected = true;
+                AppFolder.Field<RadButton>(dialog, "btnAdd").PerformClick();
+            }
+            AppFolder.Dismissing(() => AppFolder.Field<RadButton>(dialog, "btnOK").PerformClick());
+        }
+
+        [Fact]
+        public void FolderSortSet_SavedOrder_FolderTreeFollowsIt()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty root = NewFolder("合同", "");
+                foreach (string name in new[] { "甲", "乙", "丙" }) NewFolder(name, root.ID);
+
+                SortInDialog(new FRM_FolderSortSet { RootFolder = FolderProxy.GetFolderProperty(root.ID) }, "丙", "甲", "乙");
+
+                FolderProperty read = FolderProxy.GetFolderProperty(root.ID, SortNone);
+                Assert.Equal(new[] { "丙", "甲", "乙" }, read.GetSubFolders().Select(f => f.Name).ToArray());
+            });
+        }
+
+        private const enmFolderSort SortNone = enmFolderSort.eNone;
+
+        [Fact]
+        public void DocSortSet_SavedOrder_ReadBack()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty folder = NewFolder("合同", "");
+                foreach (string name in new[] { "甲", "乙", "丙" })
+                {
+                    string source = Path.Combine(FileManager.ApplicationPath, name + ".txt");
+                    File.WriteAllText(source, name);
+                    DocumentProperty doc = new DocumentProperty { Name = name, Title = name, DocumentType = ".txt", Size = "3", ParentID = folder.ID };
+                    Assert.True(FolderDocumentProxy.CreateNewDocument(source, doc, ObjectStoreAreaProxy.GetDefaultObjectStoreArea(), true).ReturnResult);
+                }
+
+                SortInDialog(new FRM_DocSortSet { RootFolder = FolderDocumentProxy.GetFolderDocument(folder.ID) }, "乙", "丙", "甲");
+
+                FolderDocumentProperty read = FolderDocumentProxy.GetFolderDocument(folder.ID);
+                string[] sorted = Enumerable.Range(0, read.DocumentsCount).Select(i => read[i]).OrderBy(d => d.SortIndex).Select(d => d.Name).ToArray();
+                Assert.Equal(new[] { "乙", "丙", "甲" }, sorted);
+            });
+        }
+
+        [Fact]
+        public void SortDialogs_WithoutRootFolder_Refused()
+        {
+            Assert.Equal("设置的文件夹属性为空", Assert.ThrowsAny<Exception>(() => new FRM_FolderSortSet().RootFolder = null).Message);
+            Assert.Equal("根文件夹对象不应该为空!", Assert.ThrowsAny<Exception>(() => new FRM_DocSortSet().RootFolder = null).Message);
+        }
+
+        [Fact]
+        public void ScanDocument_PagesKeepSavedOrder_PagesWithoutImageDropped()
+        {
+            string root = Path.Combine(Path.GetTempPath(), "SeldeNor-" + Guid.NewGuid().ToString("N"));
+            try
+            {
+                Assert.ThrowsAny<Exception>(() => ScanFileManager.DocumentsRootPath = "");
+                ScanFileManager.DocumentsRootPath = root;
+                Document document = new Document("扫描件");
+                Page[] pages = { new Page(), new Page(), new Page(), new Page() };
+                foreach (Page page in pages)
+                {
+                    page.DocumentID = document.DocumentName;
+                    ScanFileManager.CreateFolder(ScanFileManager.GetPageRootPath(page.DocumentID, page.ID));
+                }
+                foreach (Page page in new[] { pages[2], pages[0], pages[1] })
+                {
+                    File.WriteAllText(ScanFileManager.GetPageImagePath(page.DocumentID, page.ID), "图");
+                    document.AddPage(page);
+                }
+                document.SaveSortIndex();
+
+                Document read = new Document("扫描件");
+                Assert.Equal(new[] { pages[2].ID, pages[0].ID, pages[1].ID }, read.PageList.Select(p => p.ID).ToArray());
+                Assert.All(read.GetPagesPath(), path => Assert.True(File.Exists(path)));
+                Assert.False(Directory.Exists(ScanFileManager.GetPageRootPath(document.DocumentName, pages[3].ID)));
+                Assert.False(ScanFileManager.CheckFolderName("扫描/件"));
+            }
+            finally
+            {
+                Directory.Delete(root, true);
+            }
+        }
+    }
+}
