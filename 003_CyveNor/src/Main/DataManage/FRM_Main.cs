@@ -78,13 +78,13 @@ namespace SeldeNor.DataManage
                         return;
                     }
                     pBar.Maximum = Convert.ToInt32(DocumentProxy.GetDocumentCount());
-                    backupPath = Path.Combine(backupPath, DateTime.Now.ToString("yyyyMMddhh") + "\\");
+                    backupPath = Path.Combine(backupPath, DateTime.Now.ToString("yyyyMMddhh") + Path.DirectorySeparatorChar);
                     ReturnMessage rt = DataBaseProxy.BackupDataBase(backupPath);
                     if (rt.ReturnResult)
                     {
                         string doclPath = FileManager.GetDocumentDefaultStorePath();
                         str111 = doclPath;
-                        str222 = Path.Combine(backupPath, "FMS\\");
+                        str222 = Path.Combine(backupPath, "FMS" + Path.DirectorySeparatorChar);
                         th3 = new Thread(new ThreadStart(this.CopyDirectory1));
                         th3.Start();
                     }
@@ -206,7 +206,7 @@ namespace SeldeNor.DataManage
                             string doclPath = FileManager.GetDocumentDefaultStorePath();
                             //物理文件的操作
                             FileManager.DeleteFolder(doclPath);
-                            revertPath = Path.Combine(path, "FMS\\");
+                            revertPath = Path.Combine(path, "FMS" + Path.DirectorySeparatorChar);
                             str111 = revertPath;
                             str222 = doclPath;
                             th3 = new Thread(new ThreadStart(this.CopyDirectory1));
@@ -882,7 +882,7 @@ namespace SeldeNor.DataManage
                     MessageBox.Show("请选择备份保存的路径！", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
                     return;
                 }
-                backupFilePath = Path.Combine(backupFilePath, "天健文件管理系统\\");
+                backupFilePath = Path.Combine(backupFilePath, "天健文件管理系统" + Path.DirectorySeparatorChar);
                 if (Directory.Exists(backupFilePath))
                 {
                     if (MessageBox.Show("检查到文件夹" + backupFilePath + "已经存在，是否复制到该文件夹？", "提醒", MessageBoxButtons.YesNo, MessageBoxIcon.Information)
@@ -897,7 +897,7 @@ namespace SeldeNor.DataManage
                 }
                 pBar.Maximum = Convert.ToInt32(DocumentProxy.GetDocumentCount()
                                                 + 186);          //软件文件数为186
-                string srcdir = Application.StartupPath + "\\";  //被复制路径
+                string srcdir = Application.StartupPath + Path.DirectorySeparatorChar;  //被复制路径
                 str111 = srcdir;
                 str222 = backupFilePath;
                 th3 = new Thread(new ThreadStart(this.CopyDirectory1));
