@@ -6,6 +6,6 @@ namespace SeldeNor.Entity.FolderAndDocument
         eUserDefine,
         InternalType = eSystem,
         UserDefine = eUserDefine,
-        消息 = eSystem, 公共 = eUserDefine
+        消息 = eSystem, 公共 = eUserDefine, Regular = eUserDefine
     }
 }

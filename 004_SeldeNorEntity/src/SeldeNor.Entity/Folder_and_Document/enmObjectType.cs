@@ -10,6 +10,6 @@ namespace SeldeNor.Entity.FolderAndDocument
         Folder = eFolder, enmFolder = eFolder, wDirFil = eFolder, Document = eDocument,
         Documents = eDocumentFolder, File = eDocumentFolder, wFile = eDocumentFolder,
         Account = eFolder, Patient = eDocumentFolder, Disk = eDocumentFolder, Source = eDocumentFolder, DocFolder = eDocumentFolder, 文档 = eDocumentFolder,
-        otDocument = eDocument, FileDocument = eDocument, SignDocument = eDocument
+        otDocument = eDocument, FileDocument = eDocument, SignDocument = eDocument, DocBag = eDocumentBag
     }
 }

@@ -32,7 +32,10 @@ namespace SeldeNor.Control
         /// <summary>
         /// 下一个索引关键字
         /// </summary>
-        eNextIndexKey = 4
+        eNextIndexKey = 4,
+
+        CatchSingleLineToSpace = eCurrentLine, CatchSingleLine = eNextLine, CatchNumberLine = eNextNumLine,
+        CatchToNotNull = eNextNotNullLine, CatchToKeyword = eNextIndexKey
     }
 
     /// <summary>
@@ -104,7 +107,8 @@ namespace SeldeNor.Control
         /// </summary>
         eIndexTemplate = 2,
 
-        eAll = eLargeIcon
+        eAll = eLargeIcon,
+        SelectSmallIcon = eGeneralIndex
     }
 
     /// <summary>
