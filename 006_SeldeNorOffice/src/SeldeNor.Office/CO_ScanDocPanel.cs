@@ -18,6 +18,7 @@ using SeldeNor.Control;
 using Telerik.WinControls.Themes;
 using Telerik.WinControls;
 using Telerik.WinControls.UI;
+using ZALRAREX.TwainFast;
 
 namespace SeldeNor.Office
 {

@@ -86,7 +86,7 @@ namespace SeldeNor.Office
             {
                 XmlDocument doc = new XmlDocument();
                 doc.Load(SystemConfig.ConfigPath);
-                XmlNode _Sysnode = doc.SelectSingleNode("/root/config/GeneralSettings");
+                XmlNode _Sysnode = doc.SelectSingleNode("/Configuration/GeneralSettings");
                 bool _isNull = _Sysnode != null;
                 if (!_isNull)
                 {
@@ -691,7 +691,7 @@ namespace SeldeNor.Office
                 bool _isExists = false;
                 XmlDocument doc = new XmlDocument();
                 doc.Load(SystemConfig.ConfigPath);
-                _BindCountNode = doc.SelectSingleNode("/root/config/GeneralSettings");
+                _BindCountNode = doc.SelectSingleNode("/Configuration/GeneralSettings");
                 _isExists = _BindCountNode != null;
                 if (_isExists)
                 {
