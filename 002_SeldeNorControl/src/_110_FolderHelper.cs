@@ -9,6 +9,11 @@ namespace SeldeNor.Control
         public const string DocuemntFolderTypeViewName = "存放文件";
         public const string FolderTypeViewName = "存放目录"; 
 
+        /// <summary>
+        /// 文件夹列表中代表上级（合并显示）的那一项的 ID
+        /// </summary>
+        public const string UnionFolderID = "0";
+
         public static SeldeNor.Entity.FolderAndDocument.FolderProperty AddSubFolder(SeldeNor.Entity.FolderAndDocument.FolderProperty folderProperty)
         {
             SeldeNor.Entity.FolderAndDocument.FolderProperty newFolderProperty = null;

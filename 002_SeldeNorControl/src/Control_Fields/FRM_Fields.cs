@@ -34,7 +34,6 @@ namespace SeldeNor.Control.Index
         private void FRM_Fields_Shown(object sender, EventArgs e)
         {
             this.fields_0 = new Fields();
-            this.fields_0.ModifyType = enmObjectModifyType.Add;
             this.isLoading = true;
             this.SetFieldsDisplay(this.fields_0);
             this.isLoading = false;

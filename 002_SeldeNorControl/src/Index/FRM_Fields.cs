@@ -133,7 +133,7 @@ namespace SeldeNor.Control.Index
                 this.Cursor = Cursors.WaitCursor;
                 ReturnMessage returnMessage = null;
                 bool flag = FieldsProxy.IsExistField(((BaseObject) this.fields_0).ID);
-                if (((BaseObject) this.fields_0).ModifyType == enmObjectModifyType.Add)
+                if (!flag)
                 {
                     returnMessage = FieldsProxy.CreateField(this.fields_0);
                 }

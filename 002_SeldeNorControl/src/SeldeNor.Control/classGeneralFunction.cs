@@ -19,6 +19,11 @@ namespace SeldeNor.Control
     {
         public static string ApplicationPath;
 
+        /// <summary>
+        /// 出错提示框的标题
+        /// </summary>
+        public const string ErrorName = "错误";
+
         #region 檔案或資料夾相關函式
 
         /// <summary>

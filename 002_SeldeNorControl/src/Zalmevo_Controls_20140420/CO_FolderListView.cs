@@ -85,6 +85,8 @@ namespace SeldeNor.Control.Folder
                 this.string_0 = item.Name;
                 this.string_1 = item.Text;
                 item.Checked = true;   //没勾选自动勾选
+                SystemAndNet.WriteRegistry("FileDocMicroView", "IndexTemplateView");
+                SystemAndNet.WriteRegistry("FileDocOrderType", this.string_0);
                 this.LoadFolderListView();
                 this.mnuLargeIcon.Checked = false;
                 this.mnuIndexInfo.Checked = true;
@@ -115,7 +117,7 @@ namespace SeldeNor.Control.Folder
                 this.mnuLargeIcon.Checked = false;
                 this.mnuGeneralInfo.Checked = true;
                 this.mnuIndexInfo.Checked = false;
-                SystemAndNet.WriteRegistry("FolderListViewShowType", "mnuGeneralInfo");
+                SystemAndNet.WriteRegistry("FileDocMicroView", "GeneralIndexView");
                 this.LoadFolderListView();
                 this.Cursor = Cursors.Default;
             }
@@ -131,7 +133,7 @@ namespace SeldeNor.Control.Folder
                 this.mnuLargeIcon.Checked = true;
                 this.mnuGeneralInfo.Checked = false;
                 this.mnuIndexInfo.Checked = false;
-                SystemAndNet.WriteRegistry("FolderListViewShowType", "mnuLargeIcon");
+                SystemAndNet.WriteRegistry("FileDocMicroView", "ThumbView");
                 this.LoadFolderListView();
                 this.Cursor = Cursors.Default;
             }

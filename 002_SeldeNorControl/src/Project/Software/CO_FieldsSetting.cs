@@ -75,7 +75,7 @@ namespace SeldeNor.Control
         {
             if (field != null)
             {
-                if (field.ModifyType != enmObjectModifyType.Add) field.ModifyType = enmObjectModifyType.EditDetail;
+                field.ModifyType = enmObjectModifyType.EditDetail;
                 if (this.fieldList_0.IsExistField(field))
                 {
                     this.fieldList_0[field.ID] = field;
@@ -156,7 +156,6 @@ namespace SeldeNor.Control
             try
             {
                 Fields tag = new Fields();
-                tag.ModifyType = enmObjectModifyType.Add;
                 tag.FieldCtrol = new clsTextFieldCtrol();
                 tag.FieldValueType = enmFieldValueType.strField;
                 this.ucRegard1.Visible = false;

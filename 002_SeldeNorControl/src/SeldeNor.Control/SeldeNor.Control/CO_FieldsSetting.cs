@@ -19,7 +19,7 @@ namespace SeldeNor.Control
                 if (e.Label != null)
                 {
                     this.tvFields.SelectedNode = e.Node;
-                    if (tag.ModifyType != enmObjectModifyType.Add) tag.ModifyType = enmObjectModifyType.ttUpdate;
+                    tag.ModifyType = enmObjectModifyType.ttUpdate;
                     tag.Name = e.Label.ToString();
                     if (!this.fieldList_0.IsExistField(tag))
                     {

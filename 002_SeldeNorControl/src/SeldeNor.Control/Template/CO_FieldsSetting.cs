@@ -171,7 +171,7 @@ namespace SeldeNor.Control
                 {
                     SeldeNor.Entity.Template.Fields fields = fieldList_0[i];
 
-                    bool IsAddField = ((SeldeNor.Entity.BaseObject)fields).ModifyType == enmObjectModifyType.Add;
+                    bool IsAddField = ((SeldeNor.Entity.BaseObject)fields).ModifyType != enmObjectModifyType.Delete && !FieldsProxy.IsExistField(((SeldeNor.Entity.BaseObject)fields).ID);
                     if (IsAddField)
                     {
                         bool IsExistField = FieldsProxy.IsExistField(((SeldeNor.Entity.BaseObject)fields).ID);

@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using SeldeNor.Entity;
 using SeldeNor.Entity.FolderAndDocument;
+using SeldeNor.Entity.Query;
 using SeldeNor.Entity.Template;
 using SeldeNor.OperateProxy;
 using SeldeNor.Utility;

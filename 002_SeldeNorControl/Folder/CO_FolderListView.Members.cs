@@ -1,0 +1,107 @@
+using System;
+using System.Drawing;
+using System.Windows.Forms;
+using SeldeNor.Control.Pane;
+using SeldeNor.Entity.FolderAndDocument;
+using SeldeNor.OperateProxy.EventArgs;
+using SeldeNor.Utility;
+
+namespace SeldeNor.Control.Folder
+{
+    /// <summary>
+    /// 子文件夹列表：各片段共用的字段、构造、对外事件与工具栏的新建/删除/复制/移动按钮
+    /// </summary>
+    public partial class CO_FolderListView : BasePane
+    {
+        private FolderProperty folderProperty_0;                        // 列出其子文件夹的父文件夹
+        private string string_0 = "";                                   // 索引视图的索引模板
+        private string string_1 = "";                                   // 索引视图的标题
+        private enmDocListView enmDocListView_0 = enmDocListView.eLargeIcon;
+        private ColumnHeader[] columnHeader_0;                          // 常规视图的列
+        private Point point_0;                                          // 拖放位置
+        private ListViewItem listViewItem_0;                            // 拖放目标项
+        private bool bool_1;                                            // 已开始拖动
+        private Folder_AfterAdd folder_AfterAdd_0;
+        private Folder_DoubleClick folder_DoubleClick_0;
+        private Folder_AfterDragDrop folder_AfterDragDrop_0;
+        private Folder_ReLoad folder_ReLoad_0;
+
+        public CO_FolderListView(string name)
+        {
+            InitializeComponent();
+            this.Name = name;
+        }
+
+        /// <summary>
+        /// 新建了子文件夹
+        /// </summary>
+        public event Folder_AfterAdd AfterAdd
+        {
+            add { folder_AfterAdd_0 += value; }
+            remove { folder_AfterAdd_0 -= value; }
+        }
+
+        /// <summary>
+        /// 双击了一个子文件夹
+        /// </summary>
+        public event Folder_DoubleClick DoubleClicks
+        {
+            add { folder_DoubleClick_0 += value; }
+            remove { folder_DoubleClick_0 -= value; }
+        }
+
+        /// <summary>
+        /// 拖放了文件夹
+        /// </summary>
+        public event Folder_AfterDragDrop AfterDragDrop
+        {
+            add { folder_AfterDragDrop_0 += value; }
+            remove { folder_AfterDragDrop_0 -= value; }
+        }
+
+        /// <summary>
+        /// 删除、移动子文件夹后需重新加载文件夹
+        /// </summary>
+        public event Folder_ReLoad ReLoadFolder
+        {
+            add { folder_ReLoad_0 += value; }
+            remove { folder_ReLoad_0 -= value; }
+        }
+
+        private void btnFldAdd_Click(object sender, EventArgs e)
+        {
+            try
+            {
+                FolderProperty folder = FolderHelper.AddSubFolder(folderProperty_0);
+                if (folder != null)
+                {
+                    LoadFolderListView();
+                    if (folder_AfterAdd_0 != null)
+                    {
+                        folder_AfterAdd_0(this, new ElementEventArgs(folder));
+                    }
+                }
+            }
+            catch (Exception ex)
+            {
+                Log.AddErrorLog("CO_FolderListView", "btnFldAdd_Click", "新建文件夹", ex.Message);
+                MessageBox.Show("新建文件夹失败：" + ex.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Hand);
+            }
+        }
+
+        private void btnFldDelete_Click(object sender, EventArgs e)
+        {
+            DeleteSubFolder();
+        }
+
+        private void btnFldCopy_Click(object sender, EventArgs e)
+        {
+            CopySubFolder();
+        }
+
+        private void btnFldMove_Click(object sender, EventArgs e)
+        {
+            MoveSubFolder();
+        }
+    }
+}

@@ -1,0 +1,237 @@
+using System;
+using System.Collections;
+using System.IO;
+using System.Linq;
+using System.Reflection;
+using System.Windows.Forms;
+using SeldeNor.Control.Doc;
+using SeldeNor.Control.DocBag;
+using SeldeNor.Control.Folder;
+using SeldeNor.Entity.FolderAndDocument;
+using SeldeNor.Entity.Template;
+using SeldeNor.OperateProxy;
+using SeldeNor.OperateProxy.FolderAndDocument;
+using SeldeNor.OperateProxy.Template;
+using Telerik.WinControls.UI;
+using Xunit;
+
+namespace SeldeNor.Control.Tests
+{
+    /// <summary>
+    /// 文件夹树、子文件夹列表、文件夹中的文档列表、档案袋文档列表、字段设置：按客户端的方式建立控件，显示库中的数据，操作改动库中的数据
+    /// </summary>
+    public class FolderAndDocumentViewTests
+    {
+        private static FolderProperty NewFolder(string name, string parentId, enmObjectType type)
+        {
+            FolderProperty folder = new FolderProperty { Name = name, ParentID = parentId, ObjectType = type };
+            Assert.True(FolderProxy.CreateFolder(folder).ReturnResult);
+            return folder;
+        }
+
+        private static DocumentProperty NewDocument(string name, FolderProperty folder)
+        {
+            string source = Path.Combine(FileManager.ApplicationPath, name + ".txt");
+            File.WriteAllText(source, name);
+            DocumentProperty doc = new DocumentProperty { Name = name, Title = name, DocumentType = ".txt", Size = "3", ParentID = folder.ID };
+            Assert.True(FolderDocumentProxy.CreateNewDocument(source, doc, ObjectStoreAreaProxy.GetDefaultObjectStoreArea(), true).ReturnResult);
+            return doc;
+        }
+
+        /// <summary>
+        /// 把控件放在窗体上显示出来
+        /// </summary>
+        private static T Shown<T>(T control) where T : System.Windows.Forms.Control
+        {
+            Form form = new Form();
+            control.Dock = DockStyle.Fill;
+            form.Controls.Add(control);
+            form.Show();
+            Application.DoEvents();
+            return control;
+        }
+
+        /// <summary>
+        /// 执行 action，期间弹出的窗口交给 answer 处理（返回 true 表示已处理）
+        /// </summary>
+        private static void Answering(Func<Form, bool> answer, Action action)
+        {
+            Timer timer = new Timer { Interval = 100 };
+            timer.Tick += delegate
+            {
+                foreach (Form form in new ArrayList(Application.OpenForms))
+                {
+                    if (form.Visible && answer(form))
+                    {
+                        break;
+                    }
+                }
+            };
+            timer.Start();
+            try
+            {
+                action();
+            }
+            finally
+            {
+                timer.Stop();
+            }
+        }
+
+        /// <summary>
+        /// 在提示框中按“是”
+        /// </summary>
+        private static bool Yes(Form form)
+        {
+            Button yes = form.Controls.OfType<Button>().FirstOrDefault(b => b.Text == "Yes" || b.Text == "是(Y)");
+            if (yes == null) return false;
+            yes.PerformClick();
+            return true;
+        }
+
+        private static string[] Texts(TreeNodeCollection nodes)
+        {
+            return nodes.Cast<TreeNode>().Select(n => n.Text).ToArray();
+        }
+
+        private static string[] Texts(ListView list)
+        {
+            return list.Items.Cast<ListViewItem>().Select(i => i.Text).ToArray();
+        }
+
+        [Fact]
+        public void FolderTree_ShowsStoredTree_FolderAddedThroughItAppears()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty root = NewFolder("全部文件夹", "", enmObjectType.eFolder);
+                FolderProperty contracts = NewFolder("合同", root.ID, enmObjectType.eFolder);
+                NewFolder("采购", contracts.ID, enmObjectType.eDocumentFolder);
+                NewFolder("人事", root.ID, enmObjectType.eDocumentFolder);
+
+                CO_FolderTreeView tree = Shown(new CO_FolderTreeView(root.ID, true));
+                TreeNode rootNode = AppFolder.Field<TreeView>(tree, "trvFolders").Nodes[0];
+                Assert.Equal("全部文件夹", rootNode.Text);
+                Assert.Equal(new[] { "合同", "人事" }, Texts(rootNode.Nodes));
+                Assert.Equal(new[] { "采购" }, Texts(rootNode.Nodes[0].Nodes));
+
+                FolderProperty added = null;
+                tree.AfterAdd += (sender, e) => added = (FolderProperty)e.ElementObject;
+                tree.SelectedFolder = root;
+                Answering(form =>
+                {
+                    if (!(form is FRM_FolderProperty)) return false;
+                    CO_FolderInfo info = AppFolder.Field<CO_FolderInfo>(form, "m_ucFolderInfo");
+                    AppFolder.Field<RadTextBox>(info, "txtName").Text = "财务";
+                    AppFolder.Field<RadButton>(form, "btnOK").PerformClick();
+                    return true;
+                }, tree.AddSubFolder);
+
+                Assert.Equal("财务", added.Name);
+                Assert.Contains("财务", Texts(rootNode.Nodes));
+                Assert.Contains("财务", FolderProxy.GetFolderProperty(root.ID).GetSubFolders().Select(f => f.Name));
+            });
+        }
+
+        [Fact]
+        public void FolderList_ShowsSubFolders_DoubleClickReachesSubscriber()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty root = NewFolder("全部文件夹", "", enmObjectType.eFolder);
+                NewFolder("合同", root.ID, enmObjectType.eFolder);
+                NewFolder("人事", root.ID, enmObjectType.eDocumentFolder);
+
+                CO_FolderListView folderList = Shown(new CO_FolderListView("ucFolderLV"));
+                FolderProperty opened = null;
+                folderList.DoubleClicks += (sender, e) => opened = (FolderProperty)e.ElementObject;
+                folderList.ParentFolder = FolderProxy.GetFolderProperty(root.ID);
+                folderList.LoadFolderListView();
+
+                ListView list = AppFolder.Field<ListView>(folderList, "lsvFolders");
+                Assert.Equal(new[] { "合同", "人事" }, Texts(list).OrderBy(t => t).Reverse().ToArray());
+                list.Items.Cast<ListViewItem>().First(i => i.Text == "人事").Selected = true;
+                typeof(System.Windows.Forms.Control).GetMethod("OnDoubleClick", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(list, new object[] { EventArgs.Empty });
+                Assert.Equal("人事", opened.Name);
+            });
+        }
+
+        [Fact]
+        public void DocumentList_ShowsStoredDocuments_DeleteThroughItRemovesFromStore()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty folder = NewFolder("合同", "", enmObjectType.eDocumentFolder);
+                NewDocument("采购合同", folder);
+                DocumentProperty lease = NewDocument("租赁合同", folder);
+
+                CO_FolderDocListView docList = Shown(new CO_FolderDocListView());
+                int deleted = 0;
+                docList.AfterDelete += () => deleted++;
+                docList.InitUserControl();
+                docList.ParentFolder = new FolderDocumentProperty(folder) { PathString = folder.Name };
+
+                ListView list = AppFolder.Field<ListView>(docList, "lsvDocument");
+                Assert.Equal(new[] { "租赁合同", "采购合同" }, Texts(list).OrderBy(t => t).ToArray());
+                docList.SetSelectedDocument(lease.ID);
+                Assert.Equal("租赁合同", docList.SelectedDocument.Name);
+                Answering(Yes, () => AppFolder.Field<ToolStripButton>(docList, "btnDocDel").PerformClick());
+
+                Assert.Equal(1, deleted);
+                Assert.Equal(new[] { "采购合同" }, Texts(list));
+                FolderDocumentProperty stored = FolderDocumentProxy.GetFolderDocument(folder.ID);
+                Assert.Equal(1, stored.DocumentsCount);
+                Assert.Equal("采购合同", stored[0].Name);
+            });
+        }
+
+        [Fact]
+        public void DocumentBagList_ShowsTheBagsDocuments()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty folder = NewFolder("合同", "", enmObjectType.eDocumentFolder);
+                DocumentBag bag = new DocumentBag { Name = "待审" };
+                Assert.True(DocumentBagProxy.CreateDocumentBag(bag).ReturnResult);
+                DocumentProperty[] inBag = { NewDocument("采购合同", folder), NewDocument("租赁合同", folder) };
+                foreach (DocumentProperty doc in inBag)
+                {
+                    Assert.True(DocumentBagProxy.AddDocument(doc, bag).ReturnResult);
+                }
+                NewDocument("不在袋中", folder);
+
+                CO_DocumentBagList2View bagList = Shown(new CO_DocumentBagList2View());
+                int added = 0;
+                bagList.AddedListItem += () => added++;
+                bagList.ViewColumnHeader = new[] { new ColumnHeader { Name = "Name", Text = "名称" }, new ColumnHeader { Name = "Title", Text = "标题" } };
+                bagList.DocumentBagPro = DocumentBagProxy.GetDocBagInfo(bag.ID);
+
+                ListView list = AppFolder.Field<ListView>(bagList, "lsvDocument");
+                Assert.Equal(inBag.Select(d => d.ID).OrderBy(id => id), list.Items.Cast<ListViewItem>().Select(i => ((DocumentProperty)i.Tag).ID).OrderBy(id => id));
+                Assert.True(added > 0);
+            });
+        }
+
+        [Fact]
+        public void FieldsSetting_FieldAddedThroughIt_IsStored()
+        {
+            AppFolder.Run(() =>
+            {
+                CO_FieldsSetting setting = Shown(new CO_FieldsSetting());
+                setting.InitUserControl();
+                TreeView fields = AppFolder.Field<TreeView>(setting, "tvFields");
+                fields.SelectedNode = fields.Nodes[0];
+
+                AppFolder.Field<ToolStripMenuItem>(setting, "mnuFieldAdd").PerformClick();
+                TreeNode node = fields.SelectedNode;
+                node.EndEdit(true);
+                setting.GetType().GetMethod("tvFields_AfterLabelEdit", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(setting, new object[] { fields, new NodeLabelEditEventArgs(node, "合同编号") });
+                AppFolder.Dismissing(() => AppFolder.Field<RadButton>(setting, "btnSave").PerformClick());
+
+                FieldList stored = FieldsProxy.GetAllFields();
+                Assert.Contains("合同编号", Enumerable.Range(0, stored == null ? 0 : stored.Length).Select(i => stored[i].Name));
+            });
+        }
+    }
+}
