@@ -240,7 +240,6 @@ namespace SeldeNor.Control.DocBag
             }
             finally
             {
-                image.Dispose();
                 graphics.Dispose();
                 image_0.Dispose();
             }
