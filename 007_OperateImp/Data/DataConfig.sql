@@ -95,6 +95,8 @@ CREATE TABLE tblDocumentIndexer (DocumentID TEXT);
 CREATE TABLE tblObjectStoreArea (ID TEXT PRIMARY KEY, Name TEXT, Descript TEXT, Path TEXT, MaxNum_Size INT DEFAULT 0,
   MaxNum_Number INT DEFAULT 0, IsUseFullText INT DEFAULT 0, ISDefaultStoreArea TEXT);
 INSERT INTO tblObjectStoreArea (ID, Name, Descript, Path, ISDefaultStoreArea) VALUES ('DefaultStoreArea', '默认存储区', '程序目录下的存储区', '', '1');
+-- 文件夹树的根：客户端的文件夹树、下拉文件夹树以 ObjectID 'root' 为根，服务建立的快存文件夹也在它下面
+INSERT INTO Folder (ObjectID, Name, ParentID, Type, CreateDate) VALUES ('root', '文件夹', '', 2, CURRENT_TIMESTAMP);
 
 -- 后台用户与查询视图（ImpOperator、ImpSvTemplate）
 CREATE TABLE COR_USER (ID TEXT PRIMARY KEY, NAME TEXT, PASSWORD TEXT, DESCRIPTION TEXT);

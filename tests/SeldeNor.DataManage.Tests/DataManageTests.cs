@@ -89,7 +89,7 @@ namespace SeldeNor.DataManage.Tests
         private static void ReadContract()
         {
             string text = "";
-            if (DocumentProxy.GetDocumentCount() == 1 && FolderProxy.GetFolderCount() == 1)
+            if (DocumentProxy.GetDocumentCount() == 1 && FolderProxy.GetFolderCount() == 2)
             {
                 DocumentProperty doc = FolderDocumentProxy.GetFolderDocument((string)AppDomain.CurrentDomain.GetData("folder"))[0];
                 text = File.ReadAllText(FileManager.GetDocumentStoreRootPath(doc) + FileManager.GetDocumentName(doc));
@@ -101,7 +101,7 @@ namespace SeldeNor.DataManage.Tests
         public void Backup_Clear_Restore_BringsDocumentsBack()
         {
             object folderId = InApp(NewContract);
-            Assert.Equal("1/1:第一条", InApp(ReadContract, folderId));
+            Assert.Equal("1/2:第一条", InApp(ReadContract, folderId));
 
             Assert.Contains("MSG:拷贝完毕！", Run("txtBackupPath=" + backup, "btnDataBackup_Click"));
             string dated = Assert.Single(Directory.GetDirectories(backup));
@@ -112,7 +112,7 @@ namespace SeldeNor.DataManage.Tests
             Assert.Equal("0/0:", InApp(ReadContract, folderId));
 
             Assert.Contains("MSG:拷贝完毕！", Run("lstRevertPath=0", "btnDataRevert_Click"));
-            Assert.Equal("1/1:第一条", InApp(ReadContract, folderId));
+            Assert.Equal("1/2:第一条", InApp(ReadContract, folderId));
         }
 
         [Fact]

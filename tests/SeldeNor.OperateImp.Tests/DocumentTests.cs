@@ -24,7 +24,7 @@ namespace SeldeNor.OperateImp.Tests
             Assert.True(imp.CreateFolder(NewFolder("f1", "合同", "")));
             Assert.True(imp.CreateFolder(NewFolder("f2", "2024年", "f1")));
             Assert.True(imp.CreateFolder(NewFolder("f3", "归档", "")));
-            Assert.Equal(3, imp.GetFolderCount());
+            Assert.Equal(4, imp.GetFolderCount());
             Assert.True(imp.IsExistSubFolder("f1"));
             Assert.Equal("f2", imp.GetFolderIDForName("f1", "2024年"));
 
@@ -43,7 +43,7 @@ namespace SeldeNor.OperateImp.Tests
             Assert.False(imp.IsExistSubFolder("f1"));
             Assert.True(imp.DeleteFolder("f2"));
             Assert.False(imp.IsExistFolder("f2"));
-            Assert.Equal(2, imp.GetFolderCount());
+            Assert.Equal(3, imp.GetFolderCount());
         }
     }
 

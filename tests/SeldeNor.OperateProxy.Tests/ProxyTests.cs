@@ -55,7 +55,7 @@ namespace SeldeNor.OperateProxy.Tests
                 Assert.Equal("2024年", Assert.Single(read.GetSubFolders()).Name);
                 Assert.Equal("采购", Assert.Single(FolderProxy.GetFolderProperty(year.ID).GetSubFolders()).Name);
                 Assert.Equal(year.ID, FolderProxy.GetFolderIDForName("2024年", root.ID));
-                Assert.Equal(3, FolderProxy.GetFolderCount());
+                Assert.Equal(4, FolderProxy.GetFolderCount());
             });
         }
 

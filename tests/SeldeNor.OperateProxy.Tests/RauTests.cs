@@ -57,7 +57,7 @@ namespace SeldeNor.OperateProxy.Tests
         {
             AppFolder.Run(() =>
             {
-                for (int i = 0; i < AU.lMaxFolderCount; i++)
+                for (int i = 1; i < AU.lMaxFolderCount; i++) // 新库中已有文件夹树的根
                 {
                     Assert.True(AU.AddFlagFolderCheckSystemRegister());
                     NewFolder("文件夹" + i);
