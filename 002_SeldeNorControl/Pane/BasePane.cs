@@ -32,6 +32,15 @@ namespace SeldeNor.Control.Pane
             set { this.caption.Text = value; }
         }
 
+        /// <summary>
+        /// 是否显示标题栏
+        /// </summary>
+        public bool CaptionVisible
+        {
+            get { return this.caption.Visible; }
+            set { this.caption.Visible = value; }
+        }
+
         protected override void OnEnter(EventArgs e)
         {
             base.OnEnter(e);

@@ -34,15 +34,6 @@ namespace SeldeNor.Control.Search
         }
 
         /// <summary>
-        /// 是否显示标题栏
-        /// </summary>
-        public bool CaptionVisible
-        {
-            get { return this.caption.Visible; }
-            set { this.caption.Visible = value; }
-        }
-
-        /// <summary>
         /// 勾选列的列名
         /// </summary>
         public string CheckBoxColumnName
