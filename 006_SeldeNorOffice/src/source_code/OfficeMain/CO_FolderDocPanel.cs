@@ -157,7 +157,7 @@ namespace SeldeNor.Office
 
                         ucFolderLV.LoadFolderListView();
                     }
-                    else if (m == enmObjectType.Document)
+                    else if (m == enmObjectType.DocFolder)
                     {
                         this.Cursor = System.Windows.Forms.Cursors.WaitCursor;
 
