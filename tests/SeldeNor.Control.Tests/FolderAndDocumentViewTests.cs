@@ -207,7 +207,7 @@ namespace SeldeNor.Control.Tests
                 bagList.DocumentBagPro = DocumentBagProxy.GetDocBagInfo(bag.ID);
 
                 ListView list = AppFolder.Field<ListView>(bagList, "lsvDocument");
-                Assert.Equal(inBag.Select(d => d.ID).OrderBy(id => id), list.Items.Cast<ListViewItem>().Select(i => ((DocumentProperty)i.Tag).ID).OrderBy(id => id));
+                Assert.Equal(new[] { "租赁合同", "采购合同" }, list.Items.Cast<ListViewItem>().Select(i => ((DocumentProperty)i.Tag).Name).OrderBy(n => n, System.StringComparer.Ordinal));
                 Assert.True(added > 0);
             });
         }

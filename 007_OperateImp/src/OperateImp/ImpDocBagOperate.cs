@@ -242,7 +242,7 @@ namespace SeldeNor.OperateImp
 
             bool flag = false;
             OleDbParameter[] arrayParameter = new OleDbParameter[2];
-            string sql = "Insert Into SeldeNorDoc(DocBagID,DocID) Values(?,?)";
+            string sql = "Insert Into SeldeNorDoc(DocBagID,DocID,DocName,ParentID,DTI,CreateDate,ModifyDate,CreateUser,DocumentType,Size,DocumentState,Meno,SortIndex,ColorValue,PageCount,IsDocumentLink) Select ?,DocumentID,DocumentName,FolderID,DocumentTitle,CreateDate,ModifyDate,CreateUser,DocumentType,Size,DocumentState,Description,SortIndex,ColorValue,PageCount,LinkFlag From Tb_Document Where DocumentID=?";
 
             arrayParameter[0] = new OleDbParameter("DocBagID", docBagId);
             arrayParameter[1] = new OleDbParameter("DocID", docId);

@@ -7,7 +7,7 @@ namespace SeldeNor.Entity.FolderAndDocument
         eFolder,
         eDocumentBag,
         eHTMLDocument,
-        Folder = eFolder, enmFolder = eFolder, wDirFil = eFolder, Document = eDocument,
+        Folder = eFolder, enmFolder = eFolder, wDirFil = eFolder, Document = eDocumentFolder,
         Documents = eDocumentFolder, File = eDocumentFolder, wFile = eDocumentFolder,
         Account = eFolder, Patient = eDocumentFolder, Disk = eDocumentFolder, Source = eDocumentFolder, DocFolder = eDocumentFolder, 文档 = eDocumentFolder,
         otDocument = eDocument, FileDocument = eDocument, SignDocument = eDocument, DocBag = eDocumentBag
