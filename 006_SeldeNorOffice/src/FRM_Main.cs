@@ -88,12 +88,12 @@ namespace SeldeNor.Office
         }
 
         /// <summary>
-        /// 转到查询结果所在的文件夹并选中它
+        /// 转到查询结果所在的文件夹并选中它（isDocument：查询结果是文档）
         /// </summary>
-        private void GotoSelectDocumentFolder(bool isFolder, string folderId, string elementId)
+        private void GotoSelectDocumentFolder(bool isDocument, string folderId, string elementId)
         {
             tabMain.SelectedTab = tpFolderDoc;
-            ucFolderDocPanel.OpenFolderDocument(!isFolder, folderId, elementId);
+            ucFolderDocPanel.OpenFolderDocument(isDocument, folderId, elementId);
         }
 
         private void mnuSystemSetting_Click(object sender, EventArgs e)
