@@ -147,3 +147,9 @@ END;
 CREATE TRIGGER FullIndex_Index_Modify AFTER INSERT ON FullIndex WHEN NEW.wzh_sValid = 0 BEGIN
   INSERT INTO T_DocCIndexQueue (FID, IndexFlag, DID) VALUES (NEW.wzh_sFolderID, 1, NEW.wzh_sDocumentID);
 END;
+
+-- 索引模板检索（客户端检索面板）：前两列为对象ID与所在文件夹ID，ID 为索引模板，F_CABINET_ID 为所在文件夹的路径
+CREATE VIEW VIEW_DOC_INDEX_TEMPLATE AS SELECT d.ID AS DocumentID, d.FolderID AS FolderID, o.ID AS ID, o.Field0, o.Field1, o.Field2, o.Field3, o.Field4, o.Field5, o.Field6, o.Field7, o.Field8, o.Field9, o.Field10, o.Field11, o.Field12, o.Field13, o.Field14, o.Field15, f.FPath AS F_CABINET_ID
+  FROM ObjectIndexTemplate o JOIN Document d ON d.ID = o.ObjectKindID LEFT JOIN Folder f ON f.ObjectID = d.FolderID;
+CREATE VIEW VIEW_FOLDER_INDEX_TEMPLATE AS SELECT c.ObjectID AS ObjectID, c.ParentID AS FolderID, o.ID AS ID, o.Field0, o.Field1, o.Field2, o.Field3, o.Field4, o.Field5, o.Field6, o.Field7, o.Field8, o.Field9, o.Field10, o.Field11, o.Field12, o.Field13, o.Field14, o.Field15, p.FPath AS F_CABINET_ID
+  FROM ObjectIndexTemplate o JOIN Folder c ON c.ObjectID = o.ObjectKindID LEFT JOIN Folder p ON p.ObjectID = c.ParentID;

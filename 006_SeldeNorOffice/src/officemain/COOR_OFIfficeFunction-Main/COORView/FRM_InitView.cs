@@ -169,6 +169,7 @@ namespace SeldeNor.Office
                 return;
             }
             AutoBatchImportDocument.filestr = true;
+            SeldeNor.Control.MyDesktop.CO_OftenLookListView.filestr = true;
 
             try
             {
