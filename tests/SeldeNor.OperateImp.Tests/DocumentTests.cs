@@ -146,9 +146,11 @@ namespace SeldeNor.OperateImp.Tests
             Assert.True(imp.IsExistDocumentBag("b1"));
             Assert.Equal("待办", imp.GetDocBagName("b1"));
 
+            Db.ExecuteUpdateSql(new[] { "insert into Tb_Document(DocumentID,DocumentName,FolderID) values('d1','合同.doc','f1')" });
             Assert.True(imp.AddDocument("d1", "b1"));
             Assert.True(imp.IsExistDocument("d1", "b1"));
             DocumentBag read = imp.GetDocBagInfo("b1");
+            Assert.Equal("合同.doc", read[0].Name);
             Assert.Equal("张三", read.CreateUser);
             Assert.Equal("本周要处理的文档", read.Description);
             Assert.Equal(1, read.DocumentsCount);
