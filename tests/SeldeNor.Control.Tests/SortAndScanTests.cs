@@ -50,12 +50,32 @@ namespace SeldeNor.Control.Tests
 
                 SortInDialog(new FRM_FolderSortSet { RootFolder = FolderProxy.GetFolderProperty(root.ID) }, "丙", "甲", "乙");
 
-                FolderProperty read = FolderProxy.GetFolderProperty(root.ID, SortNone);
+                FolderProperty read = FolderProxy.GetFolderProperty(root.ID, enmFolderSort.eNone);
                 Assert.Equal(new[] { "丙", "甲", "乙" }, read.GetSubFolders().Select(f => f.Name).ToArray());
             });
         }
 
-        private const enmFolderSort SortNone = enmFolderSort.eNone;
+        /// <summary>
+        /// 文件夹树的排序菜单写入注册表的取值，决定读取子文件夹时的排序方式
+        /// </summary>
+        [Fact]
+        public void FolderSortType_FromFolderTreeMenu()
+        {
+            string saved = SeldeNor.Utility.SystemAndNet.ReadRegistry(SeldeNor.Entity.RegisterItem.FolderSortType);
+            try
+            {
+                foreach (var pair in new[] { Tuple.Create("CreateDate", enmFolderSort.eCreateDate), Tuple.Create("FolderName", enmFolderSort.eFolderName),
+                    Tuple.Create("DoczZhiNeng", enmFolderSort.eFolderNameZhiNeng), Tuple.Create("", enmFolderSort.eNone) })
+                {
+                    SeldeNor.Utility.SystemAndNet.WriteRegistry(SeldeNor.Entity.RegisterItem.FolderSortType, pair.Item1);
+                    Assert.Equal(pair.Item2, FolderHelper.GetFolderSortType());
+                }
+            }
+            finally
+            {
+                SeldeNor.Utility.SystemAndNet.WriteRegistry(SeldeNor.Entity.RegisterItem.FolderSortType, saved);
+            }
+        }
 
         [Fact]
         public void DocSortSet_SavedOrder_ReadBack()
