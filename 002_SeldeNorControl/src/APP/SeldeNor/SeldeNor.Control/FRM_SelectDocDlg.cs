@@ -232,7 +232,7 @@ namespace SeldeNor.Control
                 this.panelMain.Panel2.Controls.Add(this.ucDocLV);
                 this.panelMain.Panel2.ResumeLayout();
                 this.panelMain.Panel1.SuspendLayout();
-                this.ucFolderTreeView1 = new CO_FolderTreeView("DF_SelectDocDlgFolderTV_0", true, false);
+                this.ucFolderTreeView1 = new CO_FolderTreeView("root", true, false);
                 this.ucFolderTreeView1.Name = "DF_SelectDocDlgFolderTV_0";
                 this.ucFolderTreeView1.CaptionText = "文件夾樹";
                 this.ucFolderTreeView1.Dock = DockStyle.Fill;
