@@ -262,6 +262,13 @@ namespace Telerik.WinControls.UI
             set { base.CustomFormat = value; Format = DateTimePickerFormat.Custom; }
         }
 
+        /// <summary>设计器写入的日期文本（如 "2023-10-17"）按日期解析后设为 Value</summary>
+        public override string Text
+        {
+            get { return base.Text; }
+            set { DateTime date; if (DateTime.TryParse(value, out date)) Value = date; else base.Text = value; }
+        }
+
         public void BeginInit() { }
         public void EndInit() { }
     }
