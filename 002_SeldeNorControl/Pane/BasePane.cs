@@ -18,6 +18,18 @@ namespace SeldeNor.Control.Pane
             this.Controls.Add(this.caption);
         }
 
+        /// <summary>
+        /// 标题栏最先停靠（在最顶端），派生类后加入的控件停靠在它下面
+        /// </summary>
+        protected override void OnControlAdded(ControlEventArgs e)
+        {
+            base.OnControlAdded(e);
+            if (this.caption != null && e.Control != this.caption)
+            {
+                this.caption.SendToBack();
+            }
+        }
+
         protected virtual PaneCaption CreateCaption()
         {
             return new PaneCaption();

@@ -94,7 +94,7 @@ namespace SeldeNor.OperateImp
         /// <returns></returns>
         public bool DeleteAllFolder()
         {
-            string[] strArray = new string[] { "delete from  FolderAndDoc ", "delete from Document where EnterpriseID='A001';", "delete from  DocAndAclInFolder ", "delete from folderclickcount;", "delete from Folder where ObjectID<>'b2c992cd-c3ed-11df-afda-12313910430a'" };
+            string[] strArray = new string[] { "delete from  FolderAndDoc ", "delete from Document where EnterpriseID='A001';", "delete from  DocAndAclInFolder ", "delete from folderclickcount;", "delete from Folder where ObjectID<>'root'" };
             return impDataBase.ExecuteUpdateSql(strArray);
         }
         #endregion
