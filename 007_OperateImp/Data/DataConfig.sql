@@ -76,6 +76,8 @@ CREATE TABLE LinkModuleDocument (DocumentID TEXT);
 -- 文档包（ImpDocBagOperate）
 CREATE TABLE SeldeNorDocBag (DocBagID TEXT PRIMARY KEY, DocBagName TEXT, Description MEMO, DocBagType TEXT, CreateUser TEXT,
   ImageIndex INT DEFAULT 0);
+-- “日常工作”文档袋：文档列表按 ID 与类型 VEDW 找它，把文档放入或移出
+INSERT INTO SeldeNorDocBag (DocBagID, DocBagName, Description, DocBagType, CreateUser, ImageIndex) VALUES ('VEDW', '日常工作', '日常工作中的文档', 'VEDW', '', 0);
 CREATE TABLE SeldeNorDoc (DocID TEXT, DocBagID TEXT, DocName TEXT, ParentID TEXT, DTI TEXT,
   CreateDate DATETIME, ModifyDate DATETIME, CreateUser TEXT, DocumentType TEXT, Size TEXT, DocumentState INT DEFAULT 0, Meno MEMO,
   SortIndex INT DEFAULT 0, ColorValue INT DEFAULT 0, PageCount INT DEFAULT 1, IsDocumentLink INT DEFAULT 0);

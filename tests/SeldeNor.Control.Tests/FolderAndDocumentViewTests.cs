@@ -175,6 +175,8 @@ namespace SeldeNor.Control.Tests
                 Assert.Equal(new[] { "租赁合同", "采购合同" }, Texts(list).OrderBy(t => t).ToArray());
                 docList.SetSelectedDocument(lease.ID);
                 Assert.Equal("租赁合同", docList.SelectedDocument.Name);
+                Answering(Yes, () => docList.AddRemoveEveryDateWorkDocument(true));
+                Assert.True(DocumentBagProxy.IsExistDocument(lease.ID, "VEDW"));
                 Answering(Yes, () => AppFolder.Field<ToolStripButton>(docList, "btnDocDel").PerformClick());
 
                 Assert.Equal(1, deleted);
