@@ -30,7 +30,7 @@ CREATE TABLE folderclickcount (folderid TEXT, clickcount INT DEFAULT 0);
 CREATE TABLE Document (ID TEXT PRIMARY KEY, FolderID TEXT, EnterpriseID TEXT, CurrentVerID TEXT, FileType TEXT, Size TEXT,
   CreateDate DATETIME, dModifyDate DATETIME, CreateUser TEXT, bCheckState INT DEFAULT 0, sCheckOutUserName TEXT, has_process INT DEFAULT 0,
   DocReadNums INT DEFAULT 0, iPageCount INT DEFAULT 1, iColorValue INT DEFAULT 0, iSortIndex INT DEFAULT 0, wzh_sName TEXT, Title TEXT,
-  sDescription MEMO, Survey INT DEFAULT 0, sPageCount INT DEFAULT 0, LinkFlag INT DEFAULT 0, ObjectStoreAreaID TEXT,
+  sDescription MEMO, LinkFlag INT DEFAULT 0, ObjectStoreAreaID TEXT,
   Index0 TEXT, Index1 TEXT, Index2 TEXT, Index3 TEXT, Index4 TEXT, Index5 TEXT, Index6 TEXT, Index7 TEXT,
   Index8 TEXT, Index9 TEXT, Index10 TEXT, Index11 TEXT, Index12 TEXT, Index13 TEXT, Index14 TEXT, Index15 TEXT);
 CREATE TABLE Version (ID TEXT PRIMARY KEY, DocumentID TEXT, NAME TEXT, iByteVersion INT DEFAULT 0, dDate DATETIME, sModifyUser TEXT,

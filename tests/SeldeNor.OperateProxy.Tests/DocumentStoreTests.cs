@@ -51,12 +51,14 @@ namespace SeldeNor.OperateProxy.Tests
                 Assert.Equal(3, DocumentProxy.GetAllFileSize());
 
                 read.Name = "扫描合同";
+                read.PageCount = 4;
                 Assert.True(DocumentProxy.UpdateDocumentInfo(read).ReturnResult);
                 Assert.True(DocumentProxy.FlagRedDocument(doc.ID, 1));
                 Assert.True(DocumentProxy.CheckOutDocument(read).ReturnResult);
                 FolderDocumentProperty listing = FolderDocumentProxy.GetFolderDocument(folder.ID);
                 Assert.Equal("扫描合同", listing[0].Name);
                 Assert.Equal(1, listing[0].ColorValue);
+                Assert.Equal(4, listing[0].PageCount);
                 Assert.Equal(enmDocumentState.eCheckOut, listing[0].DocumentState);
                 Assert.Equal(doc.CurrentVerID, listing[0].CurrentVerID);
 

@@ -512,7 +512,7 @@ namespace SeldeNor.OperateImp
 
             oleDbParameters = new OleDbParameter[8];
             sql = @"Update Document Set wzh_sName=?, Title=?, dModifyDate=?, 
-                Size=?, sDescription=?, Survey=?, sPageCount=? Where ID=?";
+                Size=?, sDescription=?, iColorValue=?, iPageCount=? Where ID=?";
             oleDbParameters[0] = new OleDbParameter("wzh_sName", documentProperty.Name_sName);
             oleDbParameters[1] = new OleDbParameter("Title", documentProperty.Title);
             oleDbParameters[2] = new OleDbParameter("dModifyDate", documentProperty.ModifyDate.ToString("yyyy-MM-dd HH:mm:ss"));
