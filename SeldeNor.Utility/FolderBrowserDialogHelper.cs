@@ -12,11 +12,6 @@ namespace SeldeNor.Utility
         /// </summary>
         public string DirectoryPath { get; set; }
 
-        public DialogResult ShowDialog()
-        {
-            return ShowDialog(null);
-        }
-
         public DialogResult ShowDialog(IWin32Window owner)
         {
             using (FolderBrowserDialog dialog = new FolderBrowserDialog())
