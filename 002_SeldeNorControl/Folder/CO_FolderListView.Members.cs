@@ -51,15 +51,6 @@ namespace SeldeNor.Control.Folder
         }
 
         /// <summary>
-        /// 拖放了文件夹
-        /// </summary>
-        public event Folder_AfterDragDrop AfterDragDrop
-        {
-            add { folder_AfterDragDrop_0 += value; }
-            remove { folder_AfterDragDrop_0 -= value; }
-        }
-
-        /// <summary>
         /// 删除、移动子文件夹后需重新加载文件夹
         /// </summary>
         public event Folder_ReLoad ReLoadFolder
