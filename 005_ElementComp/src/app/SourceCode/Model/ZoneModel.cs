@@ -1,5 +1,4 @@
 using System;
-using System.Xml.Serialization;
 
 namespace LaJiFenLei{
     /// <summary>
@@ -7,27 +6,5 @@ namespace LaJiFenLei{
     /// </summary>
     [Serializable]
     public class ZoneModel {
-        private string m_zone_id = "";
-        private string m_zone_name = "";
-
-        [XmlElement(ElementName = "Zone_id")]
-        public virtual  string Zone_id {
-            get {
-            return m_zone_id;
-            }
-            set {
-            m_zone_id = value;
-            }
-        }
-
-        [XmlElement(ElementName = "Zone_name")]
-        public virtual  string Zone_name {
-            get {
-            return m_zone_name;
-            }
-            set {
-            m_zone_name = value;
-            }
-        }
     }
 }
