@@ -106,7 +106,6 @@ namespace System.Data.OleDb
 
     public sealed class OleDbParameter : DbParameter
     {
-        public OleDbParameter() { }
         public OleDbParameter(string name, object value) { ParameterName = name; Value = value; }
 
         public override DbType DbType { get; set; }
@@ -126,7 +125,6 @@ namespace System.Data.OleDb
 
         public int Count { get { return list.Count; } }
         public DbParameter this[int index] { get { return list[index]; } }
-        public OleDbParameter Add(OleDbParameter parameter) { list.Add(parameter); return parameter; }
         public void AddRange(Array values) { foreach (DbParameter p in values) list.Add(p); }
         public void Clear() { list.Clear(); }
         public IEnumerator GetEnumerator() { return list.GetEnumerator(); }
@@ -187,7 +185,6 @@ namespace System.Data.OleDb
 
         public bool Read() { return inner.Read(); }
         public object this[string name] { get { return inner[name]; } }
-        public object this[int index] { get { return inner[index]; } }
         public void Close() { inner.Close(); }
         public void Dispose() { inner.Dispose(); }
     }
