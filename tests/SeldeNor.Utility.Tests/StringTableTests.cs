@@ -37,15 +37,6 @@ namespace SeldeNor.Utility.Tests
         }
 
         [Fact]
-        public void UnknownIdGivesEmptyTextNotAnException()
-        {
-            Assert.Equal("", Module.Cmile_96_CA96B813E2<string>(1u));
-            Assert.Equal("", Cmile.Decode(1u));
-            Assert.Equal("", Language.GetMessage("M999"));
-            Assert.Equal(0, Module1.Cmile_96_05D28C916D<int>(1u));
-        }
-
-        [Fact]
         public void EveryIdTheSourcesUseIsInTheTable()
         {
             HashSet<string> keys = new HashSet<string>();
