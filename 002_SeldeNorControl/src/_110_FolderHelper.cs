@@ -358,26 +358,20 @@ namespace SeldeNor.Control
 
         public static SeldeNor.Entity.FolderAndDocument.enmFolderSort GetFolderSortType()
         {
-            string enumString = SeldeNor.Utility.SystemAndNet.ReadRegistry(SeldeNor.Entity.RegisterItem.FolderSortType);
-            SeldeNor.Entity.FolderAndDocument.enmFolderSort sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.ByName;
-            if (enumString == "CreateDate")
-            {
-                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.eCreateDate;
-            }
-            else if (enumString == "DoczZhiNeng")
-            {
-                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.eFolderNameZhiNeng;
-            }
-            else if (string.IsNullOrEmpty(enumString))
-            {
-                sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.eNone;
-            }
-            return sortType;
+            return GetSortType(SeldeNor.Entity.RegisterItem.FolderSortType);
         }
 
         public static SeldeNor.Entity.FolderAndDocument.enmFolderSort GetDocSortType()
         {
-            string enumString = SeldeNor.Utility.SystemAndNet.ReadRegistry(SeldeNor.Entity.RegisterItem.DocSortType);
+            return GetSortType(SeldeNor.Entity.RegisterItem.DocSortType);
+        }
+
+        /// <summary>
+        /// 注册表中排序菜单写入的取值（CreateDate、DoczZhiNeng、空）对应的排序方式，默认按名称
+        /// </summary>
+        private static SeldeNor.Entity.FolderAndDocument.enmFolderSort GetSortType(string registryItem)
+        {
+            string enumString = SeldeNor.Utility.SystemAndNet.ReadRegistry(registryItem);
             SeldeNor.Entity.FolderAndDocument.enmFolderSort sortType = SeldeNor.Entity.FolderAndDocument.enmFolderSort.ByName;
             if (enumString == "CreateDate")
             {

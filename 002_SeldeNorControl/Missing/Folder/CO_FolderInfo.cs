@@ -76,15 +76,7 @@ namespace SeldeNor.Control.Folder
 
         private void AddRow(int row, string text, System.Windows.Forms.Control input, float height)
         {
-            RadLabel label = new RadLabel();
-            label.Text = text;
-            label.Dock = DockStyle.Fill;
-            label.TextAlign = ContentAlignment.MiddleRight;
-            input.Dock = DockStyle.Fill;
-            input.TabIndex = row;
-            this.tableLayoutPanel1.RowStyles.Add(new RowStyle(SizeType.Absolute, height));
-            this.tableLayoutPanel1.Controls.Add(label, 0, row);
-            this.tableLayoutPanel1.Controls.Add(input, 1, row);
+            PropertyRows.Add(this.tableLayoutPanel1, row, text, input, height);
         }
 
         /// <summary>
