@@ -19,15 +19,15 @@ namespace SeldeNor.Control.Pane
         }
 
         /// <summary>
-        /// 标题栏最先停靠（在最顶端），派生类后加入的控件停靠在它下面
+        /// 标题栏最先停靠（在最顶端），派生类加入的控件无论次序如何都停靠在它下面
         /// </summary>
-        protected override void OnControlAdded(ControlEventArgs e)
+        protected override void OnLayout(LayoutEventArgs e)
         {
-            base.OnControlAdded(e);
-            if (this.caption != null && e.Control != this.caption)
+            if (this.Controls.GetChildIndex(this.caption) != this.Controls.Count - 1)
             {
                 this.caption.SendToBack();
             }
+            base.OnLayout(e);
         }
 
         protected virtual PaneCaption CreateCaption()

@@ -259,8 +259,8 @@ namespace SeldeNor.Control.Folder
             this.DragDrop += new System.Windows.Forms.DragEventHandler(this.CO_FolderTreeView_DragDrop);
             this.DragEnter += new System.Windows.Forms.DragEventHandler(this.CO_FolderTreeView_DragEnter);
             this.DragOver += new System.Windows.Forms.DragEventHandler(this.CO_FolderTreeView_DragOver);
-            this.Controls.SetChildIndex(this.caption, 0);
             this.Controls.SetChildIndex(this.trvFolders, 0);
+            this.Controls.SetChildIndex(this.caption, 0);
             this.cMnuFolders.ResumeLayout(false);
             this.ResumeLayout(false);
 
