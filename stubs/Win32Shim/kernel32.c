@@ -1,6 +1,6 @@
 /*
  * Stand-in for the Windows kernel32.dll functions that ZALRAREX.TwainFast calls, for running on Mono.
- * Mono maps "kernel32"/"kernel32.dll" here through ZALRAREX.TwainFast.dll.config (dllmap).
+ * Built into libseldenorwin32.so; Mono maps "kernel32"/"kernel32.dll" here through ZALRAREX.TwainFast.dll.config (dllmap).
  * Global memory handles are plain heap blocks: GlobalLock returns the block itself.
  * The private-profile (INI) functions read and write "key=value" lines under "[section]"
  * (names compared without regard to case), taking '\' in the file name as the directory separator.
