@@ -70,6 +70,7 @@ namespace SeldeNor.OperateProxy.FolderAndDocument
         public static void AddDocumentReadNums(DocumentProperty documentProperty)
         {
             new ImpDocOperate().AddDocumentReadNums(documentProperty.ID);
+            Log.LogProxy.AddObjectLog(documentProperty.ID, "打开文档");
         }
 
         /// <summary>

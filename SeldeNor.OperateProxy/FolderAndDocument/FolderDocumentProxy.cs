@@ -100,6 +100,7 @@ namespace SeldeNor.OperateProxy.FolderAndDocument
                     ObjectIndexTemplateProxy.CreateIndexTemplate(documentProperty.ID, documentProperty.IndexTemplate);
                 }
                 returnMessage.ReturnObject = documentProperty;
+                Log.LogProxy.AddObjectLog(documentProperty.ID, "存入文档");
             }
             catch (Exception ex)
             {

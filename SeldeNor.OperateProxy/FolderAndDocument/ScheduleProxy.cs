@@ -12,7 +12,12 @@ namespace SeldeNor.OperateProxy.FolderAndDocument
     {
         public static ReturnMessage AddSchedule(ScheduleProperty scheduleProperty)
         {
-            return ReturnMessage.Result(new ImpScheduleOperate().AddSchedule(scheduleProperty), "增加日程安排失败。");
+            ReturnMessage returnMessage = ReturnMessage.Result(new ImpScheduleOperate().AddSchedule(scheduleProperty), "增加日程安排失败。");
+            if (returnMessage.ReturnResult)
+            {
+                Log.LogProxy.AddObjectLog(scheduleProperty.DocumentID, "加入日程：" + scheduleProperty.Meno);
+            }
+            return returnMessage;
         }
 
         /// <summary>

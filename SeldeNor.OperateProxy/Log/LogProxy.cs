@@ -1,5 +1,9 @@
+using System;
 using System.Data;
+using System.Net;
+using SeldeNor.Entity.UserAndGroup;
 using SeldeNor.OperateImp;
+using SeldeNor.OperateProxy.UserAndGroup;
 
 namespace SeldeNor.OperateProxy.Log
 {
@@ -14,6 +18,25 @@ namespace SeldeNor.OperateProxy.Log
         public static DataTable GetDocLog(string documentId)
         {
             return new ImpLog().GetDocLog(documentId);
+        }
+
+        /// <summary>
+        /// 记下对文档的一次操作（操作者为当前登录的用户，连同本机名称与地址）
+        /// </summary>
+        public static void AddObjectLog(string documentId, string operation)
+        {
+            try
+            {
+                User user = UserProxy.LogonedUser ?? new User("");
+                string hostName = Dns.GetHostName();
+                IPAddress[] addresses = Dns.GetHostAddresses(hostName);
+                new ImpLog().InsertObjectLog(Guid.NewGuid().ToString(), documentId, operation, user.ID, user.Name, hostName,
+                    addresses.Length > 0 ? addresses[0].ToString() : "");
+            }
+            catch (Exception ex)
+            {
+                SeldeNor.Utility.Log.AddErrorLog("SeldeNor.OperateProxy", "LogProxy", "AddObjectLog", ex.Message);
+            }
         }
     }
 }

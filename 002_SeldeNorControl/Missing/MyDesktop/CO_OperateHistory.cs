@@ -36,6 +36,7 @@ namespace SeldeNor.Control.MyDesktop
             this.dgView.RowHeadersVisible = false;
             this.dgView.SelectionMode = DataGridViewSelectionMode.FullRowSelect;
             this.dgView.CellDoubleClick += new DataGridViewCellEventHandler(this.dgView_CellDoubleClick);
+            this.dgView.DataBindingComplete += new DataGridViewBindingCompleteEventHandler(this.dgView_DataBindingComplete);
             this.Controls.Add(this.dgView);
             this.Controls.SetChildIndex(this.dgView, 0);
             this.Name = "CO_OperateHistory";
@@ -58,10 +59,6 @@ namespace SeldeNor.Control.MyDesktop
                     throw new Exception("读取操作记录失败。");
                 }
                 this.dgView.DataSource = table;
-                for (int i = 0; i < 3; i++)
-                {
-                    this.dgView.Columns[i].Visible = false;
-                }
                 this.dgView.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
             }
             catch (Exception exception)
@@ -72,6 +69,17 @@ namespace SeldeNor.Control.MyDesktop
             finally
             {
                 this.Cursor = Cursors.Default;
+            }
+        }
+
+        /// <summary>
+        /// 隐藏前三列（文档、文件夹、版本的ID）；Mono 在控件显示时重新绑定并重建各列，所以每次绑定完成后都要隐藏
+        /// </summary>
+        private void dgView_DataBindingComplete(object sender, DataGridViewBindingCompleteEventArgs e)
+        {
+            for (int i = 0; i < 3; i++)
+            {
+                this.dgView.Columns[i].Visible = false;
             }
         }
 
