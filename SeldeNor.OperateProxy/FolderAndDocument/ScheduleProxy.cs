@@ -29,10 +29,11 @@ namespace SeldeNor.OperateProxy.FolderAndDocument
         }
 
         /// <summary>
-        /// 把日程安排推到明天
+        /// 把日程安排推到明天（计划时间推后一天）
         /// </summary>
         public static ReturnMessage UpdateWorkDocumentToTomorrow(ScheduleProperty scheduleProperty)
         {
+            scheduleProperty.PlanDate = scheduleProperty.PlanDate.AddDays(1);
             return ReturnMessage.Result(new ImpScheduleOperate().UpdateScheduleToTomorrow(scheduleProperty), "把日程安排推到明天失败。");
         }
 

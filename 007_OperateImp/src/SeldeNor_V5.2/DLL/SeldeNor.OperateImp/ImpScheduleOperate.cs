@@ -131,7 +131,7 @@ namespace SeldeNor.OperateImp
         /// <returns></returns>
         public List<ScheduleProperty> GetScheduleList(DateTime planDateStart, DateTime planDateEnd)
         {
-            string sql = "select ScheduleID As SCHEDULE_ID,DocumentID As DOCUMENT_ID,PlanDate As PLAN_DATE,FinishDate As FINISH_DATE,0 As READ_COUNT,Memo As MENO From Doc_Schedule Where PlanDate >= ? And PlanDate <= ?";
+            string sql = "select ScheduleID As SCHEDULE_ID,DocumentID As DOCUMENT_ID,PlanDate As PLAN_DATE,FinishDate As FINISH_DATE,0 As READ_COUNT,Memo As MENO From Doc_Schedule Where FinishDate Is NULL And PlanDate >= ? And PlanDate <= ?";
             OleDbParameter[] prams = new OleDbParameter[2];
             prams[0] = new OleDbParameter("PlanDateStart", planDateStart.ToString("yyyy-MM-dd 00:00:00"));
             prams[1] = new OleDbParameter("PlanDateEnd", planDateEnd.ToString("yyyy-MM-dd 23:59:59"));
