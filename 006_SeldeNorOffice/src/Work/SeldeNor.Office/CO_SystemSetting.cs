@@ -77,10 +77,10 @@ namespace SeldeNor.Office
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            saveUserSetting();
             GeneralSettings.Save();
             DocumentSettings.Save();
             IndexTemplateSettings.Save();
-            saveUserSetting();
             SystemConfig.Save();
             try
             {
