@@ -18,6 +18,11 @@ namespace SeldeNor.Office
             string applicationPath = Application.StartupPath + Path.DirectorySeparatorChar;
             SeldeNor.Control.GeneralFunction.ApplicationPath = applicationPath;
             SeldeNor.Utility.Common.GeneralFunction.ApplicationPath = applicationPath;
+            if (!SystemConfig.ShowLoginForm)
+            {
+                // 不显示登录窗口：以系统的用户登录
+                SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonSystem("admin", "");
+            }
 
             FRM_InitView initView = new FRM_InitView();
             initView.Show();

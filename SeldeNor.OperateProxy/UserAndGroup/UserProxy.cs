@@ -14,6 +14,15 @@ namespace SeldeNor.OperateProxy.UserAndGroup
         public static User LogonedUser { get; set; }
 
         /// <summary>
+        /// 用户登录系统：成功时该用户即为当前登录的用户
+        /// </summary>
+        public static ReturnMessage LogonSystem(string name, string password)
+        {
+            LogonedUser = new ImpOperator().LogonSystem(name, password);
+            return ReturnMessage.Result(LogonedUser != null, "用户名或密码不正确。");
+        }
+
+        /// <summary>
         /// 修改用户信息（名称、密码、说明）
         /// </summary>
         public static ReturnMessage UpdateUser(User user)
