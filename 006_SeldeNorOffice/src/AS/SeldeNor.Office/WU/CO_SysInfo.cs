@@ -481,7 +481,7 @@ namespace SeldeNor.Office
             this.radGroupBox5.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.radGroupBox5.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.radGroupBox5.Controls.Add(this.txtFolderDocCount);
+            this.radGroupBox5.Controls.Add(this.txtDocCount);
             this.radGroupBox5.HeaderText = "档案数";
             this.radGroupBox5.ThemeName = "TelerikMetroTouch";
             this.radGroupBox5.Location = new System.Drawing.Point(42, 277);
@@ -508,7 +508,7 @@ namespace SeldeNor.Office
             this.radGroupBox6.AccessibleRole = System.Windows.Forms.AccessibleRole.Grouping;
             this.radGroupBox6.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left) 
             | System.Windows.Forms.AnchorStyles.Right)));
-            this.radGroupBox6.Controls.Add(this.txtDocCount);
+            this.radGroupBox6.Controls.Add(this.txtFolderDocCount);
             this.radGroupBox6.HeaderText = "文件夹档案数";
             this.radGroupBox6.ThemeName = "TelerikMetroTouch";
             this.radGroupBox6.Location = new System.Drawing.Point(42, 342);
@@ -653,8 +653,7 @@ namespace SeldeNor.Office
         private void btnSystemDataManag_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             Process proc = new Process();
-            string targetDir = mGetString_gwe();
-            targetDir = targetDir + Path.Combine(Application.StartupPath, mGetString_gqwebw()) + mGetString_gweq();
+            string targetDir = Path.Combine(Application.StartupPath, "SeldeNor.DataManage.exe");
 
             proc.StartInfo.FileName = targetDir;
             proc.Start();
@@ -663,14 +662,14 @@ namespace SeldeNor.Office
         private void btnSystemUpdate_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
         {
             string lsArgs = null;
-            string targetDir = Application.StartupPath + mGetString_gqwsweew();
+            string targetDir = Application.StartupPath + Cmile.Decode(355398476u);
             try
             {
                 ProcessStartInfo proc = new ProcessStartInfo(targetDir);
 
                 string lsExePath = Application.ExecutablePath;
                 string lsFileName = Path.GetFileName(lsExePath);
-                lsArgs = lsFileName + mGetString_gweq();
+                lsArgs = lsFileName + Cmile.Decode(3038294366u);
                 proc.Arguments = lsArgs;
                 Process.Start(proc);
             }

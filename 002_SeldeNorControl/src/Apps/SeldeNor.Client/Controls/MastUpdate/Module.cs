@@ -67,7 +67,8 @@ namespace SeldeNor.Office.MastUpdate
             {
                 string[] NewCommandLine = CommandLine.Split('|');
                 ExeFile = NewCommandLine[0];
-                RemoteUri = NewCommandLine[1].Replace(SysConfigInfo.SysConfig.RemoteUri, "");
+                //远程服务的地址取自升级清单 UpdateList.xml 的 Url（服务检查升级用的同一地址）
+                RemoteUri = SysConfigInfo.SysConfig.RemoteUri;
                 if (!RemoteUri.EndsWith("/"))
                 {
                     RemoteUri = RemoteUri + "/";
@@ -86,7 +87,9 @@ namespace SeldeNor.Office.MastUpdate
             {
                 this.myWebClient.UseDefaultCredentials = true;
                 //Begin：下载清单文件
-                this.myWebClient.DownloadFile(this.RemoteUri + this.ManifestFile, this.ManifestFile);
+                //下载到 update 目录，CheckUpdate 从那里读取（不覆盖程序目录中本地的清单）
+                System.IO.Directory.CreateDirectory(Application.StartupPath + "/update/");
+                this.myWebClient.DownloadFile(this.RemoteUri + this.ManifestFile, Application.StartupPath + "/update/" + this.ManifestFile);
                 //End：下载
             }
             catch (Exception)
@@ -115,7 +118,7 @@ namespace SeldeNor.Office.MastUpdate
                 NewXmlNodeList = null;
                 NewXmlDocument = new XmlDocument();
                 NewXmlDocument.XmlResolver = null;
-                NewXmlDocument.Load(Application.StartupPath + @"\update\" + this.ManifestFile);
+                NewXmlDocument.Load(Application.StartupPath + "/update/" + this.ManifestFile);
                 NewXmlNodeList = NewXmlDocument.SelectNodes("//File");
                 foreach (XmlNode MyXmlNode in NewXmlNodeList)
                 {
