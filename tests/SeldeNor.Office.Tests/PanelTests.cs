@@ -77,6 +77,54 @@ namespace SeldeNor.Office.Tests
             });
         }
 
+        /// <summary>
+        /// 日程表中的工作项：推迟后计划时间推后一天，完成后不再列出
+        /// </summary>
+        [Fact]
+        public void Desktop_PostponedWorkMovesOneDay_FinishedWorkLeavesList()
+        {
+            Run(() =>
+            {
+                ScheduleProperty postponed = new ScheduleProperty { PlanDate = DateTime.Today.AddHours(9), Meno = "交报表" };
+                ScheduleProperty finished = new ScheduleProperty { PlanDate = DateTime.Today.AddHours(10), Meno = "开会" };
+                Assert.True(ScheduleProxy.AddSchedule(postponed).ReturnResult);
+                Assert.True(ScheduleProxy.AddSchedule(finished).ReturnResult);
+
+                object plan = Field<object>(Field<CO_MyDesktopPanel>(NewMain(), "ucMyDesktopPanel"), "ucDocPlanListView");
+                FlowLayoutPanel days = Field<FlowLayoutPanel>(plan, "flowLayoutPanel1");
+                Func<SeldeNor.Control.MyDesktop.ScheduleInterface[]> items = () => days.Controls.OfType<SeldeNor.Control.MyDesktop.ScheduleInterface>().ToArray();
+                items().Single(i => i.CurrentSchedule.ID == postponed.ID).RemoveTomorrow();
+                items().Single(i => i.CurrentSchedule.ID == finished.ID).FinishSchedule();
+                Invoke(plan, "LoadListView");
+
+                ScheduleProperty listed = Assert.Single(items()).CurrentSchedule;
+                Assert.Equal(postponed.ID, listed.ID);
+                Assert.Equal(DateTime.Today.AddDays(1).AddHours(9), listed.PlanDate);
+                Assert.Empty(Messages);
+            });
+        }
+
+        /// <summary>
+        /// 存入、加入日程与打开文档都记入软件操作记录，记录表格只显示文档、操作、用户与时间
+        /// </summary>
+        [Fact]
+        public void Desktop_OperateHistory_ListsStoredScheduledAndOpenedDocument()
+        {
+            Run(() =>
+            {
+                DocumentProperty doc = StoreContract();
+                Assert.True(ScheduleProxy.AddSchedule(new ScheduleProperty { DocumentID = doc.ID, PlanDate = DateTime.Now, Meno = "续签" }).ReturnResult);
+                DocumentProxy.AddDocumentReadNums(doc);
+
+                DataGridView grid = Field<DataGridView>(Field<object>(Field<CO_MyDesktopPanel>(NewMain(), "ucMyDesktopPanel"), "ucOperateHistory1"), "dgView");
+                Assert.Equal(new[] { "加入日程：续签", "存入文档", "打开文档" },
+                    grid.Rows.Cast<DataGridViewRow>().Select(r => Convert.ToString(r.Cells["操作"].Value)).OrderBy(o => o).ToArray());
+                Assert.All(grid.Rows.Cast<DataGridViewRow>(), r => Assert.Equal("采购合同", r.Cells["文档"].Value));
+                Assert.Equal(new[] { "文档", "操作", "用户", "操作时间" }, grid.Columns.Cast<DataGridViewColumn>().Where(c => c.Visible).Select(c => c.Name).ToArray());
+                Assert.Empty(Messages);
+            });
+        }
+
         [Fact]
         public void SearchPanel_FindsDocumentByName()
         {
@@ -121,25 +169,65 @@ namespace SeldeNor.Office.Tests
                 StoreContract();
                 CO_SysInfo info = Field<CO_SysInfo>(new FRM_SystemSettingManage(), "ucSysInfo1");
                 info.InitData();
-                Assert.Equal("2", Field<System.Windows.Forms.Control>(info, "txtFolderCount").Text);
-                Assert.Equal("1", Field<System.Windows.Forms.Control>(info, "txtDocCount").Text);
+                Func<string, string> box = header => info.Controls.OfType<Telerik.WinControls.UI.RadGroupBox>().Single(g => g.HeaderText == header).Controls[0].Text;
+                Assert.Equal("2", box("文件夹数"));
+                Assert.Equal("1", box("档案数"));
+                Assert.Equal("0", box("文件夹档案数"));
                 Assert.Empty(Messages);
             });
         }
 
+        /// <summary>
+        /// 系统设置保存后，检索条数、日期与时间格式、缩略图大小都写入各自的设置文件
+        /// </summary>
         [Fact]
-        public void SystemSetting_SavedSearchCount_ReadBack()
+        public void SystemSetting_SavedSettings_ReadBack()
         {
             Run(() =>
             {
                 CO_SystemSetting setting = Field<CO_SystemSetting>(new FRM_SystemSettingManage(), "ucSystemSetting1");
                 setting.InitUserControl();
                 Field<NumericUpDown>(setting, "numSuoYin").Value = 350;
+                Field<ComboBox>(setting, "tabApp_cmb1").Text = "yyyy/MM/dd";
+                Field<ComboBox>(setting, "tabApp_cmb2").Text = "hh:mm:ss";
+                Field<NumericUpDown>(setting, "tabApp_numUp2").Value = 100;
                 Invoke(setting, "btnSave_Click", null, EventArgs.Empty);
 
                 setting = Field<CO_SystemSetting>(new FRM_SystemSettingManage(), "ucSystemSetting1");
                 setting.InitUserControl();
                 Assert.Equal(350, Field<NumericUpDown>(setting, "numSuoYin").Value);
+                string app = AppDomain.CurrentDomain.BaseDirectory;
+                System.Xml.XmlDocument general = new System.Xml.XmlDocument();
+                general.Load(Path.Combine(app, "DefaultDB/Setting.xml"));
+                Assert.Equal("yyyy/MM/dd", general.SelectSingleNode("configs/DateFormat").InnerText);
+                Assert.Equal("hh:mm:ss", general.SelectSingleNode("configs/TimeFormat").InnerText);
+                System.Xml.XmlDocument document = new System.Xml.XmlDocument();
+                document.Load(Path.Combine(app, "Configuration.xml"));
+                Assert.Equal("100", document.SelectSingleNode("root/ImageThumbSize").InnerText);
+            });
+        }
+
+        /// <summary>
+        /// 新数据库中的系统用户登录后更改登录密码：原密码不对时拒绝，正确时新密码生效
+        /// </summary>
+        [Fact]
+        public void SystemSetting_LoggedOnUserChangesPassword()
+        {
+            Run(() =>
+            {
+                Assert.True(SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonSystem("admin", "").ReturnResult);
+                SeldeNor.AppSetings.FRM_UpdateUserPws form = new SeldeNor.AppSetings.FRM_UpdateUserPws(SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonedUser);
+                Field<System.Windows.Forms.Control>(form, "txtSourcePws").Text = "错";
+                Field<System.Windows.Forms.Control>(form, "txtInputPws").Text = "abc";
+                Field<System.Windows.Forms.Control>(form, "txtReInputPws").Text = "abc";
+                Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "您的原始登录密码不正确！" }, Messages);
+                Assert.False(SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonSystem("admin", "abc").ReturnResult);
+
+                Field<System.Windows.Forms.Control>(form, "txtSourcePws").Text = "";
+                Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+                Assert.True(SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonSystem("admin", "abc").ReturnResult);
+                Assert.Equal("admin", SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonedUser.Name);
             });
         }
     }
