@@ -14,7 +14,7 @@ namespace SeldeNor.Control.Tests
             AppFolder.Run(() =>
             {
                 Assert.Equal(120, DocumentSettings.ImageThumbSize);
-                Assert.Equal("", DocumentSettings.OpenDocExe("pdf"));
+                Assert.Equal("xdg-open", DocumentSettings.OpenDocExe("pdf"));
                 DocumentSettings.ImageThumbSize = 200;
                 DocumentSettings.FileOpenExes["pdf"] = "evince";
                 DocumentSettings.Version.CheckOutSavePath = "/tmp/签出";

@@ -104,8 +104,10 @@ namespace SeldeNor.Control
         public static string OpenDocExe(string string_0)
         {
             if (!bInitSettings) InitSettings();
-            if (bInitSettings && mFileExtension != null && mFileExtension.ContainsKey(string_0.ToLower())) return mFileExtension[string_0.ToLower()].ToString();
-            return "";
+            string exe = "";
+            if (bInitSettings && mFileExtension != null && mFileExtension.ContainsKey(string_0.ToLower())) exe = mFileExtension[string_0.ToLower()].ToString();
+            //未设置打开程序时交给系统：Windows 由外壳按文件类型打开（空），Linux 上 Mono 的外壳打开不转给系统，交给 xdg-open
+            return exe == "" && Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : exe;
         }
 
         public static void ReLoadSettings()
