@@ -1,5 +1,6 @@
 using System;
 using System.Data;
+using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
@@ -124,6 +125,51 @@ namespace SeldeNor.Office.Tests
                 Assert.Equal("2", Field<System.Windows.Forms.Control>(info, "txtFolderCount").Text);
                 Assert.Equal("1", Field<System.Windows.Forms.Control>(info, "txtDocCount").Text);
                 Assert.Empty(Messages);
+            });
+        }
+
+        /// <summary>
+        /// 调阅软件设置：在新行键入的扩展名，点打开方式单元格选定程序；保存后该类型的文档由这个程序打开，未选程序的一行也能保存
+        /// </summary>
+        [Fact]
+        public void OpenFileSetting_ProgramChosenForTypedExtension_OpensItsDocuments()
+        {
+            Run(() =>
+            {
+                DocumentProperty doc = StoreContract();
+                string opened = Path.Combine(FileManager.ApplicationPath, "opened.txt");
+                string viewer = Path.Combine(FileManager.ApplicationPath, "viewer.sh");
+                File.WriteAllText(viewer, "#!/bin/sh\necho \"$1\" > '" + opened + "'\n");
+                Process.Start("chmod", "+x " + viewer).WaitForExit();
+
+                SeldeNor.AppSetings.CO_OpenFileSetting setting = Field<SeldeNor.AppSetings.CO_OpenFileSetting>(new FRM_SystemSettingManage(), "ucOpenFileSetting1");
+                setting.InitUserControl();
+                DataGridView grid = Field<DataGridView>(setting, "dgSettings");
+                foreach (string extension in new[] { "txt", "pdf" })
+                {
+                    grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
+                    grid.BeginEdit(true);
+                    grid.EditingControl.Text = extension;
+                    grid.EndEdit();
+                }
+                OpenFileDialog dialog = Field<OpenFileDialog>(setting, "openExeDialog");
+                Timer choose = new Timer { Interval = 100 };
+                choose.Tick += delegate
+                {
+                    ((ComboBox)typeof(FileDialog).GetField("fileNameComboBox", Member).GetValue(dialog)).Text = viewer;
+                    ((Button)typeof(FileDialog).GetField("openSaveButton", Member).GetValue(dialog)).PerformClick();
+                };
+                grid.CurrentCell = grid.Rows[0].Cells[1];
+                choose.Start();
+                Invoke(grid, "OnCellClick", new DataGridViewCellEventArgs(1, 0));
+                choose.Stop();
+                Assert.Equal(viewer, grid.Rows[0].Cells[1].Value);
+                Invoke(setting, "btnSave_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "保存完成!" }, Messages);
+
+                SeldeNor.Control.DocumentHelper.OpenDocument(doc);
+                for (int i = 0; i < 50 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(100);
+                Assert.Equal(FileManager.GetDocumentStoreRootPath(doc) + FileManager.GetDocumentName(doc), File.ReadAllText(opened).Trim());
             });
         }
 

@@ -187,7 +187,7 @@ namespace SeldeNor.AppSetings
             this.dgSettings.TabIndex = 0;
             this.dgSettings.MultiSelect = false;
             this.dgSettings.RowsAdded += new DataGridViewRowsAddedEventHandler(this.dgSettings_RowsAdded);
-            this.dgSettings.CellContentClick += new DataGridViewCellEventHandler(this.dgSettings_CellContentClick);
+            this.dgSettings.CellClick += new DataGridViewCellEventHandler(this.dgSettings_CellContentClick);
             this.dgSettings.CellEndEdit += new DataGridViewCellEventHandler(this.dgSettings_CellEndEdit);
             style4.Font = new Font("宋体", 10.5f, FontStyle.Bold, GraphicsUnit.Point, 0x86);
             style4.ForeColor = Color.Black;
@@ -288,7 +288,7 @@ namespace SeldeNor.AppSetings
                     DocumentSettings.FileOpenExes.Clear();
                     for (int i = 0; i < (this.dgSettings.Rows.Count - 1); i++)
                     {
-                        DocumentSettings.FileOpenExes.Add(this.dgSettings.Rows[i].Cells[0].Value.ToString(), this.dgSettings.Rows[i].Cells[1].Value.ToString());
+                        DocumentSettings.FileOpenExes.Add(this.dgSettings.Rows[i].Cells[0].Value.ToString(), Convert.ToString(this.dgSettings.Rows[i].Cells[1].Value));
                     }
                     DocumentSettings.Save();
                     MessageBox.Show("保存完成!", "扫描");
