@@ -312,7 +312,7 @@ namespace SeldeNor.OperateImp
             switch (folderSort)
             {
                 case enmFolderSort.SortByName:
-                    orderBy = " ORDER BY DocumentName";
+                    orderBy = " ORDER BY Name";
                     break;
                 case enmFolderSort.SortByDate:
                     orderBy = " ORDER BY CreateDate";
@@ -330,6 +330,11 @@ namespace SeldeNor.OperateImp
                                 "SELECT FolderID AS ParentID, DocumentID AS ID, DocumentName AS Name, DocumentType, DocumentState, DocumentTitle AS DTI, ModifyDate, PageCount, "
                                 + "ColorValue, CreateDate, CreateUser, Description AS Meno, CurrentVerID AS FVID, SortIndex, LinkFlag AS IsDocumentLink, Size "
                                 + "FROM Tb_Document WHERE (FolderID = '" + safeFolderId 
+                                + "')"
+                                //链接到本文件夹的文档（Tb_DocumentLink）也列出，标为链接
+                                + " UNION ALL SELECT l.FolderID, d.DocumentID, d.DocumentName, d.DocumentType, d.DocumentState, d.DocumentTitle, d.ModifyDate, d.PageCount, "
+                                + "d.ColorValue, d.CreateDate, d.CreateUser, d.Description, d.CurrentVerID, d.SortIndex, l.LinkAttr, d.Size "
+                                + "FROM Tb_DocumentLink l INNER JOIN Tb_Document d ON l.DocumentID = d.DocumentID WHERE (l.FolderID = '" + safeFolderId
                                 + "')" + orderBy, 
                                 "SELECT ViewListIndexTemplateID FROM Tb_Folder There "
                                 +"WHERE (FolderID = '" + safeFolderId + "')"
