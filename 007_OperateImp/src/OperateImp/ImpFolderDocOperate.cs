@@ -102,9 +102,9 @@ namespace SeldeNor.OperateImp
             string[] SQL = new string[4];
             SQL[0] = "Insert into Tb_Document"
                      + "(DocumentID,DocumentName,DocumentTitle,CreateDate,ModifyDate,CreateUser,"
-                     + "DocumentType,Size,DocumentState,Description,CurrentVerID,SortIndex,ColorValue) "
-                     + "values(?,?,?,?,?,?,?,?,?,?,?,?,?)";
-            parameters[0] = new OleDbParameter[13];
+                     + "DocumentType,Size,DocumentState,Description,CurrentVerID,SortIndex,ColorValue,PageCount) "
+                     + "values(?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+            parameters[0] = new OleDbParameter[14];
             parameters[0][0] = new OleDbParameter("DocumentID", documentProperty.ID);
             parameters[0][1] = new OleDbParameter("DocumentName", documentProperty.Name);
             parameters[0][2] = new OleDbParameter("DocumentTitle", documentProperty.Title);
@@ -118,6 +118,7 @@ namespace SeldeNor.OperateImp
             parameters[0][10] = new OleDbParameter("CurrentVerID", documentProperty.CurrentVerID);
             parameters[0][11] = new OleDbParameter("SortIndex", documentProperty.SortIndex);
             parameters[0][12] = new OleDbParameter("ColorValue", documentProperty.ColorValue);
+            parameters[0][13] = new OleDbParameter("PageCount", documentProperty.PageCount);
             if (documentProperty.DocumentType.ToLower() != "blank")
             {
                 SQL[1] = "Update Tb_Document a, Tb_Folder f Set a.FolderID = f.FolderID "
