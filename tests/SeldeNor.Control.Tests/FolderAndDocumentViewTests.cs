@@ -1,5 +1,7 @@
 using System;
 using System.Collections;
+using System.Drawing;
+using System.Drawing.Imaging;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -184,6 +186,42 @@ namespace SeldeNor.Control.Tests
                 FolderDocumentProperty stored = FolderDocumentProxy.GetFolderDocument(folder.ID);
                 Assert.Equal(1, stored.DocumentsCount);
                 Assert.Equal("采购合同", stored[0].Name);
+            });
+        }
+
+        /// <summary>
+        /// 链接到另一个文件夹的文档在那里列出（标为链接，删除只去掉链接），扫描的页数随文档保存，图像导出到所选的文件夹中
+        /// </summary>
+        [Fact]
+        public void Documents_LinkListedInTarget_PageCountKept_ExportedIntoChosenFolder()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty source = NewFolder("收文", "", enmObjectType.eDocumentFolder);
+                FolderProperty target = NewFolder("归档", "", enmObjectType.eDocumentFolder);
+                string image = Path.Combine(FileManager.ApplicationPath, "扫描件.jpg");
+                using (Bitmap bitmap = new Bitmap(40, 30)) bitmap.Save(image, ImageFormat.Jpeg);
+                DocumentProperty doc = new DocumentProperty { Name = "扫描件", Title = "扫描件", DocumentType = ".jpg", Size = "1", ParentID = source.ID, PageCount = 5 };
+                Assert.True(FolderDocumentProxy.CreateNewDocument(image, doc, ObjectStoreAreaProxy.GetDefaultObjectStoreArea(), true).ReturnResult);
+                Assert.True(FolderDocumentProxy.LinkDocument(doc, target).ReturnResult);
+
+                FolderDocumentProperty targetDocs = FolderDocumentProxy.GetFolderDocument(target.ID);
+                Assert.Equal(1, targetDocs.DocumentsCount);
+                Assert.Equal(doc.ID, targetDocs[0].ID);
+                Assert.True(targetDocs[0].IsDocumentLink);
+                DocumentProperty stored = FolderDocumentProxy.GetFolderDocument(source.ID)[0];
+                Assert.False(stored.IsDocumentLink);
+                Assert.Equal(5, stored.PageCount);
+
+                string chosen = Path.Combine(FileManager.ApplicationPath, "导出");
+                Directory.CreateDirectory(chosen);
+                Assert.True(DocumentHelper.OutputDocument_JPG(stored, chosen).ReturnResult);
+                Assert.True(DocumentHelper.OutputDocument_PDF(stored, chosen).ReturnResult);
+                Assert.Equal(new[] { "扫描件.jpg", "扫描件.pdf" }, Directory.GetFiles(chosen).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+
+                Assert.True(FolderDocumentProxy.DeleteDocument(targetDocs[0], targetDocs).ReturnResult);
+                Assert.Equal(0, FolderDocumentProxy.GetFolderDocument(target.ID).DocumentsCount);
+                Assert.Equal(1, FolderDocumentProxy.GetFolderDocument(source.ID).DocumentsCount);
             });
         }
 

@@ -345,7 +345,7 @@ namespace SeldeNor.Control
                     return msg;
                 }
                 string documentStoreRootPath = FileManager.GetDocumentStoreRootPath(documentProperty_0) + FileManager.GetDocumentName(documentProperty_0);
-                string outputFileName = string_0 + documentProperty_0.Name + ".jpg";
+                string outputFileName = Path.Combine(string_0, documentProperty_0.Name + ".jpg");
                 returnMessage.ReturnResult = ImageProcess.SaveToJpeg(outputFileName, documentStoreRootPath, 90L);
             }
             catch (Exception exception)
@@ -370,7 +370,7 @@ namespace SeldeNor.Control
                 }
                 path = FileManager.GetDocumentStoreRootPath(documentProperty_0) + FileManager.GetDocumentName(documentProperty_0);
                 string[] inputFileNames = new string[] { path };
-                string outputFileName = string_0 + documentProperty_0.Name + ".pdf";
+                string outputFileName = Path.Combine(string_0, documentProperty_0.Name + ".pdf");
                 returnMessage.ReturnResult = ImageToPDF.SavePDF(inputFileNames, outputFileName, true, 0x18);
             }
             catch (Exception exception)
