@@ -50,17 +50,17 @@ namespace SeldeNor.Office
         }
 
         /// <summary>
-        /// 文档列表的列
+        /// 文档列表的列：第一列为名称，其余列名是文档列表按名称填入的属性（TableField）
         /// </summary>
         private static ColumnHeader[] GetDocumentColumnHeaders()
         {
             return new ColumnHeader[]
             {
                 new ColumnHeader { Name = "colName", Text = "名称", Width = 250 },
-                new ColumnHeader { Name = "colType", Text = "类型", Width = 80 },
-                new ColumnHeader { Name = "colSize", Text = "大小", Width = 100 },
-                new ColumnHeader { Name = "colModifyDate", Text = "修改日期", Width = 140 },
-                new ColumnHeader { Name = "colPath", Text = "路径", Width = 250 }
+                new ColumnHeader { Name = "DocumentType", Text = "类型", Width = 80 },
+                new ColumnHeader { Name = "Size", Text = "大小", Width = 100 },
+                new ColumnHeader { Name = "CreateDate", Text = "创建日期", Width = 140 },
+                new ColumnHeader { Name = "Title", Text = "标题", Width = 250 }
             };
         }
 
