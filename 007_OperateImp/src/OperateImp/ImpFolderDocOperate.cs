@@ -102,9 +102,9 @@ namespace SeldeNor.OperateImp
             string[] SQL = new string[4];
             SQL[0] = "Insert into Tb_Document"
                      + "(DocumentID,DocumentName,DocumentTitle,CreateDate,ModifyDate,CreateUser,"
-                     + "DocumentType,Size,DocumentState,Description,CurrentVerID,SortIndex,ColorValue) "
-                     + "values(?,?,?,?,?,?,?,?,?,?,?,?,?)";
-            parameters[0] = new OleDbParameter[13];
+                     + "DocumentType,Size,DocumentState,Description,CurrentVerID,SortIndex,ColorValue,PageCount) "
+                     + "values(?,?,?,?,?,?,?,?,?,?,?,?,?,?)";
+            parameters[0] = new OleDbParameter[14];
             parameters[0][0] = new OleDbParameter("DocumentID", documentProperty.ID);
             parameters[0][1] = new OleDbParameter("DocumentName", documentProperty.Name);
             parameters[0][2] = new OleDbParameter("DocumentTitle", documentProperty.Title);
@@ -118,6 +118,7 @@ namespace SeldeNor.OperateImp
             parameters[0][10] = new OleDbParameter("CurrentVerID", documentProperty.CurrentVerID);
             parameters[0][11] = new OleDbParameter("SortIndex", documentProperty.SortIndex);
             parameters[0][12] = new OleDbParameter("ColorValue", documentProperty.ColorValue);
+            parameters[0][13] = new OleDbParameter("PageCount", documentProperty.PageCount);
             if (documentProperty.DocumentType.ToLower() != "blank")
             {
                 SQL[1] = "Update Tb_Document a, Tb_Folder f Set a.FolderID = f.FolderID "
@@ -312,7 +313,7 @@ namespace SeldeNor.OperateImp
             switch (folderSort)
             {
                 case enmFolderSort.SortByName:
-                    orderBy = " ORDER BY DocumentName";
+                    orderBy = " ORDER BY Name";
                     break;
                 case enmFolderSort.SortByDate:
                     orderBy = " ORDER BY CreateDate";
@@ -330,6 +331,11 @@ namespace SeldeNor.OperateImp
                                 "SELECT FolderID AS ParentID, DocumentID AS ID, DocumentName AS Name, DocumentType, DocumentState, DocumentTitle AS DTI, ModifyDate, PageCount, "
                                 + "ColorValue, CreateDate, CreateUser, Description AS Meno, CurrentVerID AS FVID, SortIndex, LinkFlag AS IsDocumentLink, Size "
                                 + "FROM Tb_Document WHERE (FolderID = '" + safeFolderId 
+                                + "')"
+                                //链接到本文件夹的文档（Tb_DocumentLink）也列出，标为链接
+                                + " UNION ALL SELECT l.FolderID, d.DocumentID, d.DocumentName, d.DocumentType, d.DocumentState, d.DocumentTitle, d.ModifyDate, d.PageCount, "
+                                + "d.ColorValue, d.CreateDate, d.CreateUser, d.Description, d.CurrentVerID, d.SortIndex, l.LinkAttr, d.Size "
+                                + "FROM Tb_DocumentLink l INNER JOIN Tb_Document d ON l.DocumentID = d.DocumentID WHERE (l.FolderID = '" + safeFolderId
                                 + "')" + orderBy, 
                                 "SELECT ViewListIndexTemplateID FROM Tb_Folder There "
                                 +"WHERE (FolderID = '" + safeFolderId + "')"
