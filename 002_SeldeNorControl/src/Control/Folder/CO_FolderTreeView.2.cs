@@ -70,6 +70,8 @@ namespace SeldeNor.Control.Folder
             }
             else
             {
+                // Mono 在改变选中节点之前就引发 NodeMouseClick：先选中所点的节点，再判断与通知
+                trvFolders.SelectedNode = e.Node;
                 bool isParentNode;
                 if (trvFolders.SelectedNode != null)
                 {
