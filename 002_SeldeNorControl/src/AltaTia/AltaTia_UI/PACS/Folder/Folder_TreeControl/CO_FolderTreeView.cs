@@ -125,7 +125,10 @@ namespace SeldeNor.Control.Folder
                     treeNode.Tag = folder;
                     treeNode.ToolTipText = "Radio Care Program";
                     this.trvFolders.SelectedNode.Nodes.Add(treeNode);
-                    this.trvFolders.SelectedNode = treeNode;
+                    // 选中收起的节点下的新节点会先展开上级，展开时重新加载下级（AfterExpand），treeNode 随之被换掉：
+                    // 先展开，再按文件夹选中树中现有的节点
+                    this.trvFolders.SelectedNode.Expand();
+                    this.SelectedFolder = folder;
                     this.trvFolders.Refresh();
                     bool flag2 = this.AfterAdd != null;
                     if (flag2)
