@@ -133,6 +133,42 @@ namespace SeldeNor.Control.Tests
             });
         }
 
+        /// <summary>
+        /// 子文件夹列表的“标红”与文件夹树的“设置为焦点文件夹”：每点一次，库中的颜色在标记与未标记之间切换
+        /// </summary>
+        [Fact]
+        public void FolderFlag_ListButtonAndTreeMenu_ToggleStoredColour()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty root = NewFolder("全部文件夹", "", enmObjectType.eFolder);
+                FolderProperty[] folders = { NewFolder("合同", root.ID, enmObjectType.eFolder), NewFolder("人事", root.ID, enmObjectType.eFolder) };
+                Func<string, int> stored = name => FolderProxy.GetFolderProperty(root.ID).GetSubFolders().Cast<FolderProperty>().Single(f => f.Name == name).ColorValue;
+
+                CO_FolderListView folderList = Shown(new CO_FolderListView("ucFolderLV"));
+                folderList.ParentFolder = FolderProxy.GetFolderProperty(root.ID);
+                folderList.LoadFolderListView();
+                foreach (int expected in new[] { 1, 0 })
+                {
+                    AppFolder.Field<ListView>(folderList, "lsvFolders").Items.Cast<ListViewItem>().First(i => i.Text == "合同").Selected = true;
+                    AppFolder.Dismissing(() => AppFolder.Field<ToolStripButton>(folderList, "btnFolderFlag").PerformClick());
+                    Assert.Equal(expected, stored("合同"));
+                }
+
+                // 右键菜单打开时勾选显示所选文件夹的标记；标记后仍选中该文件夹
+                CO_FolderTreeView tree = Shown(new CO_FolderTreeView(root.ID, true));
+                foreach (var step in new[] { Tuple.Create(folders[0], 1), Tuple.Create(folders[1], 1), Tuple.Create(folders[0], 0) })
+                {
+                    tree.SelectedFolder = step.Item1;
+                    tree.GetType().GetMethod("cMnuFolders_Opening", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tree, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                    AppFolder.Field<ToolStripMenuItem>(tree, "mnuFolderFlag").PerformClick();
+                    Assert.Equal(step.Item2, stored(step.Item1.Name));
+                    Assert.Equal(step.Item1.Name, tree.SelectedFolder.Name);
+                }
+            });
+        }
+
         [Fact]
         public void FolderList_ShowsSubFolders_DoubleClickReachesSubscriber()
         {

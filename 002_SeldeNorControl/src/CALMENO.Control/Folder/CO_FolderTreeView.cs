@@ -223,7 +223,9 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         private void mnuFolderFlag_Click(object sender, EventArgs e)
         {
-            if (!mnuFolderFlag.Checked)
+            // CheckOnClick：Click 之前勾选已切换，Checked 即要设的标记
+            FolderProperty folder = SelectedFolder;
+            if (mnuFolderFlag.Checked)
             {
                 bool flag = !SeldeNor.OperateProxy.Rau.AU.AddFlagFolderCheckSystemRegister();
                 if (flag)
@@ -238,6 +240,8 @@ namespace SeldeNor.Control.Folder
                 SeldeNor.OperateProxy.FolderAndDocument.FolderProxy.FlagRedFolder(SelectedFolder.ID, 0);
             }
             LoadSubFolders(SelectedFolderNode.Parent);
+            // 重新加载上级的下级节点后选中的节点已不在树中，重新选中该文件夹
+            SelectedFolder = folder;
         }
 
         /// <summary>

@@ -80,7 +80,7 @@ namespace SeldeNor.Control.Folder
                 }
                 else if (SelectedFolder.ColorValue == 0)
                 {
-                    bool flag3 = FolderProxy.FlagRedFolder(SelectedFolder.ID, 0);
+                    bool flag3 = FolderProxy.FlagRedFolder(SelectedFolder.ID, 1);
                     if (flag3 && !flag2)
                     {
                         MessageBox.Show("标记文件夹成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -92,7 +92,7 @@ namespace SeldeNor.Control.Folder
                 }
                 else
                 {
-                    bool flag4 = FolderProxy.FlagRedFolder(SelectedFolder.ID, 1);
+                    bool flag4 = FolderProxy.FlagRedFolder(SelectedFolder.ID, 0);
                     if (flag4 && !flag2)
                     {
                         MessageBox.Show("标记文件夹成功!", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);

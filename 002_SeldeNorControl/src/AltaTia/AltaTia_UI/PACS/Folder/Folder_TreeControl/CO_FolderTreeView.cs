@@ -161,6 +161,7 @@ namespace SeldeNor.Control.Folder
                 bool flag = this.SelectedFolder.ID == "OTHERS";
                 enmObjectType objectType = this.SelectedFolder.ObjectType;
                 bool flag3 = this.SelectedFolder == this.rootFolder;
+                this.mnuFolderFlag.Checked = (this.SelectedFolder.ColorValue == 1);
                 switch (objectType)
                 {
                     case enmObjectType.Account:
@@ -198,7 +199,6 @@ namespace SeldeNor.Control.Folder
                     this.mnuProprety.Enabled = !flag3;
                     this.mnuAddsubFolder.Enabled = flag3;
                     this.mnuFolderFlag.Enabled = !flag3;
-                    this.mnuFolderFlag.Checked = (this.SelectedFolder.ColorValue == 1);
                 }
             }          
         }
