@@ -77,6 +77,42 @@ namespace SeldeNor.Control.Tests
             }
         }
 
+        /// <summary>
+        /// 子文件夹列表的“自定义排序”：选中的排序方式即重新读取子文件夹所用的，按创建时间与按名称得到各自的次序
+        /// </summary>
+        [Fact]
+        public void FolderList_SortMenu_ListsByCreateDateOrName()
+        {
+            string saved = SeldeNor.Utility.SystemAndNet.ReadRegistry(SeldeNor.Entity.RegisterItem.FolderSortType);
+            try
+            {
+                AppFolder.Run(() =>
+                {
+                    FolderProperty root = NewFolder("合同", "");
+                    foreach (var pair in new[] { Tuple.Create("B", 1), Tuple.Create("A", 2) })
+                    {
+                        FolderProperty folder = new FolderProperty { Name = pair.Item1, ParentID = root.ID, CreateDate = new DateTime(2024, 1, pair.Item2) };
+                        Assert.True(FolderProxy.CreateFolder(folder).ReturnResult);
+                    }
+                    CO_FolderListView folderList = new CO_FolderListView("ucFolderLV");
+                    using (SearchTests.Show(folderList))
+                    {
+                        folderList.ParentFolder = FolderProxy.GetFolderProperty(root.ID);
+                        ListView list = AppFolder.Field<ListView>(folderList, "lsvFolders");
+                        foreach (var pair in new[] { Tuple.Create("btnSortCreateDate", "B,A"), Tuple.Create("btnSortFolderName", "A,B") })
+                        {
+                            AppFolder.Field<ToolStripMenuItem>(folderList, pair.Item1).PerformClick();
+                            Assert.Equal(pair.Item2, string.Join(",", list.Items.Cast<ListViewItem>().Select(i => i.Text)));
+                        }
+                    }
+                });
+            }
+            finally
+            {
+                SeldeNor.Utility.SystemAndNet.WriteRegistry(SeldeNor.Entity.RegisterItem.FolderSortType, saved);
+            }
+        }
+
         [Fact]
         public void DocSortSet_SavedOrder_ReadBack()
         {

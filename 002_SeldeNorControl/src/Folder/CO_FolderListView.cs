@@ -15,7 +15,7 @@ namespace SeldeNor.Control.Folder
 
         private void btnSort_DropDownOpening(object sender, EventArgs e)
         {
-            string value = SystemAndNet.ReadRegistry("OP_FolderListView_SortType");
+            string value = SystemAndNet.ReadRegistry(RegisterItem.FolderSortType);
             if (string.IsNullOrEmpty(value) || value == "SortNone")
             {
                 btnSortNone.Checked = true;
@@ -23,21 +23,21 @@ namespace SeldeNor.Control.Folder
                 btnSortFolderName.Checked = false;
                 btnSortDoczZhiNeng.Checked = false;
             }
-            else if (value == "SortCreateDate")
+            else if (value == "CreateDate")
             {
                 btnSortNone.Checked = false;
                 btnSortCreateDate.Checked = true;
                 btnSortFolderName.Checked = false;
                 btnSortDoczZhiNeng.Checked = false;
             }
-            else if (value == "SortDocZhiNeng")
+            else if (value == "DoczZhiNeng")
             {
                 btnSortNone.Checked = false;
                 btnSortCreateDate.Checked = false;
                 btnSortFolderName.Checked = false;
                 btnSortDoczZhiNeng.Checked = true;
             }
-            else if (value == "SortFolderName")
+            else if (value == "FolderName")
             {
                 btnSortNone.Checked = false;
                 btnSortCreateDate.Checked = false;
@@ -54,7 +54,7 @@ namespace SeldeNor.Control.Folder
 
 		private void btnSortCreateDate_Click(object sender, EventArgs e)
 		{
-            SystemAndNet.WriteRegistry("OP_FolderListView_SortType", btnSortCreateDate.Checked ? "SortCreateDate" : "SortNone");
+            SystemAndNet.WriteRegistry(RegisterItem.FolderSortType, btnSortCreateDate.Checked ? "CreateDate" : "");
 			if (btnSortCreateDate.Checked)
 			{
 				btnSortNone.Checked = false;
@@ -68,7 +68,7 @@ namespace SeldeNor.Control.Folder
 
         private void btnSortFolderName_Click(object sender, EventArgs e)
         {
-            SystemAndNet.WriteRegistry("OP_FolderListView_SortType", btnSortFolderName.Checked ? "SortFolderName" : "");
+            SystemAndNet.WriteRegistry(RegisterItem.FolderSortType, btnSortFolderName.Checked ? "FolderName" : "");
             if (btnSortFolderName.Checked)
             {
                 btnSortNone.Checked = false;
@@ -82,7 +82,7 @@ namespace SeldeNor.Control.Folder
 
         private void btnSortDoczZhiNeng_Click(object sender, EventArgs e)
         {
-            SystemAndNet.WriteRegistry("OP_FolderListView_SortType", btnSortDoczZhiNeng.Checked ? "SortDocZhiNeng" : "SortNone");
+            SystemAndNet.WriteRegistry(RegisterItem.FolderSortType, btnSortDoczZhiNeng.Checked ? "DoczZhiNeng" : "");
             if (btnSortDoczZhiNeng.Checked)
             {
                 btnSortNone.Checked = false;
@@ -101,7 +101,7 @@ namespace SeldeNor.Control.Folder
                 btnSortFolderName.Checked = false;
                 btnSortDoczZhiNeng.Checked = false;
             }
-            SystemAndNet.WriteRegistry("OP_FolderListView_SortType", btnSortNone.Checked ? "SortNone" : "SortNone");
+            SystemAndNet.WriteRegistry(RegisterItem.FolderSortType, "");
             folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
             method_1();
         }

@@ -334,14 +334,9 @@ namespace SeldeNor.OperateImp
                     }
                 }
             }
-            bool flag3 = folderSort == enmFolderSort.ByUpdate;
             if (dataSet.Tables.Count != 0 && dataSet.Tables[2] != null && dataSet.Tables[2].Rows.Count > 0)
             {
                 folderProperty.ViewListIndexTemplateID = dataSet.Tables[2].Rows[0][0].ToString();
-            }
-            if (flag3)
-            {
-                folderProperty.FolderPaiXu(2, num);
             }
             if (folderSort == enmFolderSort.ByCreate)
             {
