@@ -58,7 +58,7 @@ namespace SeldeNor.Control.Folder
 
         public void SetFolderDocListViewType()
         {
-            var viewType = SystemAndNet.ReadRegistry(@"Software\IDM\COIMG\FolderViewType");
+            var viewType = SystemAndNet.ReadRegistry("FileDocMicroView");
             var viewInfoColumnWidth = SystemAndNet.ReadRegistry(@"Software\IDM\COIMG\FolderViewInfoColumnWidth");
             var viewColHeader = SystemAndNet.ReadRegistry(@"Software\IDM\COIMG\FolderViewSortCol");
             if (viewType == "常规信息" && string.IsNullOrEmpty(viewColHeader) && string.IsNullOrEmpty(viewInfoColumnWidth))
@@ -72,20 +72,20 @@ namespace SeldeNor.Control.Folder
             }
             switch (viewType)
             {
-                case "常规信息":
+                case "GeneralIndexView":
                     mnuGeneralInfo.Checked = true;
                     mnuIndexInfo.Checked = false;
                     mnuLargeIcon.Checked = false;
                     string_1 = viewInfoColumnWidth;
                     break;
 
-                case "索引信息":
+                case "IndexTemplateView":
                     mnuGeneralInfo.Checked = false;
                     mnuIndexInfo.Checked = true;
                     mnuLargeIcon.Checked = false;
                     break;
 
-                case "大图标":
+                case "ThumbView":
                     mnuGeneralInfo.Checked = false;
                     mnuIndexInfo.Checked = false;
                     mnuLargeIcon.Checked = true;
@@ -96,7 +96,7 @@ namespace SeldeNor.Control.Folder
                     mnuIndexInfo.Checked = false;
                     mnuLargeIcon.Checked = true;
                     string_1 = "";
-                    SystemAndNet.WriteRegistry(@"Software\IDM\COIMG\FolderViewType", "大图标");
+                    SystemAndNet.WriteRegistry("FileDocMicroView", "ThumbView");
                     break;
             }
         }
