@@ -79,7 +79,7 @@ namespace SeldeNor.Control.Folder
 				if (FolderHelper.DeleteSubFolder(this.SelectedFolder, true))
 				{
 					TreeNode parent = this.trvFolders.SelectedNode.Parent;
-					this.trvFolders.Nodes.Remove(this.trvFolders.SelectedNode);
+					this.trvFolders.SelectedNode.Remove();
 					this.trvFolders.SelectedNode = parent;
 					this.trvFolders.Refresh();
 					bool flag = this.folder_AfterDelete_0 != null;
