@@ -72,9 +72,9 @@ namespace SeldeNor.Office
             return new ColumnHeader[]
             {
                 new ColumnHeader { Name = "colName", Text = "名称", Width = 250 },
-                new ColumnHeader { Name = "colSubFolders", Text = "子文件夹数", Width = 100 },
-                new ColumnHeader { Name = "colDocuments", Text = "文档数", Width = 100 },
-                new ColumnHeader { Name = "colModifyDate", Text = "修改日期", Width = 140 }
+                new ColumnHeader { Name = "Type", Text = "类型", Width = 100 },
+                new ColumnHeader { Name = "CreateDate", Text = "创建日期", Width = 140 },
+                new ColumnHeader { Name = "Description", Text = "备注", Width = 250 }
             };
         }
 
