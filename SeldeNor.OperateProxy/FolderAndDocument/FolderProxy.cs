@@ -101,6 +101,7 @@ namespace SeldeNor.OperateProxy.FolderAndDocument
             newFolder.SortIndex = sourceFolder.SortIndex;
             newFolder.ColorValue = sourceFolder.ColorValue;
             newFolder.ParentID = targetFolder.ID;
+            newFolder.FolderPath = targetFolder.FolderPath + @"\" + newFolder.Name;
             ReturnMessage returnMessage = CreateFolder(newFolder);
             if (returnMessage.ReturnResult)
             {

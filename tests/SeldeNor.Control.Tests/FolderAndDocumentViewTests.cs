@@ -129,7 +129,10 @@ namespace SeldeNor.Control.Tests
 
                 Assert.Equal("财务", added.Name);
                 Assert.Contains("财务", Texts(rootNode.Nodes));
-                Assert.Contains("财务", FolderProxy.GetFolderProperty(root.ID).GetSubFolders().Select(f => f.Name));
+                FolderProperty stored = FolderProxy.GetFolderProperty(root.ID).GetSubFolders().Cast<FolderProperty>().Single(f => f.Name == "财务");
+                // 新文件夹的路径：树中显示的与存入目录表（按文件夹限定检索所读）的都是“上级路径\名称”
+                Assert.Equal(@"\财务", added.PathString);
+                Assert.Equal(@"\财务", stored.FolderPath);
             });
         }
 

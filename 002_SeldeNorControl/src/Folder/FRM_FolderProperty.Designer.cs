@@ -72,6 +72,12 @@ namespace SeldeNor.Control.Folder
 
                     if (m_ucFolderInfo.HasModify)
                     {
+                        if (bNew)
+                        {
+                            //新文件夹的路径：上级文件夹的路径\名称（PathString 显示在树与列表中，FolderPath 存入目录表）
+                            m_FolderProperty_Clone.PathString = m_FolderProperty.PathString + @"\" + m_FolderProperty_Clone.Name;
+                            m_FolderProperty_Clone.FolderPath = m_FolderProperty.FolderPath + @"\" + m_FolderProperty_Clone.Name;
+                        }
                         returnMessage = bNew ?
                             FolderProxy.CreateFolder(m_FolderProperty_Clone) :
                             FolderProxy.UpdateFolder(m_FolderProperty_Clone);

@@ -44,7 +44,7 @@ namespace SeldeNor.OperateImp
         public bool CreateFolder(FolderProperty folderProperty)
         {
             bool result;
-            OleDbParameter[] oleDbParameters = new OleDbParameter[10];
+            OleDbParameter[] oleDbParameters = new OleDbParameter[11];
             string str = this.GetOrderID(folderProperty.ParentID);
             int length = str.Split(new char[] { '_' }).Length - 1;
             int num = this.GetMaxOrderNumber(length);
@@ -52,7 +52,7 @@ namespace SeldeNor.OperateImp
             if (flag)
             {
                 str = string.Concat(str, num, ";");
-                string str1 = "insert into Folder(ObjectID,Name,CreateDate,CreateUser,Description,ParentID,Type,intorderID,SortIndex,ParentColor) values(\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F)";
+                string str1 = "insert into Folder(ObjectID,Name,CreateDate,CreateUser,Description,ParentID,Type,intorderID,SortIndex,ParentColor,FPath) values(\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F,\u003F)";
                 oleDbParameters[0] = new OleDbParameter("ObjectID", folderProperty.ID);
                 oleDbParameters[1] = new OleDbParameter("Name", folderProperty.Name);
                 DateTime createDate = folderProperty.CreateDate;
@@ -64,6 +64,7 @@ namespace SeldeNor.OperateImp
                 oleDbParameters[7] = new OleDbParameter("intOrderID", str);
                 oleDbParameters[8] = new OleDbParameter("sortindex", folderProperty.SortIndex);
                 oleDbParameters[9] = new OleDbParameter("colorvalue", folderProperty.ColorValue);
+                oleDbParameters[10] = new OleDbParameter("FPath", folderProperty.FolderPath);
                 result = this.impDataBase.ExecuteUpdateSql(str1, oleDbParameters);
             }
             else
