@@ -50,6 +50,9 @@ namespace SeldeNor.Control.Tests
                 });
 
                 DataGridView grid = AppFolder.Field<DataGridView>(view, "dgView");
+                // 表格停靠在工具栏下面，列标题与第一行不被遮住
+                ToolStrip toolbar = (ToolStrip)typeof(CO_IndexCountSearchResultView).GetField("tsMain", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(view);
+                Assert.True(grid.Top >= toolbar.Bottom);
                 Assert.Equal(2, grid.Rows.Count);
                 Assert.False(grid.Columns[0].Visible);
                 Assert.Equal("合同条款", grid.Rows[0].Cells[5].Value);

@@ -31,6 +31,8 @@ namespace SeldeNor.Control.Search
             // 检索结果没有合计行，最后一行不另加底色
             this.dgView.RowPrePaint -= this.dgView_RowPrePaint;
             this.dgView.CellDoubleClick += new DataGridViewCellEventHandler(this.dgView_CellDoubleClick);
+            // 表格填满其余部分：放到最前，在标题栏与工具栏之后停靠，不被它们盖住
+            this.dgView.BringToFront();
         }
 
         /// <summary>
