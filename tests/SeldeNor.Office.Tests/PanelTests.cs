@@ -50,6 +50,7 @@ namespace SeldeNor.Office.Tests
                 Assert.Equal("文件管理", Field<TabControl>(main, "tabMain").SelectedTab.Text);
                 Assert.Equal("合同", panel.SelectedFolder.Name);
                 Assert.Equal(new[] { "采购合同" }, Items(Field<ListView>(Field<object>(panel, "ucDocLV"), "lsvDocument")));
+                Assert.Equal(doc.ID, panel.SelectedDocument.ID);
                 Assert.Empty(Messages);
             });
         }

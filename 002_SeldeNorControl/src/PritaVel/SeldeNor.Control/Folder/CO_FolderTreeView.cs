@@ -119,10 +119,11 @@ namespace SeldeNor.Control.Folder
 				TreeNode treeNode1 = this.FindNode(folderProperty_1, true);
 				if (treeNode1 == null)
 				{
-					isChoose = true;
+					isChoose = false;
 				}
 				else
 				{
+					isChoose = true;
 					treeNode = treeNode1;
 					List<TreeNode> treeNodes = new List<TreeNode>(10);
 					while (true)
