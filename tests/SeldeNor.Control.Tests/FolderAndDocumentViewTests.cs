@@ -253,6 +253,30 @@ namespace SeldeNor.Control.Tests
             });
         }
 
+        /// <summary>
+        /// 删除档案袋：树中不再有它的节点，删除后通知时选中的已不是被删的档案袋
+        /// </summary>
+        [Fact]
+        public void DocumentBag_Deleted_NodeGoneBeforeSubscriberNotified()
+        {
+            AppFolder.Run(() =>
+            {
+                DocumentBag bag = new DocumentBag { Name = "待审", DocBagType = enmDocumentBagType.eUserDefine };
+                Assert.True(DocumentBagProxy.CreateDocumentBag(bag).ReturnResult);
+                CO_DocumentBag bags = Shown(new CO_DocumentBag());
+                bags.InitUserControl();
+                TreeView tree = AppFolder.Field<TreeView>(bags, "trvDocBags");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "待审");
+                DocumentBag selectedWhenNotified = bag;
+                bags.AfterDelete += (sender, e) => selectedWhenNotified = bags.SelectedDocumentBag;
+
+                Answering(Yes, bags.DeleteDocBag);
+
+                Assert.DoesNotContain("待审", Texts(tree.Nodes[0].Nodes));
+                Assert.True(selectedWhenNotified == null || selectedWhenNotified.ID != bag.ID);
+            });
+        }
+
         [Fact]
         public void FieldsSetting_FieldAddedThroughIt_IsStored()
         {

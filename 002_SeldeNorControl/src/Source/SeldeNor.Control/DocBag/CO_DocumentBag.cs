@@ -157,12 +157,12 @@ namespace SeldeNor.Control.DocBag
                         return;
                     }
 
-                    if (this.AfterDelete != null)
-                        this.AfterDelete(null, new ElementEventArgs(SelectedDocumentBag));
                     TreeNode tmpNode = trvDocBags.SelectedNode.Parent;
-                    trvDocBags.Nodes.Remove(trvDocBags.SelectedNode);
+                    trvDocBags.SelectedNode.Remove();
                     trvDocBags.SelectedNode = tmpNode;
                     trvDocBags.Refresh();
+                    if (this.AfterDelete != null)
+                        this.AfterDelete(null, new ElementEventArgs(SelectedDocumentBag));
                 }
 
             }
