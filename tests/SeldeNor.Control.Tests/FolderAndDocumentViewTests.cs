@@ -131,7 +131,46 @@ namespace SeldeNor.Control.Tests
 
                 Assert.Equal("财务", added.Name);
                 Assert.Contains("财务", Texts(rootNode.Nodes));
-                Assert.Contains("财务", FolderProxy.GetFolderProperty(root.ID).GetSubFolders().Select(f => f.Name));
+                FolderProperty stored = FolderProxy.GetFolderProperty(root.ID).GetSubFolders().Cast<FolderProperty>().Single(f => f.Name == "财务");
+                // 新文件夹的路径：树中显示的与存入目录表（按文件夹限定检索所读）的都是“上级路径\名称”
+                Assert.Equal(@"\财务", added.PathString);
+                Assert.Equal(@"\财务", stored.FolderPath);
+            });
+        }
+
+        /// <summary>
+        /// 子文件夹列表的“标红”与文件夹树的“设置为焦点文件夹”：每点一次，库中的颜色在标记与未标记之间切换
+        /// </summary>
+        [Fact]
+        public void FolderFlag_ListButtonAndTreeMenu_ToggleStoredColour()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty root = NewFolder("全部文件夹", "", enmObjectType.eFolder);
+                FolderProperty[] folders = { NewFolder("合同", root.ID, enmObjectType.eFolder), NewFolder("人事", root.ID, enmObjectType.eFolder) };
+                Func<string, int> stored = name => FolderProxy.GetFolderProperty(root.ID).GetSubFolders().Cast<FolderProperty>().Single(f => f.Name == name).ColorValue;
+
+                CO_FolderListView folderList = Shown(new CO_FolderListView("ucFolderLV"));
+                folderList.ParentFolder = FolderProxy.GetFolderProperty(root.ID);
+                folderList.LoadFolderListView();
+                foreach (int expected in new[] { 1, 0 })
+                {
+                    AppFolder.Field<ListView>(folderList, "lsvFolders").Items.Cast<ListViewItem>().First(i => i.Text == "合同").Selected = true;
+                    AppFolder.Dismissing(() => AppFolder.Field<ToolStripButton>(folderList, "btnFolderFlag").PerformClick());
+                    Assert.Equal(expected, stored("合同"));
+                }
+
+                // 右键菜单打开时勾选显示所选文件夹的标记；标记后仍选中该文件夹
+                CO_FolderTreeView tree = Shown(new CO_FolderTreeView(root.ID, true));
+                foreach (var step in new[] { Tuple.Create(folders[0], 1), Tuple.Create(folders[1], 1), Tuple.Create(folders[0], 0) })
+                {
+                    tree.SelectedFolder = step.Item1;
+                    tree.GetType().GetMethod("cMnuFolders_Opening", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(tree, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                    AppFolder.Field<ToolStripMenuItem>(tree, "mnuFolderFlag").PerformClick();
+                    Assert.Equal(step.Item2, stored(step.Item1.Name));
+                    Assert.Equal(step.Item1.Name, tree.SelectedFolder.Name);
+                }
             });
         }
 
@@ -249,6 +288,30 @@ namespace SeldeNor.Control.Tests
                 ListView list = AppFolder.Field<ListView>(bagList, "lsvDocument");
                 Assert.Equal(new[] { "租赁合同", "采购合同" }, list.Items.Cast<ListViewItem>().Select(i => ((DocumentProperty)i.Tag).Name).OrderBy(n => n, System.StringComparer.Ordinal));
                 Assert.True(added > 0);
+            });
+        }
+
+        /// <summary>
+        /// 删除档案袋：树中不再有它的节点，删除后通知时选中的已不是被删的档案袋
+        /// </summary>
+        [Fact]
+        public void DocumentBag_Deleted_NodeGoneBeforeSubscriberNotified()
+        {
+            AppFolder.Run(() =>
+            {
+                DocumentBag bag = new DocumentBag { Name = "待审", DocBagType = enmDocumentBagType.eUserDefine };
+                Assert.True(DocumentBagProxy.CreateDocumentBag(bag).ReturnResult);
+                CO_DocumentBag bags = Shown(new CO_DocumentBag());
+                bags.InitUserControl();
+                TreeView tree = AppFolder.Field<TreeView>(bags, "trvDocBags");
+                tree.SelectedNode = tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "待审");
+                DocumentBag selectedWhenNotified = bag;
+                bags.AfterDelete += (sender, e) => selectedWhenNotified = bags.SelectedDocumentBag;
+
+                Answering(Yes, bags.DeleteDocBag);
+
+                Assert.DoesNotContain("待审", Texts(tree.Nodes[0].Nodes));
+                Assert.True(selectedWhenNotified == null || selectedWhenNotified.ID != bag.ID);
             });
         }
 

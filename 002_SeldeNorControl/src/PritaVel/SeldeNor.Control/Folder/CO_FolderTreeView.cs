@@ -79,7 +79,7 @@ namespace SeldeNor.Control.Folder
 				if (FolderHelper.DeleteSubFolder(this.SelectedFolder, true))
 				{
 					TreeNode parent = this.trvFolders.SelectedNode.Parent;
-					this.trvFolders.Nodes.Remove(this.trvFolders.SelectedNode);
+					this.trvFolders.SelectedNode.Remove();
 					this.trvFolders.SelectedNode = parent;
 					this.trvFolders.Refresh();
 					bool flag = this.folder_AfterDelete_0 != null;
@@ -119,10 +119,11 @@ namespace SeldeNor.Control.Folder
 				TreeNode treeNode1 = this.FindNode(folderProperty_1, true);
 				if (treeNode1 == null)
 				{
-					isChoose = true;
+					isChoose = false;
 				}
 				else
 				{
+					isChoose = true;
 					treeNode = treeNode1;
 					List<TreeNode> treeNodes = new List<TreeNode>(10);
 					while (true)
