@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Diagnostics;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
 using Xunit;
@@ -39,46 +40,68 @@ namespace ZALRAREX.TwainFast.Tests
 		}
 
 		/// <summary>
-		/// 点“扫描”，处理消息直到扫描结束、父窗口重新可用，返回各页尺寸与事件顺序
+		/// 点 times 次“扫描”，每次处理消息直到扫描结束、父窗口重新可用，返回开始、各页尺寸与结束的顺序
 		/// </summary>
-		private static List<string> Scan(UserControl scanControl, Action<Action<Bitmap[]>, Action> subscribe)
+		private static List<string> Scan(UserControl scanControl, Action<List<string>> subscribe, int times)
 		{
 			List<string> events = new List<string>();
 			using (Form form = new Form())
 			{
 				form.Controls.Add(scanControl);
 				form.Show();
-				subscribe(pages => { foreach (Bitmap page in pages) events.Add(page.Width + "x" + page.Height); }, () => events.Add("finish"));
-				scanControl.GetType().GetMethod("btnScan_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scanControl, new object[] { null, EventArgs.Empty });
-				Stopwatch watch = Stopwatch.StartNew();
-				while ((!events.Contains("finish") || !form.Enabled) && watch.ElapsedMilliseconds < 10000)
+				subscribe(events);
+				for (int i = 1; i <= times; i++)
 				{
-					Application.DoEvents();
-					System.Threading.Thread.Sleep(10);
+					scanControl.GetType().GetMethod("btnScan_Click", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(scanControl, new object[] { null, EventArgs.Empty });
+					Stopwatch watch = Stopwatch.StartNew();
+					while ((events.FindAll(e => e == "finish").Count < i || !form.Enabled) && watch.ElapsedMilliseconds < 10000)
+					{
+						Application.DoEvents();
+						System.Threading.Thread.Sleep(10);
+					}
+					Assert.True(form.Enabled);
 				}
-				Assert.True(form.Enabled);
 			}
 			return events;
 		}
 
-		[Fact]
-		public void ScanDocument_DeliversEachImageThenFinish()
+		private static void Record(List<string> events, Bitmap[] pages)
 		{
-			Utility.WriteRegistry("FastScan_ScannerInterface", "1");
-			Utility.WriteRegistry("FastScan_ShowScanFirst", "0");
-			CO_Scan2 scan = new CO_Scan2();
-			List<string> events = Scan(scan, (page, finish) => { scan.ScannedPage += pages => page(pages); scan.ScanFinish += () => finish(); });
-			Assert.Equal(new[] { "40x30", "25x60", "33x33", "finish" }, events);
+			foreach (Bitmap page in pages)
+			{
+				events.Add(page.Width + "x" + page.Height);
+			}
 		}
 
+		private static readonly string[] oneScan = { "start", "40x30", "25x60", "33x33", "finish" };
+
+		/// <summary>
+		/// 数据源启用后 Acquire 即返回，页面随后经消息循环送达：先“开始”，再各页，最后“结束”；默认方式与“先尝试自动扫描”都如此
+		/// </summary>
 		[Fact]
-		public void ScanPages_DeliversEachImageThenFinish()
+		public void ScanDocument_StartThenEachImageThenFinish_InBothModes()
+		{
+			Utility.WriteRegistry("FastScan_ScannerInterface", "1");
+			foreach (string showScanFirst in new[] { "1", "0" })
+			{
+				Utility.WriteRegistry("FastScan_ShowScanFirst", showScanFirst);
+				CO_Scan2 scan = new CO_Scan2();
+				List<string> events = Scan(scan, e => { scan.StartScan += () => e.Add("start"); scan.ScannedPage += pages => Record(e, pages); scan.ScanFinish += () => e.Add("finish"); }, 1);
+				Assert.Equal(oneScan, events);
+			}
+		}
+
+		/// <summary>
+		/// 单页扫描连扫两次（第二次重新打开数据源）：每次都先“开始”，再各页，最后“结束”
+		/// </summary>
+		[Fact]
+		public void ScanPages_StartThenEachImageThenFinish_EachTime()
 		{
 			Utility.WriteRegistry("NumCount", "0");
 			CO_SynoRixScan2 scan = new CO_SynoRixScan2();
-			List<string> events = Scan(scan, (page, finish) => { scan.ScannedPage += pages => page(pages); scan.ScanFinish += () => finish(); });
-			Assert.Equal(new[] { "40x30", "25x60", "33x33", "finish" }, events);
-			Assert.Equal("3", Utility.ReadRegistry("NumCount"));
+			List<string> events = Scan(scan, e => { scan.StartScan += () => e.Add("start"); scan.ScannedPage += pages => Record(e, pages); scan.ScanFinish += () => e.Add("finish"); }, 2);
+			Assert.Equal(oneScan.Concat(oneScan), events);
+			Assert.Equal("6", Utility.ReadRegistry("NumCount"));
 		}
 	}
 }

@@ -260,7 +260,6 @@ namespace ZALRAREX.TwainFast
 				}
 				else
 				{
-					Application.RemoveMessageFilter(this);
 					showMode = 0;
 				}
 				if (twain == null)
@@ -1222,7 +1221,7 @@ namespace ZALRAREX.TwainFast
 			{
 				return result;
 			}
-			if (!chkShowScanDlg.Checked || twain == null)
+			if (twain == null)
 			{
 				return result;
 			}

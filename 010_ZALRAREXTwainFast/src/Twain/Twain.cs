@@ -20,9 +20,6 @@ namespace ZALRAREX.TwainFast
 
 		public event ScannigOnePageEvent ScannigOnePage;
 
-		[DllImport("kernel32.dll", ExactSpelling = true)]
-		private static extern IntPtr GlobalFree(IntPtr handle);
-
 		/// <summary>
 		/// 当前数据源（扫描仪驱动）的名称
 		/// </summary>
@@ -66,8 +63,7 @@ namespace ZALRAREX.TwainFast
 		}
 
 		/// <summary>
-		/// 启用数据源开始扫描。显示扫描界面或无人接收 ScannigOnePage 时，页面随后经 PassMessage/TransferPictures 送达，
-		/// 返回 true；否则就地逐页传送并以 ScannigOnePage 交出，关闭数据源后返回 false。打不开数据源时返回 false。
+		/// 启用数据源开始扫描，返回 true；页面随后经窗口的消息循环（PassMessage/TransferPictures）送达。打不开数据源时返回 false。
 		/// </summary>
 		/// <param name="useFeeder">启用进纸器（馈纸式扫描仪）</param>
 		/// <param name="showMode">1 显示数据源的扫描界面，0 不显示</param>
@@ -85,27 +81,7 @@ namespace ZALRAREX.TwainFast
 				return false;
 			}
 			sourceEnabled = true;
-			if (showUI || ScannigOnePage == null)
-			{
-				return true;
-			}
-			while (manager.PendingXfers > 0)
-			{
-				IntPtr hDib = manager.NativeXfer();
-				if (hDib == IntPtr.Zero)
-				{
-					scanOpSuccess = false;
-					break;
-				}
-				manager.EndXfer();
-				ScannigOnePage(ref hDib);
-				if (hDib != IntPtr.Zero)
-				{
-					GlobalFree(hDib);
-				}
-			}
-			CloseSource();
-			return false;
+			return true;
 		}
 
 		/// <summary>
