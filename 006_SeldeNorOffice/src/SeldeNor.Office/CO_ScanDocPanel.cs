@@ -235,6 +235,7 @@ namespace SeldeNor.Office
         {
             ucScanDoc1.DeletePage();
             RefreshButtons();
+            RefreshStateBar();
         }
         #endregion
 

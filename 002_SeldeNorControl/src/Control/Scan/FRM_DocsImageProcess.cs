@@ -354,7 +354,7 @@ namespace SeldeNor.Control.Scan
             if (flag)
             {
                 this.scDocs.Panel2Collapsed = true;
-                this.lblDocPageList.Tag = "";
+                this.lblDocPageList.Tag = "1";
             }
             else
             {
@@ -485,7 +485,6 @@ namespace SeldeNor.Control.Scan
             graphics.DrawImage(sourceImage, (DocumentSettings.ImageThumbSize - sourceImage.Width) / 2, (DocumentSettings.ImageThumbSize - sourceImage.Height) / 2, sourceImage.Width, sourceImage.Height);
             this.imageListPages.Images.Add(image);
             graphics.Dispose();
-            image.Dispose();
             sourceImage.Dispose();
             return (this.imageListPages.Images.Count - 1);
         }

@@ -618,14 +618,13 @@ namespace SeldeNor.Office
 			graphics.DrawImage(image, (thumbSize - image.Width) / 2, (thumbSize - image.Height) / 2, image.Width, image.Height);
 			thumbImageList.Images.Add(thumbnail);
 			graphics.Dispose();
-			thumbnail.Dispose();
 			image.Dispose();
 			return thumbImageList.Images.Count - 1;
 		}
 
 		private bool SaveDocuments()
 		{
-			if (cboTreeView.SelectedFolder == null || cboTreeView.SelectedFolder.ObjectType != enmObjectType.Folder)
+			if (cboTreeView.SelectedFolder == null || cboTreeView.SelectedFolder.ObjectType != enmObjectType.File)
 			{
 				MessageBox.Show(Module.Cmile_96_975B559C60<string>(3359122340u), Module.Cmile_96_AF91824183<string>(1667517959u));
 				return false;
