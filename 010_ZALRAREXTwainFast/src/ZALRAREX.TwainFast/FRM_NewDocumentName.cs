@@ -88,7 +88,7 @@ namespace ZALRAREX.TwainFast
 			this.label1.Name = "ZdDAIVQvWUe4";
 			this.label1.Size = new Size(71, 23);
 			this.label1.TabIndex = 0;
-			this.label1.Text = "4mfkWNHLAVtEnQ==";
+			this.label1.Text = "文档名称：";
 			this.label1.ThemeName = "ZdDAIVQvWausHb/Z";
 			this.txtDocumentName.Location = new Point(83, 29);
 			this.txtDocumentName.Name = "40QFgGXXy26xrNd2";
@@ -102,7 +102,7 @@ namespace ZALRAREX.TwainFast
 			this.btnOK.Name = "WDTBfkvjB50aoxk=";
 			this.btnOK.Size = new Size(80, 34);
 			this.btnOK.TabIndex = 4;
-			this.btnOK.Text = "pLs52BL+";
+			this.btnOK.Text = "确定";
 			this.btnOK.TextAlignment = ContentAlignment.MiddleRight;
 			this.btnOK.ThemeName = "PGVwhF9UDDQLlGJi";
 			this.btnOK.Click += this.btnOK_Click;
@@ -120,7 +120,7 @@ namespace ZALRAREX.TwainFast
 			base.ShowIcon = false;
 			base.StartPosition = FormStartPosition.CenterParent;
 			base.ThemeName = "PGVwhF9UDDQLlGJi";
-			this.Text = "OQ==";
+			this.Text = "输入文档名称";
 			this.FormClosing += this.FRM_NewDocumentName_FormClosing;
 			((ISupportInitialize)this.label1).EndInit();
 			((ISupportInitialize)this.txtDocumentName).EndInit();

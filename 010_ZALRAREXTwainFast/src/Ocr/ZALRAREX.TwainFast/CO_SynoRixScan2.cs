@@ -699,6 +699,15 @@ namespace ZALRAREX.TwainFast
                 }
                 else
                 {
+                    bool flag3 = this.rbReNameManual.IsChecked;
+                    if (flag3)
+                    {
+                        FRM_NewDocumentName frm_NewDocumentName = new FRM_NewDocumentName();
+                        frm_NewDocumentName.ShowDialog();
+                        this.documentName = frm_NewDocumentName.DocumentName;
+                        frm_NewDocumentName.Dispose();
+                        frm_NewDocumentName = null;
+                    }
                     bool flag2 = this.ScannedPage != null;
                     if (flag2)
                     {
@@ -718,15 +727,6 @@ namespace ZALRAREX.TwainFast
                         GlobalFree(hDib);
                         ptr = IntPtr.Zero;
                         hDib = IntPtr.Zero;
-                    }
-                    bool flag3 = this.rbReNameManual.IsChecked;
-                    if (flag3)
-                    {
-                        FRM_NewDocumentName frm_NewDocumentName = new FRM_NewDocumentName();
-                        frm_NewDocumentName.ShowDialog();
-                        this.documentName = frm_NewDocumentName.DocumentName;
-                        frm_NewDocumentName.Dispose();
-                        frm_NewDocumentName = null;
                     }
                 }
             }
