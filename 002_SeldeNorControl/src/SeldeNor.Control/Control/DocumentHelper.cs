@@ -393,10 +393,12 @@ namespace SeldeNor.Control
                 return message2;
             }
             string[] pagesFiles = new string[documentProperty_0.PageCount];
+            string scanRootPath = ScanFileManager.DocumentsRootPath;
             ScanFileManager.DocumentsRootPath = FileManager.GetDocumentStoreRootPath(documentProperty_0);
             Document document = new Document(documentProperty_0.CurrentVerID);
 
             pagesFiles = document.GetPagesPath();
+            ScanFileManager.DocumentsRootPath = scanRootPath;
             document = null;
             if (bool_0)
             {
@@ -437,6 +439,7 @@ namespace SeldeNor.Control
                 return;
             }
             Document document;
+            string scanRootPath = ScanFileManager.DocumentsRootPath;
             try
             {
                 string str = "";
@@ -487,6 +490,10 @@ namespace SeldeNor.Control
             {
                 Log.AddErrorLog("abc", "FileManager.CopyFile", "输出扫描文件", exception.Message);
                 MessageBox.Show("发信件错误：" + exception.Message, "错误", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            finally
+            {
+                ScanFileManager.DocumentsRootPath = scanRootPath;
             }
         }
     }

@@ -43,6 +43,8 @@ namespace SeldeNor.Control.Scan
 
         private DocumentProperty documentProperty;
 
+        private string scanRootPath;
+
         private IContainer components;
 
         private ToolStripLabel lblCurrentDocName;
@@ -192,6 +194,10 @@ namespace SeldeNor.Control.Scan
                 MessageBox.Show("退出前请保存单证。", "系统消息", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 e.Cancel = true;
             }
+            else
+            {
+                ScanFileManager.DocumentsRootPath = scanRootPath;
+            }
         }
 
         private void FRM_ScanImageView_Shown(object sender, EventArgs e)
@@ -220,6 +226,7 @@ namespace SeldeNor.Control.Scan
                 Cursor = Cursors.WaitCursor;
                 documentProperty = property;
                 Text = documentProperty.FullName;
+                scanRootPath = ScanFileManager.DocumentsRootPath;
                 ScanFileManager.DocumentsRootPath = FileManager.GetDocumentStoreRootPath(property);
                 isReadOnly = (!(!readOnly && AU.SystemEdition != eSystemEdition.eGeneral) || (int)AU.SystemEdition == 350);
                 tsMain.Visible = !isReadOnly;
