@@ -3,6 +3,7 @@ using System.Data;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
+using SeldeNor.Control.Scan;
 using SeldeNor.Entity.FolderAndDocument;
 using SeldeNor.OperateProxy;
 using SeldeNor.OperateProxy.FolderAndDocument;
@@ -110,6 +111,64 @@ namespace SeldeNor.Office.Tests
                 Assert.Equal("1", Field<ToolStripLabel>(panel, "txtDocsCount").Text);
                 Assert.Equal(new[] { "采购合同" }, Items(Field<ListView>(Field<object>(panel, "ucDocumentBagListView1"), "lsvDocument")));
                 Assert.Empty(Messages);
+            });
+        }
+
+        /// <summary>
+        /// 单页扫描的文档保存到文档夹（文件管理在文档夹中列出文档），文件夹不收；存入后在文件管理中列出
+        /// </summary>
+        [Fact]
+        public void PageScan_SavesIntoDocumentFolder_ListedInFolderPanel()
+        {
+            Run(() =>
+            {
+                FolderProperty folder = new FolderProperty { Name = "资料", ParentID = "root", ObjectType = enmObjectType.eFolder };
+                FolderProperty docFolder = new FolderProperty { Name = "扫描件", ParentID = "root", ObjectType = enmObjectType.eDocumentFolder };
+                Assert.True(FolderProxy.CreateFolder(folder).ReturnResult);
+                Assert.True(FolderProxy.CreateFolder(docFolder).ReturnResult);
+                ZALRAREX.TwainFast.Utility.inipath = Path.Combine(FileManager.ApplicationPath, "Config.ini");
+                FRM_Main main = NewMain();
+                CO_ScanPagePanel panel = Field<CO_ScanPagePanel>(main, "ucScanPagePanel");
+                Invoke(panel, "ucSynoRixScan1_StartScan");
+                Invoke(panel, "ucSynoRixScan1_ScannedPage", (object)new[] { new System.Drawing.Bitmap(40, 30) });
+                var saveFolder = Field<SeldeNor.Control.Folder.FolderComboxTreeView.Combos.TreeCombo>(panel, "cboTreeView");
+
+                saveFolder.SelectedFolder = folder;
+                Invoke(panel, "SaveDocuments");
+                Assert.Equal(new[] { "请先选择保存文档的文件夹。" }, Messages);
+                saveFolder.SelectedFolder = docFolder;
+                Invoke(panel, "SaveDocuments");
+                FolderDocumentProperty saved = FolderDocumentProxy.GetFolderDocument(docFolder.ID);
+                Assert.Equal(1, saved.DocumentsCount);
+                DocumentProperty doc = saved[0];
+                Invoke(main, "GotoSelectFolder", docFolder.ID, doc.CurrentVerID);
+                Assert.Equal(new[] { doc.Name }, Items(Field<ListView>(Field<object>(Field<CO_FolderDocPanel>(main, "ucFolderDocPanel"), "ucDocLV"), "lsvDocument")));
+                Assert.Single(Messages);
+            });
+        }
+
+        /// <summary>
+        /// 查看、输出已存的扫描文档时扫描文档根目录指向它的存储目录，之后设回影像归档的 ScanTemp
+        /// </summary>
+        [Fact]
+        public void StoredScanDocument_ViewedOrOutput_ScanRootBackToScanTemp()
+        {
+            Run(() =>
+            {
+                NewMain();
+                string scanTemp = ScanFileManager.DocumentsRootPath;
+                DocumentProperty doc = new DocumentProperty { Name = "扫描件", Title = "扫描件", DocumentType = ".amp" };
+
+                FRM_ScanImageView view = new FRM_ScanImageView();
+                view.InitForm(doc, true);
+                view.Show();
+                Application.DoEvents();
+                Assert.Equal(FileManager.GetDocumentStoreRootPath(doc), ScanFileManager.DocumentsRootPath);
+                view.Close();
+                Assert.Equal(scanTemp, ScanFileManager.DocumentsRootPath);
+
+                SeldeNor.Control.DocumentHelper.OutputScanDocument(doc, Path.GetTempPath(), true);
+                Assert.Equal(scanTemp, ScanFileManager.DocumentsRootPath);
             });
         }
 
