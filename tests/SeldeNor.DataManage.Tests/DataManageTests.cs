@@ -109,10 +109,29 @@ namespace SeldeNor.DataManage.Tests
             Assert.Single(Directory.GetDirectories(Path.Combine(dated, "FMS")));
 
             Assert.Contains("MSG:执成完毕！", Run("chkClearFolders=true", "btnDataClear_Click"));
-            Assert.Equal("0/0:", InApp(ReadContract, folderId));
+            Assert.Equal("0/1:", InApp(ReadContract, folderId));
 
             Assert.Contains("MSG:拷贝完毕！", Run("lstRevertPath=0", "btnDataRevert_Click"));
             Assert.Equal("1/2:第一条", InApp(ReadContract, folderId));
+        }
+
+        private static void ReadRoot()
+        {
+            AppDomain.CurrentDomain.SetData("result", FolderProxy.GetFolderProperty("root").Name + "/" + FolderProxy.GetFolderCount());
+        }
+
+        /// <summary>
+        /// 清空（删除所有文件，或删除所有目录包括文件）保留文件夹树的根
+        /// </summary>
+        [Fact]
+        public void Clear_KeepsFolderTreeRoot()
+        {
+            foreach (string clear in new[] { "chkClearDocs=true", "chkClearFolders=true" })
+            {
+                InApp(NewContract);
+                Assert.Contains("MSG:执成完毕！", Run(clear, "btnDataClear_Click"));
+                Assert.Equal("文件夹/1", InApp(ReadRoot));
+            }
         }
 
         [Fact]

@@ -167,7 +167,7 @@ namespace SeldeNor.OperateImp
             string[] tableNameArr;
             bool blnFlag;
             tableNameArr = new string[] { "Delete From Document", "Delete From FullIndex", "Delete From FolderAndDocumentAcl", "Delete From IndexTemplate", "Delete From Version",
-                "Delete From FolderIndexTemplateSet", "Delete From FolderAcl", "Delete From Folder", "Delete From DocumentLog", "Delete From LinkModuleDocument" };
+                "Delete From FolderIndexTemplateSet", "Delete From FolderAcl", "Delete From Folder Where ObjectID<>'root'", "Delete From DocumentLog", "Delete From LinkModuleDocument" };
             blnFlag = impDataBase.ExecuteUpdateSql(tableNameArr);
             return blnFlag;
         }
