@@ -83,6 +83,7 @@ namespace SeldeNor.DataManage
                     if (rt.ReturnResult)
                     {
                         string doclPath = FileManager.GetDocumentDefaultStorePath();
+                        FileManager.CreateFolder(doclPath);
                         str111 = doclPath;
                         str222 = Path.Combine(backupPath, "FMS" + Path.DirectorySeparatorChar);
                         th3 = new Thread(new ThreadStart(this.CopyDirectory1));
@@ -374,7 +375,16 @@ namespace SeldeNor.DataManage
                 Process[] myprocess = Process.GetProcesses();
                 foreach (Process process in myprocess)
                 {
-                    if (process.ProcessName.ToLower() + ".exe" == SynoRixClientProcessName.ToLower())
+                    string processName;
+                    try
+                    {
+                        processName = process.ProcessName.ToLower() + ".exe";
+                    }
+                    catch (InvalidOperationException)
+                    {
+                        continue;   //进程已经退出
+                    }
+                    if (processName == SynoRixClientProcessName.ToLower())
                     {
                         MessageBox.Show("检测到【办公文件管理系统】正在运行，将关闭【办公文件管理系统】。", "提醒");
                         try
@@ -394,7 +404,7 @@ namespace SeldeNor.DataManage
                             break;
                         }
                     }
-                    else if (process.ProcessName.ToLower() + ".exe" == FullTextOCRProcessName.ToLower())
+                    else if (processName == FullTextOCRProcessName.ToLower())
                     {
                         try
                         {
