@@ -18,10 +18,11 @@ namespace SeldeNor.Office
             string applicationPath = Application.StartupPath + Path.DirectorySeparatorChar;
             SeldeNor.Control.GeneralFunction.ApplicationPath = applicationPath;
             SeldeNor.Utility.Common.GeneralFunction.ApplicationPath = applicationPath;
-            if (!SystemConfig.ShowLoginForm)
+            // 不显示登录窗口时以系统的用户 admin（初始密码为空）登录；要显示登录窗口或 admin 已设了密码时由登录窗口登录，取消即退出
+            if ((SystemConfig.ShowLoginForm || !SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonSystem("admin", "").ReturnResult)
+                && new SeldeNor.AppSetings.FRM_Logon().ShowDialog() != DialogResult.OK)
             {
-                // 不显示登录窗口：以系统的用户登录
-                SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonSystem("admin", "");
+                return;
             }
 
             FRM_InitView initView = new FRM_InitView();

@@ -19,6 +19,8 @@ namespace SeldeNor.OperateProxy.UserAndGroup
         public static ReturnMessage LogonSystem(string name, string password)
         {
             LogonedUser = new ImpOperator().LogonSystem(name, password);
+            //记下登录所用的密码：更改登录密码时以它核对原始密码
+            if (LogonedUser != null) LogonedUser.Password = password;
             return ReturnMessage.Result(LogonedUser != null, "用户名或密码不正确。");
         }
 

@@ -269,7 +269,7 @@ namespace SeldeNor.Office.Tests
         }
 
         /// <summary>
-        /// 新数据库中的系统用户登录后更改登录密码：原密码不对时拒绝，正确时新密码生效
+        /// 新数据库中的系统用户登录后更改登录密码：原密码不对时拒绝，正确时新密码生效，再由登录窗口以新密码登录
         /// </summary>
         [Fact]
         public void SystemSetting_LoggedOnUserChangesPassword()
@@ -287,8 +287,16 @@ namespace SeldeNor.Office.Tests
 
                 Field<System.Windows.Forms.Control>(form, "txtSourcePws").Text = "";
                 Invoke(form, "btnOK_Click", null, EventArgs.Empty);
-                Assert.True(SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonSystem("admin", "abc").ReturnResult);
+
+                // 重启后 admin 已有密码：由登录窗口登录，此后的原始密码即登录所用的密码
+                SeldeNor.AppSetings.FRM_Logon logon = new SeldeNor.AppSetings.FRM_Logon();
+                Field<System.Windows.Forms.Control>(logon, "txtPassword").Text = "abc";
+                Invoke(logon, "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(DialogResult.OK, logon.DialogResult);
                 Assert.Equal("admin", SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonedUser.Name);
+                form = new SeldeNor.AppSetings.FRM_UpdateUserPws(SeldeNor.OperateProxy.UserAndGroup.UserProxy.LogonedUser);
+                Invoke(form, "btnOK_Click", null, EventArgs.Empty);
+                Assert.Equal(new[] { "您的原始登录密码不正确！", "您的原始登录密码不正确！" }, Messages);
             });
         }
 
