@@ -175,9 +175,10 @@ namespace SeldeNor.Office.Tests
                 FolderProperty folder = new FolderProperty { Name = "资料", ParentID = "root", ObjectType = enmObjectType.eFolder };
                 FolderProperty docFolder = new FolderProperty { Name = "扫描件", ParentID = "root", ObjectType = enmObjectType.eDocumentFolder };
                 Assert.True(FolderProxy.CreateFolder(folder).ReturnResult);
-                Assert.True(FolderProxy.CreateFolder(docFolder).ReturnResult);
                 ZALRAREX.TwainFast.Utility.inipath = Path.Combine(FileManager.ApplicationPath, "Config.ini");
+                Assert.True(FolderProxy.CreateFolder(docFolder).ReturnResult);
                 FRM_Main main = NewMain();
+                Assert.True(FolderProxy.CreateFolder(new FolderProperty { Name = "后建", ParentID = "root", ObjectType = enmObjectType.eDocumentFolder }).ReturnResult);
                 CO_ScanPagePanel panel = Field<CO_ScanPagePanel>(main, "ucScanPagePanel");
                 Invoke(panel, "ucSynoRixScan1_StartScan");
                 Invoke(panel, "ucSynoRixScan1_ScannedPage", (object)new[] { new System.Drawing.Bitmap(40, 30) });
@@ -186,7 +187,13 @@ namespace SeldeNor.Office.Tests
                 saveFolder.SelectedFolder = folder;
                 Invoke(panel, "SaveDocuments");
                 Assert.Equal(new[] { "请先选择保存文档的文件夹。" }, Messages);
-                saveFolder.SelectedFolder = docFolder;
+                // 打开下拉树时重新读出文件夹（主窗口建立之后新建的也列出），树在下拉部分的顶端
+                saveFolder.ShowDropDown();
+                TreeView tree = Field<TreeView>(saveFolder, "trvFolders");
+                Assert.Equal(0, tree.Top);
+                Assert.Equal(new[] { "资料", "扫描件", "后建" }, tree.Nodes[0].Nodes.Cast<TreeNode>().Select(n => n.Text));
+                Invoke(saveFolder, "SelectNode", tree.Nodes[0].Nodes.Cast<TreeNode>().Single(n => n.Text == "扫描件"));
+                Assert.Equal(docFolder.ID, saveFolder.SelectedFolder.ID);
                 Invoke(panel, "SaveDocuments");
                 FolderDocumentProperty saved = FolderDocumentProxy.GetFolderDocument(docFolder.ID);
                 Assert.Equal(1, saved.DocumentsCount);

@@ -75,12 +75,15 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Combos
         /// </summary>
         public void ShowDropDown()
         {
+            this.OnDropDownOpening();
             if (this.dropDown == null)
             {
                 this.dropDownHost = new ToolStripControlHost(this.DropDownControl);
                 this.dropDownHost.AutoSize = false;
                 this.dropDownHost.Margin = Padding.Empty;
                 this.dropDownHost.Padding = Padding.Empty;
+                // 控件放在下拉部分的左上角（Mono 按居中对齐时用的是改变大小之前的高度，控件偏出可见区，下拉部分一片空白）
+                this.dropDownHost.ControlAlign = ContentAlignment.TopLeft;
                 this.dropDown = new ToolStripDropDown();
                 this.dropDown.Padding = Padding.Empty;
                 this.dropDown.Items.Add(this.dropDownHost);
@@ -88,6 +91,13 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Combos
             this.dropDownHost.Size = new Size(this.Width, this.dropDownHeigth);
             this.dropDown.Show(this, new Point(0, this.Height));
             this.DropDownControl.Focus();
+        }
+
+        /// <summary>
+        /// 打开下拉部分之前：派生类在此更新下拉部分的内容
+        /// </summary>
+        protected virtual void OnDropDownOpening()
+        {
         }
 
         /// <summary>

@@ -19,6 +19,8 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Combos
 
         private TreeView trvFolders;
 
+        private string rootFolderId;
+
         private FolderProperty selectedFolder;
 
         public TreeCombo(string rootFolderId)
@@ -38,9 +40,24 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Combos
             this.trvFolders.NodeMouseClick += new TreeNodeMouseClickEventHandler(this.trvFolders_NodeMouseClick);
             this.trvFolders.KeyDown += new KeyEventHandler(this.trvFolders_KeyDown);
             this.Name = "TreeCombo";
+            this.rootFolderId = rootFolderId;
+            this.LoadFolders();
+        }
+
+        /// <summary>
+        /// 打开下拉部分时重新读出文件夹树（之后新建的文件夹也列出）
+        /// </summary>
+        protected override void OnDropDownOpening()
+        {
+            this.trvFolders.Nodes.Clear();
+            this.LoadFolders();
+        }
+
+        private void LoadFolders()
+        {
             try
             {
-                FolderProperty root = this.GetFolder(rootFolderId) ?? this.GetFolder(RootFolderID);
+                FolderProperty root = this.GetFolder(this.rootFolderId) ?? this.GetFolder(RootFolderID);
                 if (root != null)
                 {
                     TreeNode rootNode = this.CreateNode(root);
