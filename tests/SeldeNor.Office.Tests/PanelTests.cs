@@ -332,6 +332,8 @@ namespace SeldeNor.Office.Tests
                     grid.EndEdit();
                 }
                 OpenFileDialog dialog = Field<OpenFileDialog>(setting, "openExeDialog");
+                // Mono 的文件对话框默认打开上次的文件夹（记在用户的 mwf_config 中），可能已不存在
+                dialog.InitialDirectory = FileManager.ApplicationPath;
                 Timer choose = new Timer { Interval = 100 };
                 choose.Tick += delegate
                 {
