@@ -28,10 +28,8 @@ namespace SeldeNor.OperateProxy.Log
             try
             {
                 User user = UserProxy.LogonedUser ?? new User("");
-                string hostName = Dns.GetHostName();
-                IPAddress[] addresses = Dns.GetHostAddresses(hostName);
-                new ImpLog().InsertObjectLog(Guid.NewGuid().ToString(), documentId, operation, user.ID, user.Name, hostName,
-                    addresses.Length > 0 ? addresses[0].ToString() : "");
+                new ImpLog().InsertObjectLog(Guid.NewGuid().ToString(), documentId, operation, user.ID, user.Name, Dns.GetHostName(),
+                    SeldeNor.Utility.SystemAndNet.GetLocalHostIP());
             }
             catch (Exception ex)
             {

@@ -41,11 +41,10 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Combos
             this.trvFolders.KeyDown += new KeyEventHandler(this.trvFolders_KeyDown);
             this.Name = "TreeCombo";
             this.rootFolderId = rootFolderId;
-            this.LoadFolders();
         }
 
         /// <summary>
-        /// 打开下拉部分时重新读出文件夹树（之后新建的文件夹也列出）
+        /// 打开下拉部分时读出文件夹树（每次重新读出，之后新建的文件夹也列出）
         /// </summary>
         protected override void OnDropDownOpening()
         {
