@@ -128,7 +128,7 @@ namespace SeldeNor.Office.MastUpdate
                     FileLastModify = MyXmlNode.ChildNodes.Item(2).InnerText;
                     if (FileName == "startinfo.xml") continue;
                     IsNeedUpdate = false;
-                    string LocalFile = Application.StartupPath + @"\" + FileName;
+                    string LocalFile = Application.StartupPath + "/" + FileName;
                     //服务器清单中的文件时间
                     dt = Convert.ToDateTime(FileLastModify);
                     LocalIsExist = System.IO.File.Exists(LocalFile);
@@ -243,19 +243,20 @@ namespace SeldeNor.Office.MastUpdate
                 string LocalFile;
                 if (NeedUpdateFile_Item.Key.ToLower() == "oracle.dataaccess.dll")
                 {
-                    LocalFile = Application.StartupPath + @"\" + NeedUpdateFile_Item.Key;
+                    LocalFile = Application.StartupPath + "/" + NeedUpdateFile_Item.Key;
                 }
                 else
                 {
-                    LocalFile = Application.StartupPath + @"\update\" + NeedUpdateFile_Item.Key;
-                    if (!System.IO.Directory.Exists(Application.StartupPath + @"\update\"))
+                    //下载的文件替换程序目录中的文件（CheckUpdate 比较的就是它）
+                    LocalFile = Application.StartupPath + "/" + NeedUpdateFile_Item.Key;
+                    if (!System.IO.Directory.Exists(Application.StartupPath + "/update/"))
                     {
-                        System.IO.Directory.CreateDirectory(Application.StartupPath + @"\update\");
+                        System.IO.Directory.CreateDirectory(Application.StartupPath + "/update/");
                     }
                 }
                 this.Kill_SynoRixClient_Process();
                 //下载
-                string TempLocalFile = Application.StartupPath + @"\update\" + System.DateTime.Now.TimeOfDay.TotalMilliseconds;
+                string TempLocalFile = Application.StartupPath + "/update/" + System.DateTime.Now.TimeOfDay.TotalMilliseconds;
                 string LocalFile_Back_Temp = "";
                 this.myWebClient.UseDefaultCredentials = true;
                 this.myWebClient.DownloadFile(this.RemoteUri + NeedUpdateFile_Item.Key, TempLocalFile);
@@ -267,11 +268,7 @@ namespace SeldeNor.Office.MastUpdate
                 {
                     System.IO.File.Copy(TempLocalFile, LocalFile, true);
                 }
-                bool IsRawSDF = NeedUpdateFile_Item.Key == "SynoRix.exe.config";
-                if (IsRawSDF == true)
-                {
-                    System.IO.File.SetLastWriteTimeUtc(LocalFile, NeedUpdateFile_Item.Value);
-                }
+                System.IO.File.SetLastWriteTimeUtc(LocalFile, NeedUpdateFile_Item.Value);
                 //删除下载的临时文件并将文件的最后修改时间修改成和远程的时间一致（这样下次判断的时候才能确定该文件已经从远程下载到本地）
                 try
                 {
