@@ -308,7 +308,7 @@ namespace SeldeNor.Office.Tests
         }
 
         /// <summary>
-        /// 调阅软件设置：在新行键入的扩展名，点打开方式单元格选定程序；保存后该类型的文档由这个程序打开，未选程序的一行也能保存
+        /// 调阅软件设置：在新行键入的扩展名，点打开方式单元格选定程序；保存并重新读出设置后该类型的文档由这个程序打开，未选程序的一行也能保存
         /// </summary>
         [Fact]
         public void OpenFileSetting_ProgramChosenForTypedExtension_OpensItsDocuments()
@@ -324,7 +324,8 @@ namespace SeldeNor.Office.Tests
                 SeldeNor.AppSetings.CO_OpenFileSetting setting = Field<SeldeNor.AppSetings.CO_OpenFileSetting>(new FRM_SystemSettingManage(), "ucOpenFileSetting1");
                 setting.InitUserControl();
                 DataGridView grid = Field<DataGridView>(setting, "dgSettings");
-                foreach (string extension in new[] { "txt", "pdf" })
+                // 新行的后缀单元格先填入“.”，用户接着键入带点的后缀
+                foreach (string extension in new[] { ".txt", ".pdf" })
                 {
                     grid.CurrentCell = grid.Rows[grid.NewRowIndex].Cells[0];
                     grid.BeginEdit(true);
@@ -348,6 +349,8 @@ namespace SeldeNor.Office.Tests
                 Invoke(setting, "btnSave_Click", null, EventArgs.Empty);
                 Assert.Equal(new[] { "保存完成!" }, Messages);
 
+                // 后缀按打开文档时查找的不带点的名称存入设置文件，重新读出后仍在
+                SeldeNor.Control.DocumentSettings.ReLoadSettings();
                 SeldeNor.Control.DocumentHelper.OpenDocument(doc);
                 for (int i = 0; i < 50 && !File.Exists(opened); i++) System.Threading.Thread.Sleep(100);
                 Assert.Equal(FileManager.GetDocumentStoreRootPath(doc) + FileManager.GetDocumentName(doc), File.ReadAllText(opened).Trim());

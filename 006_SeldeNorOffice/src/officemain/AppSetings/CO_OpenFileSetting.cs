@@ -288,7 +288,8 @@ namespace SeldeNor.AppSetings
                     DocumentSettings.FileOpenExes.Clear();
                     for (int i = 0; i < (this.dgSettings.Rows.Count - 1); i++)
                     {
-                        DocumentSettings.FileOpenExes.Add(this.dgSettings.Rows[i].Cells[0].Value.ToString(), Convert.ToString(this.dgSettings.Rows[i].Cells[1].Value));
+                        //后缀存为不带点的名称：打开文档时按不带点的后缀查找，带点的名称也不是合法的 XML 元素名
+                        DocumentSettings.FileOpenExes.Add(this.dgSettings.Rows[i].Cells[0].Value.ToString().TrimStart('.'), Convert.ToString(this.dgSettings.Rows[i].Cells[1].Value));
                     }
                     DocumentSettings.Save();
                     MessageBox.Show("保存完成!", "扫描");
