@@ -143,6 +143,48 @@ namespace SeldeNor.Office.Tests
             });
         }
 
+        /// <summary>
+        /// 按文件夹限定的检索：文件夹改名、移动后它与其下各级文件夹的路径随之改变，限定上级文件夹时也找到其下文件夹中的文档
+        /// </summary>
+        [Fact]
+        public void SearchPanel_LimitedToFolder_FindsDocumentsBelowIt_AfterRenameAndMove()
+        {
+            Run(() =>
+            {
+                DocumentProperty moved = StoreContract();
+                FolderProperty contracts = FolderProxy.GetFolderProperty(moved.ParentID);
+                FolderProperty attachments = new FolderProperty { Name = "附件", ParentID = contracts.ID, ObjectType = enmObjectType.eDocumentFolder, FolderPath = @"\合同\附件" };
+                FolderProperty projects = new FolderProperty { Name = "项目", ParentID = "root", ObjectType = enmObjectType.eFolder, FolderPath = @"\项目" };
+                Assert.True(FolderProxy.CreateFolder(attachments).ReturnResult);
+                Assert.True(FolderProxy.CreateFolder(projects).ReturnResult);
+                contracts.Name = "合约";
+                Assert.True(FolderProxy.UpdateFolder(contracts).ReturnResult);
+                Assert.Equal(@"\合约\附件", FolderProxy.GetFolderProperty(attachments.ID).FolderPath);
+                Assert.True(FolderProxy.MoveFolder(contracts, projects).ReturnResult);
+                Assert.Equal(@"\项目\合约", FolderProxy.GetFolderProperty(contracts.ID).FolderPath);
+                Assert.Equal(@"\项目\合约\附件", FolderProxy.GetFolderProperty(attachments.ID).FolderPath);
+                // 新建的同名文档夹“合同”只找到它自己的文档
+                FolderProperty newContracts = new FolderProperty { Name = "合同", ParentID = "root", ObjectType = enmObjectType.eDocumentFolder, FolderPath = @"\合同" };
+                Assert.True(FolderProxy.CreateFolder(newContracts).ReturnResult);
+                string source = Path.Combine(FileManager.ApplicationPath, "租赁合同.txt");
+                File.WriteAllText(source, "第二条 租金");
+                DocumentProperty lease = new DocumentProperty { Name = "租赁合同", Title = "租赁合同", DocumentType = ".txt", Size = "12", ParentID = newContracts.ID };
+                Assert.True(FolderDocumentProxy.CreateNewDocument(source, lease, ObjectStoreAreaProxy.GetDefaultObjectStoreArea(), true).ReturnResult);
+
+                CO_SearchPanel panel = Field<CO_SearchPanel>(NewMain(), "ucSearchPanel");
+                Field<System.Windows.Forms.Control>(Field<object>(panel, "ucDocGerenal"), "txtName").Text = "合同";
+                Func<FolderProperty, string[]> search = folder =>
+                {
+                    Field<SeldeNor.Control.Folder.FolderComboxTreeView.Combos.TreeCombo>(panel, "cboTreeView").SelectedFolder = FolderProxy.GetFolderProperty(folder.ID);
+                    Invoke(panel, "btnSearch_Click", null, EventArgs.Empty);
+                    return Field<SeldeNor.Control.Search.CO_SearchResultView>(panel, "ucSearchResultView1").DataSource.Rows.Cast<DataRow>().Select(r => (string)r["文档名称"]).ToArray();
+                };
+                Assert.Equal(new[] { "采购合同" }, search(projects));
+                Assert.Equal(new[] { "租赁合同" }, search(newContracts));
+                Assert.Empty(Messages);
+            });
+        }
+
         [Fact]
         public void DocumentBagPanel_ListsDocumentsOfSelectedBag()
         {

@@ -196,7 +196,7 @@ namespace SeldeNor.Office
                     string strSearchPath = this.cboTreeView.SelectedFolder.FolderPath;
                     if (strSearchPath.Length > 0)
                     {
-                        strSql = strSql + " AND (F_CABINET_ID ='" +
+                        strSql = strSql + " AND (F_CABINET_ID LIKE '" +
                             SeldeNor.OperateProxy.Search.SearchProxy.SearchWildcard_folder(strSearchPath) +
                             SeldeNor.OperateProxy.Search.SearchProxy.SearchWildcard + "' OR F_CABINET_ID ='" +
                             strSearchPath.Replace("'", "''") + "')";

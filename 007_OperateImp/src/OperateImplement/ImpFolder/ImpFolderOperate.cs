@@ -277,7 +277,7 @@ namespace SeldeNor.OperateImp
             {
                 str = string.Concat(str, num, ";");
                 oleDbParameterArray = new OleDbParameter[] { new OleDbParameter("ParentId", parentFolderID), new OleDbParameter("intOrderId", str), new OleDbParameter("ObjectId", movedFolderID) };
-                flag = impDataBase.ExecuteUpdateSql("Update Folder set ParentID=\u003F,intorderID=\u003F where ObjectID=\u003F", oleDbParameterArray);
+                flag = impDataBase.ExecuteUpdateSql("Update Folder set ParentID=\u003F,intorderID=\u003F where ObjectID=\u003F", oleDbParameterArray) && UpdateFolderPath(movedFolderID);
             }
             else
             {
@@ -376,7 +376,30 @@ namespace SeldeNor.OperateImp
             oleDbParameterArray[3] = new OleDbParameter("type", (int)folderProperty.ObjectType);
             oleDbParameterArray[4] = new OleDbParameter("ParentColor", folderProperty.ColorValue);
             oleDbParameterArray[5] = new OleDbParameter("ObjectID", folderProperty.ID);
-            bool result = impDataBase.ExecuteUpdateSql(str, oleDbParameterArray);
+            bool result = impDataBase.ExecuteUpdateSql(str, oleDbParameterArray) && UpdateFolderPath(folderProperty.ID);
+            return result;
+        }
+        #endregion
+        #region 更新目录路径
+        /// <summary>
+        /// 改名或移动后重写目录的路径 FPath（上级目录的路径\名称），其下各级目录的路径随之重写；根目录没有上级，路径不变
+        /// </summary>
+        private bool UpdateFolderPath(string folderID)
+        {
+            OleDbParameter[] oleDbParameterArray = new OleDbParameter[] { new OleDbParameter("ObjectID", folderID) };
+            DataTable dataTable = impDataBase.RunSelectDataTable("select p.FPath,f.Name from Folder f,Folder p where p.ObjectID=f.ParentID and f.ObjectID=\u003F", oleDbParameterArray);
+            return dataTable.Rows.Count == 0 || UpdateFolderPath(folderID, dataTable.Rows[0][0] + @"\" + dataTable.Rows[0][1]);
+        }
+
+        private bool UpdateFolderPath(string folderID, string folderPath)
+        {
+            OleDbParameter[] oleDbParameterArray = new OleDbParameter[] { new OleDbParameter("FPath", folderPath), new OleDbParameter("ObjectID", folderID) };
+            bool result = impDataBase.ExecuteUpdateSql("Update Folder set FPath=\u003F where ObjectID=\u003F", oleDbParameterArray);
+            DataTable subFolders = impDataBase.RunSelectDataTable("select ObjectID,Name from Folder where ParentID=\u003F", new OleDbParameter[] { new OleDbParameter("ParentID", folderID) });
+            foreach (DataRow row in subFolders.Rows)
+            {
+                result = UpdateFolderPath(row["ObjectID"].ToString(), folderPath + @"\" + row["Name"]) && result;
+            }
             return result;
         }
         #endregion
