@@ -78,7 +78,7 @@ namespace SeldeNor.Control.Tests
         }
 
         /// <summary>
-        /// 子文件夹列表的“自定义排序”：选中的排序方式即重新读取子文件夹所用的，按创建时间与按名称得到各自的次序
+        /// 子文件夹列表的“自定义排序”：选中的排序方式即重新读取子文件夹所用的，按创建时间与按名称得到各自的次序，智能排序把标红的排在最前
         /// </summary>
         [Fact]
         public void FolderList_SortMenu_ListsByCreateDateOrName()
@@ -89,17 +89,19 @@ namespace SeldeNor.Control.Tests
                 AppFolder.Run(() =>
                 {
                     FolderProperty root = NewFolder("合同", "");
-                    foreach (var pair in new[] { Tuple.Create("B", 1), Tuple.Create("A", 2) })
+                    FolderProperty folder = null;
+                    foreach (var pair in new[] { Tuple.Create("B", 1), Tuple.Create("A", 2), Tuple.Create("C", 3) })
                     {
-                        FolderProperty folder = new FolderProperty { Name = pair.Item1, ParentID = root.ID, CreateDate = new DateTime(2024, 1, pair.Item2) };
+                        folder = new FolderProperty { Name = pair.Item1, ParentID = root.ID, CreateDate = new DateTime(2024, 1, pair.Item2) };
                         Assert.True(FolderProxy.CreateFolder(folder).ReturnResult);
                     }
+                    Assert.True(FolderProxy.FlagRedFolder(folder.ID, 1));
                     CO_FolderListView folderList = new CO_FolderListView("ucFolderLV");
                     using (SearchTests.Show(folderList))
                     {
                         folderList.ParentFolder = FolderProxy.GetFolderProperty(root.ID);
                         ListView list = AppFolder.Field<ListView>(folderList, "lsvFolders");
-                        foreach (var pair in new[] { Tuple.Create("btnSortCreateDate", "B,A"), Tuple.Create("btnSortFolderName", "A,B") })
+                        foreach (var pair in new[] { Tuple.Create("btnSortCreateDate", "B,A,C"), Tuple.Create("btnSortFolderName", "A,B,C"), Tuple.Create("btnSortDoczZhiNeng", "C,A,B") })
                         {
                             AppFolder.Field<ToolStripMenuItem>(folderList, pair.Item1).PerformClick();
                             Assert.Equal(pair.Item2, string.Join(",", list.Items.Cast<ListViewItem>().Select(i => i.Text)));

@@ -313,7 +313,9 @@ namespace SeldeNor.OperateImp
                     }
             }
             string safeID = EscapeSql(folderID);
-            string[] sqlArray = new string[] { "select top 1 " + FolderColumns + " from Folder where ObjectID='" + safeID + "'", "select " + FolderColumns + " from Folder where parentid='" + safeID + "' Order by SortIndex," + str, "select top 1 iconid as viewlistindextemplate from [view] where objectid='" + safeID + "'" };
+            //智能排序时标红的（ParentColor 为 1）排在最前，FolderPaiXu 从它们之后开始排序
+            string flaggedFirst = folderSort == enmFolderSort.ByCreate ? "IIf(ParentColor=1,0,1)," : "";
+            string[] sqlArray = new string[] { "select top 1 " + FolderColumns + " from Folder where ObjectID='" + safeID + "'", "select " + FolderColumns + " from Folder where parentid='" + safeID + "' Order by " + flaggedFirst + "SortIndex," + str, "select top 1 iconid as viewlistindextemplate from [view] where objectid='" + safeID + "'" };
             string[] tableNames = new string[] { "Folder", "SubFolder", "ViewTemplate" };
             dataSet = impDataBase.RunSelectDataSet(sqlArray, tableNames);
             if (dataSet == null)
