@@ -30,7 +30,6 @@ namespace SeldeNor.Control.Doc
         private string string_0 = "";                                   // 索引视图的索引模板
         private string string_1 = "";                                   // 索引视图的标题
         private ColumnHeader[] columnHeader_0;                          // 常规视图的列
-        private bool bool_0;                                            // 右键菜单中的自定义档案袋已加载
         private bool bool_1;                                            // 选择文档对话框模式
         private Document_AfterAdd document_AfterAdd_0;
         private Document_AfterDelete document_AfterDelete_0;

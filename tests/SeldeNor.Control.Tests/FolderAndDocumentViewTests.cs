@@ -229,6 +229,36 @@ namespace SeldeNor.Control.Tests
         }
 
         /// <summary>
+        /// 文档右键菜单的“加入文档包”每次打开都列出当时的自定义档案袋：之后新建的列出，删除的不再列出
+        /// </summary>
+        [Fact]
+        public void DocumentList_BagMenu_OffersTheBagsOfEachOpening()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty folder = NewFolder("合同", "", enmObjectType.eDocumentFolder);
+                DocumentProperty doc = NewDocument("采购合同", folder);
+                CO_FolderDocListView docList = Shown(new CO_FolderDocListView());
+                docList.InitUserControl();
+                docList.ParentFolder = new FolderDocumentProperty(folder) { PathString = folder.Name };
+                docList.SetSelectedDocument(doc.ID);
+                Func<string[]> offered = () =>
+                {
+                    docList.GetType().GetMethod("cMnuLocalDoc_Opening", BindingFlags.NonPublic | BindingFlags.Instance)
+                        .Invoke(docList, new object[] { null, new System.ComponentModel.CancelEventArgs() });
+                    return AppFolder.Field<ToolStripMenuItem>(docList, "mnuUdDocBagManage").DropDownItems.Cast<ToolStripItem>().Select(i => i.Text).ToArray();
+                };
+
+                Assert.DoesNotContain("待审", offered());
+                DocumentBag bag = new DocumentBag { Name = "待审", DocBagType = enmDocumentBagType.eUserDefine };
+                Assert.True(DocumentBagProxy.CreateDocumentBag(bag).ReturnResult);
+                Assert.Equal(new[] { "待审" }, offered());
+                Assert.True(DocumentBagProxy.DeleteDocumentBag(bag).ReturnResult);
+                Assert.DoesNotContain("待审", offered());
+            });
+        }
+
+        /// <summary>
         /// 链接到另一个文件夹的文档在那里列出（标为链接，删除只去掉链接），扫描的页数随文档保存，图像导出到所选的文件夹中
         /// </summary>
         [Fact]

@@ -145,9 +145,7 @@ namespace SeldeNor.Control.Doc
 				try
 				{
 					this.Cursor = Cursors.WaitCursor;
-					if (!this.bool_0)
 					{
-						this.bool_0 = true;
 						this.mnuUdDocBagManage.DropDownItems.Clear();
 						List<DocumentBag> allUserDefineDocBagInfoNoContainDocs = DocumentBagProxy.GetAllUserDefineDocBagInfoNoContainDocs();
 						ToolStripMenuItem toolStripMenuItem = null;
