@@ -76,6 +76,7 @@ namespace SeldeNor.Control.Doc
 				return;
 			}
 			Color color = this.SelectedDocument.Color;
+			this.SelectedDocument.PathString = this.folderDocumentProperty_0.PathString;
 			FRM_DocInfo fRM_DocInfo = new FRM_DocInfo(this.SelectedDocument);
 			fRM_DocInfo.ShowDialog();
 			fRM_DocInfo.Dispose();
