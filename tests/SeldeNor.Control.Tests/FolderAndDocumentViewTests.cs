@@ -108,14 +108,19 @@ namespace SeldeNor.Control.Tests
             {
                 FolderProperty root = NewFolder("全部文件夹", "", enmObjectType.eFolder);
                 FolderProperty contracts = NewFolder("合同", root.ID, enmObjectType.eFolder);
-                NewFolder("采购", contracts.ID, enmObjectType.eDocumentFolder);
+                FolderProperty purchase = NewFolder("采购", contracts.ID, enmObjectType.eDocumentFolder);
                 NewFolder("人事", root.ID, enmObjectType.eDocumentFolder);
 
                 CO_FolderTreeView tree = Shown(new CO_FolderTreeView(root.ID, true));
-                TreeNode rootNode = AppFolder.Field<TreeView>(tree, "trvFolders").Nodes[0];
+                TreeView trvFolders = AppFolder.Field<TreeView>(tree, "trvFolders");
+                TreeNode rootNode = trvFolders.Nodes[0];
                 Assert.Equal("全部文件夹", rootNode.Text);
                 Assert.Equal(new[] { "合同", "人事" }, Texts(rootNode.Nodes));
                 Assert.Equal(new[] { "采购" }, Texts(rootNode.Nodes[0].Nodes));
+                // 转到收起的“合同”下的“采购”：展开时重新加载下级，选中的是树中现有的节点
+                rootNode.Nodes[0].Collapse();
+                Assert.True(tree.FindAndOpenDocumentFolder(purchase));
+                Assert.Equal("合同", trvFolders.SelectedNode.Parent.Text);
 
                 FolderProperty added = null;
                 tree.AfterAdd += (sender, e) => added = (FolderProperty)e.ElementObject;

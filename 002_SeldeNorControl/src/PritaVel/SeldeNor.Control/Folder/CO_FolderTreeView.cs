@@ -136,10 +136,12 @@ namespace SeldeNor.Control.Folder
 						}
 						treeNode = treeNode.Parent;
 					}
+					// 展开收起的上级时重新加载其下级（AfterExpand），下一级节点随之被换掉：按文件夹找到树中现有的节点再展开、选中
 					for (int i = treeNodes.Count - 1; i > -1; i--)
 					{
-						treeNodes[i].Expand();
+						this.FindNode((FolderProperty)treeNodes[i].Tag, true).Expand();
 					}
+					treeNode1 = this.FindNode(folderProperty_1, true);
 					this.trvFolders.SelectedNode = treeNode1;
 					treeNode1.Expand();
 					treeNode1.EnsureVisible();
