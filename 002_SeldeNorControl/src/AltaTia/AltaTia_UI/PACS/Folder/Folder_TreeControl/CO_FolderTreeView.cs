@@ -148,6 +148,12 @@ namespace SeldeNor.Control.Folder
         #region 右键菜单设置
         private void cMnuFolders_Opening(object sender, System.ComponentModel.CancelEventArgs e)
         {
+            // Mono 先打开菜单、后引发右键的 NodeMouseClick（Windows 先单击后打开）：先选中鼠标所指的节点，菜单按它设置
+            TreeNode pointedNode = this.trvFolders.GetNodeAt(this.trvFolders.PointToClient(Cursor.Position));
+            if (pointedNode != null)
+            {
+                this.trvFolders.SelectedNode = pointedNode;
+            }
             if (this.SelectedFolder == null)
             {
                 this.mnuAddsubFolder.Enabled = false;
