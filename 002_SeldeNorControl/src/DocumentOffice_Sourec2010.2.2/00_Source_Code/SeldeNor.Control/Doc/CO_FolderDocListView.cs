@@ -100,6 +100,7 @@ namespace SeldeNor.Control.Doc
                         tabMain.SelectedPage = tpDocInfo;
                         tabMain_Selected(null, null);
                     }
+                    FullDocumentInfo();
                     lsvDocument.Focus();
                     if (isExitevent)
                     {
