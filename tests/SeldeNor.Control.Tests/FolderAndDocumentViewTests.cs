@@ -234,7 +234,50 @@ namespace SeldeNor.Control.Tests
         }
 
         /// <summary>
-        /// 文档右键菜单的“加入文档包”每次打开都列出当时的自定义档案袋：之后新建的列出，删除的不再列出
+        /// 属性窗格：单击文档显示所点文档的信息，单击空白处显示文件夹的；各页的按钮与文本框都在页内
+        /// </summary>
+        [Fact]
+        public void DocumentList_PaneFollowsClickedDocument_PageControlsInsidePages()
+        {
+            AppFolder.Run(() =>
+            {
+                FolderProperty folder = NewFolder("合同", "", enmObjectType.eDocumentFolder);
+                NewDocument("采购合同", folder);
+                NewDocument("租赁合同", folder);
+                CO_FolderDocListView docList = Shown(new CO_FolderDocListView());
+                docList.InitUserControl();
+                docList.ParentFolder = new FolderDocumentProperty(folder) { PathString = @"\合同" };
+                ListView list = AppFolder.Field<ListView>(docList, "lsvDocument");
+                RadPageView tabMain = AppFolder.Field<RadPageView>(docList, "tabMain");
+                Action<Point> click = point => docList.GetType().GetMethod("lsvDocument_MouseUp", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(docList, new object[] { list, new MouseEventArgs(MouseButtons.Left, 1, point.X, point.Y, 0) });
+                Action pagesHoldTheirControls = () =>
+                {
+                    Application.DoEvents();
+                    foreach (TabPage page in tabMain.TabPages)
+                    {
+                        Assert.All(page.Controls.Cast<System.Windows.Forms.Control>(), c => Assert.True(c.Right <= page.Width && c.Bottom <= page.Height, page.Text + " " + c.Name));
+                    }
+                };
+                foreach (ListViewItem item in list.Items)
+                {
+                    list.SelectedItems.Clear();
+                    item.Selected = true;
+                    click(new Point(item.Bounds.X + 2, item.Bounds.Y + 2));
+                    string info = AppFolder.Field<TextBox>(docList, "txtDocInfo").Text;
+                    Assert.Contains("名称：" + item.Text, info);
+                    Assert.Contains(@"位置：\合同", info);
+                    pagesHoldTheirControls();
+                }
+                click(new Point(list.Width - 5, list.Height - 5));
+                Assert.Contains("文档数：2", AppFolder.Field<TextBox>(docList, "txtFolderInfo").Text);
+                pagesHoldTheirControls();
+            });
+        }
+
+        /// <summary>
+        /// 文档右键菜单的“加入文档包”每次打开都列出当时的自定义档案袋：之后新建的列出，删除的不再列出；
+        /// 文档所在的档案袋打勾，取消勾选即移出，再勾选放入一次
         /// </summary>
         [Fact]
         public void DocumentList_BagMenu_OffersTheBagsOfEachOpening()
@@ -258,6 +301,14 @@ namespace SeldeNor.Control.Tests
                 DocumentBag bag = new DocumentBag { Name = "待审", DocBagType = enmDocumentBagType.eUserDefine };
                 Assert.True(DocumentBagProxy.CreateDocumentBag(bag).ReturnResult);
                 Assert.Equal(new[] { "待审" }, offered());
+                Assert.True(DocumentBagProxy.AddDocument(doc, bag).ReturnResult);
+                Func<ToolStripMenuItem> bagItem = () => { offered(); return (ToolStripMenuItem)AppFolder.Field<ToolStripMenuItem>(docList, "mnuUdDocBagManage").DropDownItems[0]; };
+                Assert.True(bagItem().Checked);
+                Answering(Yes, () => bagItem().PerformClick());
+                Assert.False(DocumentBagProxy.IsExistDocument(doc.ID, bag.ID));
+                Assert.False(bagItem().Checked);
+                Answering(Yes, () => bagItem().PerformClick());
+                Assert.Equal(1, DocumentBagProxy.GetDocBagInfo(bag.ID).DocumentsCount);
                 Assert.True(DocumentBagProxy.DeleteDocumentBag(bag).ReturnResult);
                 Assert.DoesNotContain("待审", offered());
             });

@@ -157,7 +157,7 @@ namespace SeldeNor.Control.Doc
 								toolStripMenuItem = new ToolStripMenuItem();
 								toolStripMenuItem.Checked = true;
 								toolStripMenuItem.CheckOnClick = true;
-								toolStripMenuItem.CheckState = CheckState.Unchecked;
+								toolStripMenuItem.CheckState = (this.SelectedDocument != null && DocumentBagProxy.IsExistDocument(this.SelectedDocument.ID, allUserDefineDocBagInfoNoContainDocs[num2].ID)) ? CheckState.Checked : CheckState.Unchecked;
 								toolStripMenuItem.Name = allUserDefineDocBagInfoNoContainDocs[num2].ID;
 								toolStripMenuItem.Size = new Size(152, 22);
 								toolStripMenuItem.Text = allUserDefineDocBagInfoNoContainDocs[num2].Name;
