@@ -33,7 +33,7 @@ namespace SeldeNor.OperateProxy.Search
         }
 
         /// <summary>
-        /// 目录路径作为其下级目录的路径前缀（后接通配符）
+        /// 目录路径作为其下级目录的路径前缀（按原样比较，名称中的 _、% 不作通配符）
         /// </summary>
         public static string SearchWildcard_folder(string folderPath)
         {

@@ -144,7 +144,8 @@ namespace SeldeNor.Office.Tests
         }
 
         /// <summary>
-        /// 按文件夹限定的检索：文件夹改名、移动后它与其下各级文件夹的路径随之改变，限定上级文件夹时也找到其下文件夹中的文档
+        /// 按文件夹限定的检索：文件夹改名、移动后它与其下各级文件夹的路径随之改变，限定上级文件夹时也找到其下文件夹中的文档，
+        /// 名称中带 _ 的文件夹只找到它自己的
         /// </summary>
         [Fact]
         public void SearchPanel_LimitedToFolder_FindsDocumentsBelowIt_AfterRenameAndMove()
@@ -181,6 +182,10 @@ namespace SeldeNor.Office.Tests
                 };
                 Assert.Equal(new[] { "采购合同" }, search(projects));
                 Assert.Equal(new[] { "租赁合同" }, search(newContracts));
+                // 名称中的 _ 按原样比较：“项_”不是“项目”的路径前缀
+                FolderProperty underscore = new FolderProperty { Name = "项_", ParentID = "root", ObjectType = enmObjectType.eFolder, FolderPath = @"\项_" };
+                Assert.True(FolderProxy.CreateFolder(underscore).ReturnResult);
+                Assert.Empty(search(underscore));
                 Assert.Empty(Messages);
             });
         }

@@ -196,9 +196,9 @@ namespace SeldeNor.Office
                     string strSearchPath = this.cboTreeView.SelectedFolder.FolderPath;
                     if (strSearchPath.Length > 0)
                     {
-                        strSql = strSql + " AND (F_CABINET_ID LIKE '" +
+                        strSql = strSql + " AND (InStr(F_CABINET_ID, '" +
                             SeldeNor.OperateProxy.Search.SearchProxy.SearchWildcard_folder(strSearchPath) +
-                            SeldeNor.OperateProxy.Search.SearchProxy.SearchWildcard + "' OR F_CABINET_ID ='" +
+                            "') = 1 OR F_CABINET_ID ='" +
                             strSearchPath.Replace("'", "''") + "')";
                     }
                 }
