@@ -179,7 +179,7 @@ namespace SeldeNor.Office.MastUpdate
             bool IsSuccess = true;
             try
             {
-                string ExeFile1 = @"SynoRixClient.exe";
+                string ExeFile1 = ExeFile;
                 string ExeFile2 = @"Oracle.DataAccess.dll";
                 Process[] vProcess = System.Diagnostics.Process.GetProcesses();
                 for (int i = 0; i < vProcess.Length; i++)
