@@ -85,7 +85,6 @@ namespace SeldeNor.Control.Doc
                 if (folderDocumentProperty_0 != null)
                 {
                     method_4();
-                    FullFolderProperty();
                 }
             }
         }
@@ -478,6 +477,7 @@ namespace SeldeNor.Control.Doc
                     folderDocumentProperty_0.RemoveDocument(document);
                     lsvDocument.Items.Remove(item);
                 }
+                lsvDocument_MouseUp(null, new MouseEventArgs(MouseButtons.Left, 0, -1, -1, 0));
                 if (document_AfterDelete_0 != null)
                 {
                     document_AfterDelete_0();

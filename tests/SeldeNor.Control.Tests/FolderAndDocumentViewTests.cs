@@ -234,7 +234,7 @@ namespace SeldeNor.Control.Tests
         }
 
         /// <summary>
-        /// 属性窗格：单击文档显示所点文档的信息，单击空白处显示文件夹的；各页的按钮与文本框都在页内
+        /// 属性窗格：单击文档显示所点文档的信息，单击空白处、删除文档后、换文件夹后显示文件夹的；各页的按钮与文本框都在页内
         /// </summary>
         [Fact]
         public void DocumentList_PaneFollowsClickedDocument_PageControlsInsidePages()
@@ -269,9 +269,24 @@ namespace SeldeNor.Control.Tests
                     Assert.Contains(@"位置：\合同", info);
                     pagesHoldTheirControls();
                 }
+                Action<string> folderPaneShows = text =>
+                {
+                    Assert.Equal(new[] { "tpFolderIndex", "tpFolderInfo" }, tabMain.TabPages.Cast<TabPage>().Select(p => p.Name).ToArray());
+                    Assert.Contains(text, AppFolder.Field<TextBox>(docList, "txtFolderInfo").Text);
+                };
                 click(new Point(list.Width - 5, list.Height - 5));
-                Assert.Contains("文档数：2", AppFolder.Field<TextBox>(docList, "txtFolderInfo").Text);
+                folderPaneShows("文档数：2");
                 pagesHoldTheirControls();
+                Action clickSelected = () => click(new Point(list.SelectedItems[0].Bounds.X + 2, list.SelectedItems[0].Bounds.Y + 2));
+                clickSelected();
+                Answering(Yes, () => AppFolder.Field<ToolStripButton>(docList, "btnDocDel").PerformClick());
+                folderPaneShows("文档数：1");
+                list.Items[0].Selected = true;
+                clickSelected();
+                FolderProperty staff = NewFolder("人事", "", enmObjectType.eDocumentFolder);
+                NewDocument("考勤", staff);
+                docList.ParentFolder = new FolderDocumentProperty(staff) { PathString = @"\人事" };
+                folderPaneShows("名称：人事");
             });
         }
 

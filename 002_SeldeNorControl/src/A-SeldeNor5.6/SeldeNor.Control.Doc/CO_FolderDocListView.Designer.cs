@@ -245,7 +245,7 @@ namespace SeldeNor.Control.Doc
 			{
 				this.btnDocPro.CheckState = CheckState.Checked;
 				this.tabMain.Visible = true;
-				this.lsvDocument_MouseUp(null, new MouseEventArgs(MouseButtons.Left, 0, 0, 0, 0));
+				this.lsvDocument_MouseUp(null, new MouseEventArgs(MouseButtons.Left, 0, -1, -1, 0));
 			}
 			SystemAndNet.WriteRegistry("isShowDocPane", this.btnDocPro.Checked ? "1" : "0");
 		}
