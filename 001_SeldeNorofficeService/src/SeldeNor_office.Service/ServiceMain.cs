@@ -15,6 +15,7 @@ namespace SeldeNor.Office.Service
         public static string LogFile = System.IO.Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "CooRJMSServiceslog.txt");
         private Timer indexTimer = null;
         private bool updateDescLoaded = false; 
+        private int indexRunning = 0;
         public ServiceMain()
         {
             this.InitializeComponent();
@@ -91,6 +92,10 @@ namespace SeldeNor.Office.Service
 
         private void IndexTimer_Elapsed(object sender, ElapsedEventArgs e)
         {
+            if (System.Threading.Interlocked.CompareExchange(ref this.indexRunning, 1, 0) != 0)
+            {
+                return;
+            }
             try
             {
                  SeldeNor.Utility.WriteLog.WriteCommonLog(LogFile, "SeldeNor.Office.Service", "自动索引");
@@ -108,6 +113,10 @@ namespace SeldeNor.Office.Service
             catch (Exception ex)
             {
                 SeldeNor.Utility.WriteLog.WriteCommonLog(LogFile, "SeldeNor.Office.Service", "RunAutoIndex failes:-" + ex.Message);
+            }
+            finally
+            {
+                System.Threading.Interlocked.Exchange(ref this.indexRunning, 0);
             }
         }
     }
