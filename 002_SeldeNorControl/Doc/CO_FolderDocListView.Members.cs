@@ -640,10 +640,13 @@ namespace SeldeNor.Control.Doc
                 MessageBox.Show("请选择需要导出的文档。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 return;
             }
-            if (type != 0 && GeneralFunction.GetDocumentClass(SelectedDocument.DocumentType.ToLower()) != enmDocumentClass.eImage)
+            foreach (ListViewItem selectedItem in lsvDocument.SelectedItems)
             {
-                MessageBox.Show("只有图像文档才能这样导出。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                return;
+                if (type != 0 && GeneralFunction.GetDocumentClass(((DocumentProperty)selectedItem.Tag).DocumentType.ToLower()) != enmDocumentClass.eImage)
+                {
+                    MessageBox.Show("只有图像文档才能这样导出。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                    return;
+                }
             }
             FolderBrowserDialogHelper helper = new FolderBrowserDialogHelper();
             if (helper.ShowDialog(this) != DialogResult.OK)
@@ -730,7 +733,7 @@ namespace SeldeNor.Control.Doc
                 {
                     foreach (ListViewItem.ListViewSubItem subItem in item.SubItems)
                     {
-                        builder.Append(subItem.Text + ",");
+                        builder.Append(CsvField(subItem.Text) + ",");
                     }
                     builder.Append("\n");
                 }
@@ -745,6 +748,19 @@ namespace SeldeNor.Control.Doc
             {
                 this.Cursor = Cursors.Default;
             }
+        }
+
+        internal static string CsvField(string text)
+        {
+            if (text == null)
+            {
+                return "";
+            }
+            if (text.IndexOfAny(new char[] { ',', '"', '\r', '\n' }) < 0)
+            {
+                return text;
+            }
+            return "\"" + text.Replace("\"", "\"\"") + "\"";
         }
 
         /// <summary>

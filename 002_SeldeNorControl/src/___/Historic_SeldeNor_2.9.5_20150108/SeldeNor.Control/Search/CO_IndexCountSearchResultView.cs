@@ -178,7 +178,7 @@ namespace SeldeNor.Control.Search
                             {
                                 for (int j = 0; j < row.Cells.Count; j++)
                                 {
-                                    builder.Append(row.Cells[j].Value.ToString() + ",");
+                                    builder.Append(CO_FolderDocListView.CsvField(row.Cells[j].Value.ToString()) + ",");
                                 }
                                 builder.Append("\r\n");
                             }
