@@ -580,6 +580,7 @@ namespace SeldeNor.Control.MyDesktop
                 {
                     this.Cursor = Cursors.WaitCursor;
                     this.flowLayoutPanel1.Controls.Clear();
+                    this.selectedIndex = -1;
                     DateTime today = System.DateTime.Now;
                     DateTime EndDate = today.AddYears(1);
                     if (View == 999)
