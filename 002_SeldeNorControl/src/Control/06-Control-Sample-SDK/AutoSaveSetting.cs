@@ -103,7 +103,15 @@ namespace SeldeNor.Control
             try
             {
                 XmlDocument xmldoc = new XmlDocument();
-                xmldoc.Load(ConfigPath);
+                try
+                {
+                    xmldoc.Load(ConfigPath);
+                }
+                catch
+                {
+                    xmldoc = new XmlDocument();
+                    xmldoc.AppendChild(xmldoc.CreateElement("AutoSaveSetting"));
+                }
 
                 XmlNode node;
                 XmlAttribute attr;
