@@ -91,7 +91,7 @@ namespace SeldeNor.Control.Scan
             if (this.cboPageNum.Text != "")
             {
                 index = Convert.ToInt16(this.cboPageNum.Text);
-                if ((this.cboPageNum.Items.Count == this.lstPages.Items.Count) && (index - 1 != this.lstPages.SelectedIndices[0]))
+                if ((this.cboPageNum.Items.Count == this.lstPages.Items.Count) && ((this.lstPages.SelectedIndices.Count == 0) || (index - 1 != this.lstPages.SelectedIndices[0])))
                 {
                     this.lstPages.Items[index - 1].Selected = true;
                     this.lstPages.Refresh();
@@ -437,10 +437,10 @@ namespace SeldeNor.Control.Scan
                 this.cboPageNum.Items.Clear();
                 while (index < this.Doc.PagesCount)
                 {
-                    str = ScanFileManager.GetPageThumbPath(this.Doc.DocumentName, this.Doc[index].ID);
+                    str = ScanFileManager.GetPageThumbPath(this.Doc[index].DocumentID, this.Doc[index].ID);
                     if (!File.Exists(str))
                     {
-                        ImageProcess.CreateThumbnailImage(ScanFileManager.GetPageImagePath(this.Doc.DocumentName, this.Doc[index].ID));
+                        ImageProcess.CreateThumbnailImage(ScanFileManager.GetPageImagePath(this.Doc[index].DocumentID, this.Doc[index].ID));
                     }
                     Image image = Image.FromFile(str);
                     Image image2 = new Bitmap(image);
