@@ -76,14 +76,15 @@ namespace SeldeNor.Control
             Fields tmpField;
             clsIntTextFieldCtrol tmpIntTextControl;
             string txtvalue = intTxtDefaultValue.Text.Trim();
+            int intValue;
 
-            if (FunctionTool.IsNumeric(txtvalue))
+            if (FunctionTool.IsNumeric(txtvalue) && int.TryParse(txtvalue, out intValue))
             {
                 tmpField = SelectedField;
                 if (tmpField != null)
                 {
                     tmpIntTextControl = (clsIntTextFieldCtrol)tmpField.FieldCtrol;
-                    tmpIntTextControl.DefaultValue = Convert.ToInt32(txtvalue);
+                    tmpIntTextControl.DefaultValue = intValue;
                     
                     MarkFieldModified(tmpField);
                 }

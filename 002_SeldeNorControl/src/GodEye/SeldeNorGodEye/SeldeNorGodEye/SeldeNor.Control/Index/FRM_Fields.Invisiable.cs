@@ -43,7 +43,8 @@ namespace SeldeNor.Control.Index
       {
          bool isSelected = (this.fields_0 != null);
          string text = this.intTxtDefaultValue.Text.Trim();
-         bool isNum = FunctionTool.IsNumeric(text);
+         int intValue;
+         bool isNum = FunctionTool.IsNumeric(text) && int.TryParse(text, out intValue);
 
          if (isSelected)
          {
