@@ -194,8 +194,7 @@ namespace MyPhotoApplication
         private void timer2_Tick(object sender, EventArgs e)
         {
             ThreadStart myThreadStart = new ThreadStart(this.showPicture);
-            Thread t = new Thread(myThreadStart);
-            t.Start();
+            myThreadStart();
         }
 
         public void showPicture()
@@ -203,7 +202,15 @@ namespace MyPhotoApplication
             bool flag = this.index < this.files.Length;
             if (flag)
             {
-                this.myBitmap = new Bitmap(this.files[this.index]);
+                try
+                {
+                    this.myBitmap = new Bitmap(this.files[this.index]);
+                }
+                catch (ArgumentException)
+                {
+                    this.index++;
+                    return;
+                }
                 bool flag2 = this.pictureBox1.Image != null;
                 if (flag2)
                 {
