@@ -196,6 +196,7 @@ namespace SeldeNor.Control.DocBag
             try
             {
                 int num = ucPagerControl21.StartIndex;
+                if ((documentBag_0.DocumentsCount > 0) && (num < documentBag_0.DocumentsCount))
                 do
                 {
                     Image image = DocumentHelper.GetThumbnailImageForDoc(documentBag_0[num]);
