@@ -54,7 +54,7 @@ namespace SeldeNor.Control.Doc
             else
             {
                 MessageBox.Show(Module1.Cmile_96_C8DD2DF4E0<string>(2261362254u) + documentId + Module1.Cmile_96_C8DD2DF4E0<string>(3434295267u));
-                base.Close();
+                this.Load += delegate { this.Close(); };
             }
         }
 
