@@ -156,7 +156,7 @@ namespace SeldeNor.Control.MyDesktop
             // 
             // saveFileDialog
             // 
-            this.saveFileDialog.CheckFileExists = true;
+            this.saveFileDialog.CheckFileExists = false;
             // 
             // CO_HTMLDocListView
             // 
