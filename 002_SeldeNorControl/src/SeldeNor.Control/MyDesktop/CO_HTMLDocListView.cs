@@ -336,7 +336,7 @@ namespace SeldeNor.Control.MyDesktop
                 this.lsvDocument.SelectedItems[0].Text = htmlProperty.Name;
                 this.lsvDocument.SelectedItems[0].Tag = htmlProperty;
 
-                if (enmType != enmDocListView.eGeneralIndex)
+                if (enmType == enmDocListView.eGeneralIndex)
                   return;
                 this.lsvDocument.SelectedItems[0].SubItems.Add(htmlProperty.WWW);
                 this.lsvDocument.SelectedItems[0].SubItems.Add(htmlProperty.LogonName);
