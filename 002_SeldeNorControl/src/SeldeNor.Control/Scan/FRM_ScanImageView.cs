@@ -537,6 +537,7 @@ namespace SeldeNor.Control.Scan
 
         private void SaveDocument()
         {
+            bool saved = false;
             try
             {
                 Cursor = Cursors.WaitCursor;
@@ -594,6 +595,8 @@ namespace SeldeNor.Control.Scan
                             MessageBox.Show("系统出错，单证索引信息保存失败!\uff1f" + returnMessage.Message, "系统消息", MessageBoxButtons.OK);
                         }
                     }
+
+                    saved = returnMessage.ReturnResult;
                 }
             }
             catch (Exception ex)
@@ -604,8 +607,15 @@ namespace SeldeNor.Control.Scan
             finally
             {
                 Cursor = Cursors.Default;
-                ucScanDoc1.Close();
-                Close();
+                if (saved)
+                {
+                    ucScanDoc1.Close();
+                    Close();
+                }
+                else
+                {
+                    isExiting = false;
+                }
             }
         }
 
