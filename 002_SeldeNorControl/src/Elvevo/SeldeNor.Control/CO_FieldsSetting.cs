@@ -123,7 +123,7 @@ namespace SeldeNor.Control
             {
                 mnuFieldAdd.Enabled = true;
 
-                bool flag2 = tvFields.SelectedNode.Text == "表体";
+                bool flag2 = tvFields.SelectedNode.Text == "表体" || SelectedField == null;
                 if (flag2)
                 {
                     mnuFieldDelete.Enabled = false;

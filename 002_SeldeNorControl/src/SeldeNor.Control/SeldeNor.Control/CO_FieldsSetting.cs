@@ -74,9 +74,13 @@ namespace SeldeNor.Control
             this.bool_0 = false;
             if (e.Node.Text != "播放顺序")
             {
+                this.tvFields.SelectedNode = e.Node;
+                if (this.SelectedField == null)
+                {
+                    return;
+                }
                 bool flag = FieldsProxy.IsUsedField(this.SelectedField.ID, IndexTemplateSettings.IndexFieldsCount);
                 this.ucRegard1.Visible = flag;
-                this.tvFields.SelectedNode = e.Node;
                 this.FieldsShow((Fields) e.Node.Tag);
                 this.gbPro.Enabled = true;
                 this.bool_0 = true;
@@ -84,7 +88,9 @@ namespace SeldeNor.Control
             else
             {
                 this.cmbFieldControlType.SelectedIndex = -1;
+                this.txtFieldName.TextChanged -= this.txtFieldName_TextChanged;
                 this.txtFieldName.Text = "";
+                this.txtFieldName.TextChanged += this.txtFieldName_TextChanged;
             }
         }
 
