@@ -215,7 +215,7 @@ namespace SeldeNor.Control
                 {
                     GeneralFunction.DisplayMessage(Function.OtherMsgPrefix + num.ToString() + Function.OtherIndexErrorMsg, Function.ProMsg, err);
                 }
-                else
+                else if (returnMessage != null)
                 {
                     MessageBox.Show(returnMessage.Message, Function.ProCaption, MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 }
