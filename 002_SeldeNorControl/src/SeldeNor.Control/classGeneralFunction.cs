@@ -48,8 +48,10 @@ namespace SeldeNor.Control
             {
                 if (!System.IO.File.Exists(thumbnailPath))
                 {
-                    image = System.Drawing.Image.FromFile(imagePath);
-                    image = GetThumbnailImageForImage(image);
+                    using (Image original = System.Drawing.Image.FromFile(imagePath))
+                    {
+                        image = GetThumbnailImageForImage(original);
+                    }
                     image.Save(thumbnailPath);
                 }
             }

@@ -172,8 +172,10 @@ namespace SeldeNor.Control
             {
                 if (!File.Exists(path))
                 {
-                    image = Image.FromFile(sourceFile);
-                    image = GeneralFunction.GetThumbnailImageForImage(image);
+                    using (Image original = Image.FromFile(sourceFile))
+                    {
+                        image = GeneralFunction.GetThumbnailImageForImage(original);
+                    }
                     image.Save(path);
                 }
                 image = Image.FromFile(path);
