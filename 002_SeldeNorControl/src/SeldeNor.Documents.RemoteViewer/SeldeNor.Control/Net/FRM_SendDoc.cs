@@ -218,7 +218,7 @@ namespace SeldeNor.Control.Net
             base.StartPosition = FormStartPosition.CenterParent;
             this.Text = "FRM_SendTo";
             base.ThemeName = "TelerikMetroTouch";
-            base.WindowState = FormWindowState.Minimized;
+            base.WindowState = FormWindowState.Normal;
             this.scOP.Panel1.ResumeLayout(false);
             this.scOP.Panel2.ResumeLayout(false);
             this.scOP.Panel2.PerformLayout();
