@@ -108,6 +108,7 @@ namespace SeldeNor.Control.Folder
         /// <param name="e">The <see cref="System.EventArgs"/> instance containing the event data.</param>
         private void btnSave_Click ( object sender, EventArgs e )
         {
+            bool allSaved = true;
             for ( int i = 0 ; i < this.lstNew.Items.Count ; i++ )
             {
                 string text = this.lstNew.Items[ i ].Text;
@@ -120,8 +121,14 @@ namespace SeldeNor.Control.Folder
                         {
                             break;
                         }
+                        allSaved = false;
                     }
                 }
+            }
+            if ( !allSaved )
+            {
+                MessageBox.Show ( "文件夹排序保存失败" , "提示" , MessageBoxButtons.OK , MessageBoxIcon.Exclamation );
+                return;
             }
             MessageBox.Show ( "文件夹排序保存成功" , "提示" );
             this.Close ();
