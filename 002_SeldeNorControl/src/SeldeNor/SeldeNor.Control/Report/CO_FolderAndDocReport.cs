@@ -80,13 +80,11 @@ namespace SeldeNor.Control.Report
 
                 if ( table != null )
                 {
-                    dgDescView.Columns[0].Visible = false;
+                    dgDescView.Columns["id"].Visible = false;
 
-                    dgDescView.Columns[1].Width = 500;
+                    this.colDocFolder.Width = 500;
 
-                    dgDescView.Columns[2].Width = 200;
-
-                    dgDescView.Columns[3].Width = 100;
+                    dgDescView.Columns["createTime"].Width = 200;
                 }
 
             }
@@ -116,11 +114,11 @@ namespace SeldeNor.Control.Report
             if ( this.dgDescView.SelectedRows.Count > 0 )
             {
 
-                if ( e.ColumnIndex == 1 )
+                if ( e.ColumnIndex == this.colDocFolder.Index )
                 {
-                    string docFolderID = this.dgDescView.SelectedRows[0].Cells[0].Value.ToString();
+                    string docFolderID = this.dgDescView.SelectedRows[0].Cells["id"].Value.ToString();
 
-                    string docFolderName = this.dgDescView.SelectedRows[0].Cells[1].Value.ToString();
+                    string docFolderName = this.dgDescView.SelectedRows[0].Cells[this.colDocFolder.Index].Value.ToString();
 
                     if ( !string.IsNullOrEmpty( docFolderID ) )
                     {
