@@ -70,7 +70,7 @@ namespace SeldeNor.Control.Scan
         /// <returns></returns>
         public string[] GetPagesPath()
         {
-            string[] _temp = new string[pageList.Count];
+            string[] _temp = new string[pageList == null ? 0 : pageList.Count];
             for (int _index = 0; _index < _temp.Length; _index++)
             {
                 _temp[_index] = ScanFileManager.GetPageImagePath(this.documentName, pageList[_index].ID);
