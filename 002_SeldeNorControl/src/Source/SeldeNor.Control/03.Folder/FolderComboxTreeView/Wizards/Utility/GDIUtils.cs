@@ -114,8 +114,8 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
                     p1.X = rectangle_0.X + 1;
                     p1.Y = rectangle_0.Y + 1;
                     p2.X = rectangle_0.X + 1;
-                    p2.Y = rectangle_0.Height - 1;
-                    p3.X = rectangle_0.Width - 1;
+                    p2.Y = rectangle_0.Y + rectangle_0.Height - 1;
+                    p3.X = rectangle_0.X + rectangle_0.Width - 1;
                     p3.Y = rectangle_0.Y + 1;
                     pts[0] = p1;
                     pts[2] = p1;
@@ -203,10 +203,10 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
                 case Canvas3DStyle.Upped:
                     p1.X = rectangle_0.X;
                     p1.Y = rectangle_0.Y;
-                    p2.X = rectangle_0.Width;
+                    p2.X = rectangle_0.X + rectangle_0.Width;
                     p2.Y = rectangle_0.Y;
                     p3.X = rectangle_0.X;
-                    p3.Y = rectangle_0.Height;
+                    p3.Y = rectangle_0.Y + rectangle_0.Height;
                     pts[0] = p1;
                     pts[2] = p1;
                     pts[1] = p2;
@@ -223,11 +223,11 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
                     pts[1] = p2;
                     pts[3] = p3;
                     graphics_0.DrawLines(this.pen_1, pts);
-                    p1.X = rectangle_0.Width;
-                    p1.Y = rectangle_0.Height;
+                    p1.X = rectangle_0.X + rectangle_0.Width;
+                    p1.Y = rectangle_0.Y + rectangle_0.Height;
                     p2.X = rectangle_0.X;
-                    p2.Y = rectangle_0.Height;
-                    p3.X = rectangle_0.Width;
+                    p2.Y = rectangle_0.Y + rectangle_0.Height;
+                    p3.X = rectangle_0.X + rectangle_0.Width;
                     p3.Y = rectangle_0.Y;
                     pts[0] = p1;
                     pts[2] = p1;
