@@ -157,12 +157,13 @@ namespace SeldeNor.Control.DocBag
                         return;
                     }
 
+                    DocumentBag tmpDeletedBag = SelectedDocumentBag;
                     TreeNode tmpNode = trvDocBags.SelectedNode.Parent;
                     trvDocBags.SelectedNode.Remove();
                     trvDocBags.SelectedNode = tmpNode;
                     trvDocBags.Refresh();
                     if (this.AfterDelete != null)
-                        this.AfterDelete(null, new ElementEventArgs(SelectedDocumentBag));
+                        this.AfterDelete(null, new ElementEventArgs(tmpDeletedBag));
                 }
 
             }
