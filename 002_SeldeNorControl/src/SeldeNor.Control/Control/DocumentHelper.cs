@@ -224,7 +224,7 @@ namespace SeldeNor.Control
         {
             if (documentProperty_0 != null)
             {
-                string str2 = DocumentSettings.OpenDocExe(documentProperty_0.DocumentType.ToLower().Substring(1)).Trim();
+                string str2 = documentProperty_0.DocumentType.Length > 0 ? DocumentSettings.OpenDocExe(documentProperty_0.DocumentType.ToLower().Substring(1)).Trim() : "";
                 string str = FileManager.GetTempDocumentsPath(documentProperty_0);
                 try
                 {
@@ -257,7 +257,7 @@ namespace SeldeNor.Control
                 {
                     try
                     {
-                        string fileName = DocumentSettings.OpenDocExe(documentProperty_0.DocumentType.ToLower().Substring(1));
+                        string fileName = documentProperty_0.DocumentType.Length > 0 ? DocumentSettings.OpenDocExe(documentProperty_0.DocumentType.ToLower().Substring(1)) : "";
                         string str2 = FileManager.GetDocumentStoreRootPath(documentProperty_0) + FileManager.GetDocumentName(documentProperty_0);
                         bool flag = fileName == "";
                         if (flag)

@@ -306,13 +306,13 @@ namespace SeldeNor.Control.Doc
 					return result;
 				}
 				this.Cursor = Cursors.WaitCursor;
+				int num = this.lstDoc.SelectedItems[0].Index;
+				this.lstDoc.Items.Remove(this.lstDoc.SelectedItems[0]);
 				if (!this.documentList.RemoveDocument(documentProperty))
 				{
 					return result;
 				}
-				int num = this.lstDoc.SelectedItems[0].Index;
 				System.IO.File.Delete(tempDocumentsPath);
-				this.lstDoc.Items.Remove(this.lstDoc.SelectedItems[0]);
 				num--;
 				if (this.lstDoc.Items.Count > 0)
 				{
@@ -699,7 +699,6 @@ namespace SeldeNor.Control.Doc
 			{
 				bool flag = e.IsSelected;
 				DocumentProperty documentProperty = this.documentList[e.Item.Index];
-				this.ucIndexTemplate1.ClearFieldsValue();
 				if (!flag)
 				{
 					if (this.ucIndexTemplate1.IndexTemplate != null)
@@ -707,7 +706,8 @@ namespace SeldeNor.Control.Doc
 						documentProperty.IndexTemplate = this.ucIndexTemplate1.IndexTemplate.Clone();
 					}
 				}
-				else if (documentProperty.IndexTemplate != null)
+				this.ucIndexTemplate1.ClearFieldsValue();
+				if (flag && documentProperty.IndexTemplate != null)
 				{
 					this.ucIndexTemplate1.IndexTemplate = documentProperty.IndexTemplate.Clone();
 					this.ucIndexTemplate1.SetFocus();
@@ -822,7 +822,7 @@ namespace SeldeNor.Control.Doc
 			{
 				return;
 			}
-			string exePath = DocumentSettings.OpenDocExe(documentProperty.DocumentType.ToLower().Substring(1)).Trim();
+			string exePath = documentProperty.DocumentType.Length > 0 ? DocumentSettings.OpenDocExe(documentProperty.DocumentType.ToLower().Substring(1)).Trim() : "";
 			string text = FileManager.GetTempDocumentsPath(documentProperty);
 			try
 			{
