@@ -156,7 +156,7 @@ namespace SeldeNor.Control.Folder
                         StringBuilder builder = new StringBuilder();
                         for (int i = 0; i < this.lsvFolders.Columns.Count; i++)
                         {
-                            builder.Append(this.lsvFolders.Columns[i].Text + ",");
+                            builder.Append(SeldeNor.Control.Doc.CO_FolderDocListView.CsvField(this.lsvFolders.Columns[i].Text) + ",");
                         }
                         builder.Append("\n");
                         foreach (ListViewItem item in this.lsvFolders.Items)
@@ -164,7 +164,7 @@ namespace SeldeNor.Control.Folder
                             int j;
                             for (j = 0; j < item.SubItems.Count; j++)
                             {
-                                builder.Append(item.SubItems[j].Text + ",");
+                                builder.Append(SeldeNor.Control.Doc.CO_FolderDocListView.CsvField(item.SubItems[j].Text) + ",");
                             }
 
                             FolderProperty holder = (FolderProperty)item.Tag;
