@@ -99,6 +99,11 @@ namespace SeldeNor.Control
                             if (MessageBox.Show(folderDocumentProperty.Name + "中有文件" + folderDocumentProperty.DocumentsCount.ToString() + "个,确认一起删除吗？", "操作提示", MessageBoxButtons.YesNo) == DialogResult.Yes)
                             {
                                 returnMessage = OperateProxy.FolderAndDocument.FolderDocumentProxy.DeleteAllDocument(folderDocumentProperty);
+                                if (!returnMessage.ReturnResult)
+                                {
+                                    MessageBox.Show(returnMessage.Message, "操作提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                                    return false;
+                                }
                             }
                             else
                             {
