@@ -523,8 +523,11 @@ namespace SeldeNor.Control.Search
             {
                 bool flag = value != null;
                 this.dgView.DataSource = value;
-                this.dgView.Columns[0].Visible = false;
-                this.dgView.Columns[1].Visible = false;
+                if (flag)
+                {
+                    this.dgView.Columns[0].Visible = false;
+                    this.dgView.Columns[1].Visible = false;
+                }
                 this.ApplySearchViewTemplate(this.searchViewTemplate);
                 this.dgView.AutoResizeColumns(DataGridViewAutoSizeColumnsMode.DisplayedCells);
                 bool flag2 = this.dgView.RowCount >= 1;
