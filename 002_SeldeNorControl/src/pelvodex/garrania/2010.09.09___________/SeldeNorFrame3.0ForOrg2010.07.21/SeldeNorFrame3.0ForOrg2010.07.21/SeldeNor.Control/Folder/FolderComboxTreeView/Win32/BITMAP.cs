@@ -8,10 +8,10 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Win32
     [StructLayout(LayoutKind.Sequential)]
     public struct BITMAP
     {
-        public Int64 bmType;
-        public Int64 bmWidth;
-        public Int64 bmHeight;
-        public Int64 bmWidthBytes;
+        public Int32 bmType;
+        public Int32 bmWidth;
+        public Int32 bmHeight;
+        public Int32 bmWidthBytes;
         public Int16 bmPlanes;
         public Int16 bmBitsPixel;
         public IntPtr bmBits;
