@@ -46,13 +46,7 @@ namespace SeldeNor.Control.Folder
                     else
                     {
                         string directoryPath = helper.DirectoryPath;
-                        FolderBrowserDialogHelper helper2 = new FolderBrowserDialogHelper();
-                        if (helper2.ShowDialog(this) == DialogResult.OK)
-                        {
-                            string str2 = helper2.DirectoryPath;
-                            FolderHelper.OutputFolder(SelectedFolder, directoryPath);
-                            FolderHelper.OutputFolder(folderProperty_0, str2);
-                        }
+                        FolderHelper.OutputFolder(SelectedFolder, directoryPath);
                     }
                 }
             }
