@@ -81,6 +81,7 @@ namespace SeldeNor.Control.Scan
         public static bool CopyFolder(string sourcePath, string desPath)
         {
             bool result = false;
+            bool created = false;
             try
             {
                 DirectoryInfo info = new DirectoryInfo(sourcePath);
@@ -88,6 +89,7 @@ namespace SeldeNor.Control.Scan
                 if (!info2.Exists)
                 {
                     info2.Create();
+                    created = true;
                 }
                 foreach (FileInfo info3 in info.GetFiles())
                 {
@@ -105,7 +107,10 @@ namespace SeldeNor.Control.Scan
             }
             catch
             {
-                Directory.Delete(desPath);
+                if (created)
+                {
+                    DeleteFolder(desPath);
+                }
                 result = false;
             }
             return result;
