@@ -114,12 +114,16 @@ namespace SeldeNor.Control
             {
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
-                bool mIsExists = mAutoIndexTemplates.Count > 0;
+                bool mIsExists = System.IO.File.Exists(ConfigPath);
 
                 //Load Document
                 if (mIsExists)
                 {
                     doc.Load(ConfigPath);
+                }
+                if (doc.DocumentElement == null)
+                {
+                    doc.AppendChild(doc.CreateElement("AutoIndexSetting"));
                 }
                 XmlNode node;
                 XmlAttribute id; 
@@ -179,8 +183,9 @@ namespace SeldeNor.Control
                 doc.Save(ConfigPath);
                 return;
             }
-            catch (Exception)
+            catch (Exception ex)
             {
+                MessageBox.Show(ex.Message);
             }
         }
 
