@@ -344,7 +344,21 @@ namespace SeldeNor.DataManage
         public void CopyDirectory1()
         {
             shibai = 0;
-            CopyDirectory(str111, str222); //拷贝文件
+            try
+            {
+                CopyDirectory(str111, str222); //拷贝文件
+            }
+            catch (ThreadAbortException)
+            {
+                throw;
+            }
+            catch (Exception exception)
+            {
+                Logs.recordErrorExp("Exception", "frmDataManage", "CopyDirectory1", exception.Message);
+                this.Invoke(new MethodInvoker(pBar10));
+                MessageBox.Show("执行数据拷贝时出现不可预知的错误!", this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
+                return;
+            }
             MethodInvoker mi4 = new MethodInvoker(pBar10);
             this.Invoke(mi4);
             if (shibai == 0)
@@ -688,23 +702,34 @@ namespace SeldeNor.DataManage
                 string str2 = "SeldeNor.Office.Service.exe";
                 foreach (Process process in Process.GetProcesses())
                 {
-                    if ((process.ProcessName.ToLower() + ".exe" == str.ToLower()) && (MessageBox.Show("检查到【办公文件管理系统】正在运行，是否关闭【办公文件管理系统】？",
-                        "提醒", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes))
+                    if (process.ProcessName.ToLower() + ".exe" == str.ToLower())
                     {
-                        try
+                        if (MessageBox.Show("检查到【办公文件管理系统】正在运行，是否关闭【办公文件管理系统】？",
+                            "提醒", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.Yes)
                         {
-                            for (int i = 0; i < process.Threads.Count; i++)
+                            try
                             {
-                                process.Threads[i].Dispose();
+                                for (int i = 0; i < process.Threads.Count; i++)
+                                {
+                                    process.Threads[i].Dispose();
+                                }
+                                process.Kill();
+                                flag = true;
                             }
-                            process.Kill();
-                            flag = true;
+                            catch
+                            {
+                                flag = false;
+                            }
                         }
-                        catch
+                        else
                         {
                             flag = false;
                         }
-                        break;
+                        if (!flag)
+                        {
+                            break;
+                        }
+                        continue;
                     }
                     if (flag)
                     {
