@@ -319,7 +319,21 @@ namespace SeldeNor.DataManage
             string srcdir = str111; 
             string desdir = str222; 
             shibai = 0;
-            CopyDirectory(srcdir, desdir);
+            try
+            {
+                CopyDirectory(srcdir, desdir);
+            }
+            catch (ThreadAbortException)
+            {
+                throw;
+            }
+            catch (Exception ex)
+            {
+                Log.AddErrorLog("Exception", "FRM_Main", "CopyDirectory1", ex.Message);
+                this.Invoke(new MethodInvoker(pBar10));
+                MessageBox.Show("执行拷贝时出错:\r\n" + ex.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
             MethodInvoker method = new MethodInvoker(pBar10);
             this.Invoke(method);
             if (shibai==0)
