@@ -153,9 +153,10 @@ namespace SeldeNor.Entity.FolderAndDocument
                             if (xmlTextReader.NodeType == System.Xml.XmlNodeType.Element)
                             {
                                 string name = xmlTextReader.Name;
-                                if (xmlTextReader.Read())
+                                bool isEmptyElement = xmlTextReader.IsEmptyElement;
+                                if (isEmptyElement || xmlTextReader.Read())
                                 {
-                                    string value = xmlTextReader.Value;
+                                    string value = isEmptyElement ? "" : xmlTextReader.Value;
                                     switch (name)
                                     {
                                         case "SID":
