@@ -330,9 +330,9 @@ namespace SeldeNor.Entity.FolderAndDocument
 							{
 								strListName = xmlTextReader.Name;
 
-								if (xmlTextReader.Read())
+								if (xmlTextReader.IsEmptyElement || xmlTextReader.Read())
 								{
-									strListValue = xmlTextReader.Value;
+									strListValue = xmlTextReader.IsEmptyElement ? "" : xmlTextReader.Value;
 									strW = strListName;
 
 									switch (strW)
@@ -493,6 +493,7 @@ namespace SeldeNor.Entity.FolderAndDocument
 			xmlWriter.WriteElementString("ModifyDate", dtModifyDate.ToString());
 			xmlWriter.WriteElementString("DocumentType", _DocumentType);
 			xmlWriter.WriteElementString("Size", _Size);
+			xmlWriter.WriteElementString("Meno", sMeno);
 			xmlWriter.WriteElementString("DocumentState", ((int)_DocumentState).ToString());
 			xmlWriter.WriteElementString("PathString", _PathString);
 			xmlWriter.WriteElementString("IsDocumentLink",IsDocumentLink ? "Y" : "N");
