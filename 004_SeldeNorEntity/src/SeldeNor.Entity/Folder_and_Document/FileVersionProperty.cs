@@ -34,7 +34,7 @@ namespace SeldeNor.Entity.FolderAndDocument
                 string innerText = node.InnerText;
                 switch (node.Name.ToUpper())
                 {
-                    case ".DOCUMENTID":
+                    case "DOCUMENTID":
                         this.documentID = innerText;
                         break;
                     case "SID":
@@ -43,22 +43,22 @@ namespace SeldeNor.Entity.FolderAndDocument
                     case "SNAME":
                         this.sName = innerText;
                         break;
-                    case ".VERSIONNO":
+                    case "VERSIONNO":
                         this.versionNo = innerText;
                         break;
-                    case ".CREATEDATE":
+                    case "CREATEDATE":
                         this.dtCreateDate = DateTime.Parse(innerText);
                         break;
-                    case ".CREATEUSER":
+                    case "CREATEUSER":
                         this.sCreateUser = innerText;
                         break;
-                    case ".MODIFYDATE":
+                    case "MODIFYDATE":
                         this.dtModifyDate = DateTime.Parse(innerText);
                         break;
-                    case ".FILETYPE":
+                    case "FILETYPE":
                         this.fileType = innerText;
                         break;
-                    case ".SIZE":
+                    case "SIZE":
                         this.size = innerText;
                         break;
                 }
