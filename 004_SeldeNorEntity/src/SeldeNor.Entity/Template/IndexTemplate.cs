@@ -146,6 +146,7 @@ namespace SeldeNor.Entity.Template
                 indexTemplateRet.AddField(fields);
             }
             indexTemplateRet.Name=sName;
+            indexTemplateRet.ReportName=reportName;
 
             return(indexTemplateRet);
         }
