@@ -38,6 +38,9 @@ namespace SeldeNor.Entity.Template
                     case "MAXVALUE":
                         this.maxValue = Convert.ToInt32(sNodeValue);
                         break;
+                    case "MINVALUE":
+                        this.minValue = Convert.ToInt32(sNodeValue);
+                        break;
                     case "DEFAULTVALUE":
                         this.defaultValue = Convert.ToInt32(sNodeValue);
                         break;
@@ -69,6 +72,10 @@ namespace SeldeNor.Entity.Template
             objSb.Append("<MaxValue>");
             objSb.Append(this.maxValue.ToString());
             objSb.Append("</MaxValue>");
+
+            objSb.Append("<MinValue>");
+            objSb.Append(this.minValue.ToString());
+            objSb.Append("</MinValue>");
 
             objSb.Append("<DefaultValue>");
             objSb.Append(this.defaultValue.ToString());
