@@ -56,9 +56,9 @@ namespace SeldeNor.Entity.Template
             bool r = false;
             if (vItemList != null)
             {
-                vItemList.Remove(s);
-                vItemList.RemoveAt(ID);
                 r = (vItemList[ID].ToString() == s);
+                if (r)
+                    vItemList.RemoveAt(ID);
             }
             return r;
         }
@@ -160,14 +160,14 @@ namespace SeldeNor.Entity.Template
             StringBuilder sb = new StringBuilder(20);
             sb.Append("<FileCtrol>");
             sb.Append("<DefaultSelectedItem><![CDATA[");
-            sb.Append(System.Security.SecurityElement.Escape(defaultSelectedItem));
+            sb.Append((defaultSelectedItem ?? "").Replace("]]>", "]]]]><![CDATA[>"));
             sb.Append("]]></DefaultSelectedItem>");
             sb.Append("<ItemArray>");
             j = i < vItemList.Count;
             while (j)
             {
                 sb.Append("<Item><![CDATA[");
-                sb.Append(System.Security.SecurityElement.Escape(vItemList[i].ToString()));
+                sb.Append(vItemList[i].ToString().Replace("]]>", "]]]]><![CDATA[>"));
                 sb.Append("]]></Item>");
                 i = i + 1;
                 j = i < vItemList.Count;
