@@ -64,7 +64,7 @@ namespace SeldeNor.Entity.FolderAndDocument
                 this.logonName = "";
                 this.logonPws = String.Empty;
             }
-            this.eObjectType = enmObjectType.eDocument;
+            this.eObjectType = enmObjectType.eHTMLDocument;
         }
         public HTMLDocumentProperty(string objectId)
         {
@@ -81,7 +81,7 @@ namespace SeldeNor.Entity.FolderAndDocument
             this.www = "";
             this.logonName = "";
             this.logonPws = String.Empty;
-            this.eObjectType = enmObjectType.eDocument;
+            this.eObjectType = enmObjectType.eHTMLDocument;
 
             foreach (XmlNode childNode in xmlNode.ChildNodes)
             {
