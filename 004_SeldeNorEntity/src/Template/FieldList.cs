@@ -128,8 +128,8 @@ namespace SeldeNor.Entity.Template
             {
                 try
                 {
-                    int int_Length = fieldItems.IndexOf(value);
-                    if (int_Length > 0)
+                    int int_Length = fieldItems.IndexOf(this[id]);
+                    if (int_Length >= 0)
                     {
                         fieldItems[int_Length] = value;
                     }
