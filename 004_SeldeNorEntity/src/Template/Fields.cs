@@ -68,6 +68,9 @@ namespace SeldeNor.Entity.Template
                             case enmFieldType.eCheckList:
                                 fieldCtrol = new clsCheckFieldCtrol(item);
                                 break;
+                            case enmFieldType.eDate:
+                                fieldCtrol = new clsDateTimeFieldCtrol(item);
+                                break;
                             case enmFieldType.eDBTextBox:
                                 fieldCtrol = new clsDBTextFieldCtrol(item);
                                 break;
@@ -111,7 +114,7 @@ namespace SeldeNor.Entity.Template
             fields.sName = this.sName;
             fields.fieldType = this.fieldType;
             fields.fieldValueType = this.fieldValueType;
-            fields.fieldCtrol = this.fieldCtrol.Clone();
+            fields.fieldCtrol = this.fieldCtrol == null ? null : this.fieldCtrol.Clone();
             result = fields;
 
             return result;
@@ -170,7 +173,7 @@ namespace SeldeNor.Entity.Template
             fields.sName = this.sName;
             fields.fieldType = this.fieldType;
             fields.fieldValueType = this.fieldValueType;
-            fields.fieldCtrol = this.fieldCtrol.Clone();
+            fields.fieldCtrol = this.fieldCtrol == null ? null : this.fieldCtrol.Clone();
             result = fields;
 
             return result;
