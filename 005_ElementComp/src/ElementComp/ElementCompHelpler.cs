@@ -28,6 +28,7 @@ namespace LaJiFenLei.ElementComp
             foreach (XmlNode node in elementCompXmlNodeList)
             {
                 XmlElement xmlElement = node as XmlElement;
+                if (xmlElement == null) continue;
                 elementCompFileList.Add(xmlElement.GetAttribute("path") + "/" + xmlElement.GetAttribute("name"));
             }
             #endregion
