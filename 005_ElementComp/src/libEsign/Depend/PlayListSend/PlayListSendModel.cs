@@ -72,7 +72,7 @@ namespace LaJiFenLei {
             get { return check; }
             set {
                 this.check = value;
-                CheckedCodeName = CodeNameUtil.ToCodeName(this.check, (String)checkedHashtable[check]);
+                CheckedCodeName = CodeNameUtil.ToCodeName(this.check, check == null ? null : (String)checkedHashtable[check]);
             }
         }
 
