@@ -28,6 +28,12 @@ namespace SeldeNor.Office
 
         public static bool filestr1 = false;
         public static bool file3 = false;
+
+        /// <summary>
+        /// 已读取但尚未处理的关键字行
+        /// </summary>
+        [ThreadStatic]
+        private static string pendingLine;
         #endregion
 
         #region *** 规范3.1和3.2，按关键字检索，可以选择保存字段，文件夹 ***
@@ -48,12 +54,14 @@ namespace SeldeNor.Office
                 AutoIndexField autoIndex;
                 int iResult;
                 streamReader = new StreamReader(txtFileName, Encoding.Default);
+                pendingLine = null;
 
                 string sReadLine;
 
                 do
                 {
-                    sReadLine = streamReader.ReadLine();
+                    sReadLine = pendingLine ?? streamReader.ReadLine();
+                    pendingLine = null;
                     if (sReadLine == "")
                     {
                         continue;
@@ -67,7 +75,7 @@ namespace SeldeNor.Office
                         //索引项关键字所在位置
                         iResult = sReadLine.IndexOf(autoIndex.SearchIndexKey);
 
-                        if (iResult > 0)
+                        if (iResult > -1)
                         {
                             //检索到了
                             Fields indexField = indexTemplate.AllFields[autoIndex.IndexFieldID];
@@ -109,7 +117,7 @@ namespace SeldeNor.Office
                         }
                     }
 
-                } while (!streamReader.EndOfStream);
+                } while (pendingLine != null || !streamReader.EndOfStream);
             }
             catch (Exception ex)
             {
@@ -139,6 +147,7 @@ namespace SeldeNor.Office
                 sReadLine = streamReader.ReadLine();
                 if (sReadLine.IndexOf(searchKey) > -1)
                 {
+                    pendingLine = sReadLine;
                     return sValue;
                 }
                 else
