@@ -568,7 +568,7 @@ namespace SeldeNor.Office
 
 		private void CO_DocProperty_FinishEvent(DocumentProperty tag, Control.Doc.CO_DocProperty docPropertyControl)
 		{
-			if (docPropertyControl.HasModify && docPropertyControl.DocumentProperty != null)
+			if (docPropertyControl.HasModify && docPropertyControl.DocumentProperty != null && lsvDocument.SelectedItems.Count > 0)
 			{
 				tag = docPropertyControl.DocumentProperty;
 				lsvDocument.SelectedItems[0].Text = tag.Name;
@@ -644,14 +644,25 @@ namespace SeldeNor.Office
 				int count = scannedDocuments.Length;
 				for (int i = 0; i < count; i++)
 				{
-					ucProcessMsg1.InitShowMsg(Module.Cmile_96_AF91824183<string>(2139249809u), Module.Cmile_96_CA96B813E2<string>(2457313295u) + scannedDocuments[i].Title);
+					DocumentProperty document = scannedDocuments[0];
+					ucProcessMsg1.InitShowMsg(Module.Cmile_96_AF91824183<string>(2139249809u), Module.Cmile_96_CA96B813E2<string>(2457313295u) + document.Title);
 					ucProcessMsg1.Refresh();
-					scannedDocuments[i].ParentID = cboTreeView.SelectedFolder.ID;
-					ReturnMessage returnMessage = FolderDocumentProxy.CreateNewDocument(scannedDocuments[i], defaultObjectStoreArea, i == 0);
+					document.ParentID = cboTreeView.SelectedFolder.ID;
+					ReturnMessage returnMessage = FolderDocumentProxy.CreateNewDocument(document, defaultObjectStoreArea, i == 0);
 					if (!returnMessage.ReturnResult)
 					{
+						result = false;
 						MessageBox.Show(returnMessage.Message, this.Text, MessageBoxButtons.OK, MessageBoxIcon.Hand);
 						return false;
+					}
+					scannedDocuments.RemoveDocument(document);
+					foreach (ListViewItem item in lsvDocument.Items)
+					{
+						if (item.Tag == document)
+						{
+							lsvDocument.Items.Remove(item);
+							break;
+						}
 					}
 					AU.AddTryScanFileCount();
 				}
