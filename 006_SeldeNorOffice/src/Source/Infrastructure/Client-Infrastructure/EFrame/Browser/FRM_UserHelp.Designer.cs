@@ -30,7 +30,7 @@ namespace SeldeNor.Office
         {
             try
             {
-                System.Diagnostics.Process.Start("http://" + System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "help/pub/setup.html") + "?mod=clientzipselect");
+                System.Diagnostics.Process.Start(new Uri(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "help/pub/setup.html")).AbsoluteUri + "?mod=clientzipselect");
             }
             catch (Exception)
             {
@@ -52,7 +52,7 @@ namespace SeldeNor.Office
         {
             try
             {
-                System.Diagnostics.Process.Start("http://" + System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "help/pub/help.html") + "?mod=clientzipselect");
+                System.Diagnostics.Process.Start(new Uri(System.IO.Path.Combine(System.Windows.Forms.Application.StartupPath, "help/pub/help.html")).AbsoluteUri + "?mod=clientzipselect");
             }
             catch (Exception)
             {
