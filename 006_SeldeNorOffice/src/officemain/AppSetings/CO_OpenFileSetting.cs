@@ -269,7 +269,7 @@ namespace SeldeNor.AppSetings
                 bool flag = MessageBox.Show("确认要清除" + this.dgSettings.SelectedCells[0].OwningRow.Cells[0].Value.ToString() + "吗?清除后将无法恢复!", "移除执行程序", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes;
                 if (flag)
                 {
-                    this.dgSettings.Rows.Remove(this.dgSettings.SelectedCells[0].OwningRow);
+                    if (!this.dgSettings.SelectedCells[0].OwningRow.IsNewRow) this.dgSettings.Rows.Remove(this.dgSettings.SelectedCells[0].OwningRow);
                     this.isModified = true;
                 }
             }
