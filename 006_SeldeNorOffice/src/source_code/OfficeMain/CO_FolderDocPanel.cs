@@ -19,15 +19,17 @@ namespace SeldeNor.Office
 {
     public class CO_FolderDocPanel : UserControl
     {
+        private SeldeNor.Control.Document_AfterSelect afterSelectDocument;
+
         public event SeldeNor.Control.Document_AfterSelect AfterSelectDocument
         {
             add
             {
-                ucDocLV.AfterSelect += value;
+                afterSelectDocument += value;
             }
             remove
             {
-                ucDocLV.AfterSelect -= value;
+                afterSelectDocument -= value;
             }
         }
 
@@ -255,6 +257,11 @@ namespace SeldeNor.Office
 
         private void ucDocLV_AfterSelect(object sender, ElementEventArgs e)
         {
+            SeldeNor.Control.Document_AfterSelect handler = afterSelectDocument;
+            if (handler != null)
+            {
+                handler(sender, e);
+            }
         }
 
         private void ucFolderTreeView1_AfterSelect(object sender, ElementEventArgs e)
