@@ -26,7 +26,7 @@ namespace SeldeNor.OperateImp
                 XmlDocument doc = new XmlDocument();
                 doc.XmlResolver = null;
                 doc.Load(ConfigPath);
-                XmlNode node = doc.SelectSingleNode("service_connection");
+                XmlNode node = doc.SelectSingleNode("//service_connection");
                 if (node != null)
                 {
                     foreach (XmlNode node1 in node.ChildNodes)
@@ -60,7 +60,7 @@ namespace SeldeNor.OperateImp
                 }
                 bool flag;
 
-                node = doc.SelectSingleNode("datebase_connection");
+                node = doc.SelectSingleNode("//datebase_connection");
                 flag = (node != null);
                 if (flag)
                 {
