@@ -333,7 +333,7 @@ namespace SeldeNor.OperateImp
             }
             else
             {
-                flag = (Convert.ToInt16(result) > 0);
+                flag = (Convert.ToInt32(result) > 0);
             }
             return flag;
         }

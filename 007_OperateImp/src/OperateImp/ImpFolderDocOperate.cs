@@ -295,7 +295,7 @@ namespace SeldeNor.OperateImp
             count = 0;
             if (!isNull)
             {
-                count = System.Convert.ToInt16(result);
+                count = System.Convert.ToInt32(result);
             }
             return count;
         }
@@ -346,7 +346,7 @@ namespace SeldeNor.OperateImp
 
             DataSet dataSet = impDataBase.RunSelectDataSet(sqls, tableNames);
             
-            if (dataSet != null && dataSet.Tables.Count != 0)
+            if (dataSet != null && dataSet.Tables.Count != 0 && dataSet.Tables[0].Rows.Count > 0)
             {
                 FolderDocumentProperty folderProperty = new FolderDocumentProperty((dataSet.Tables[0]).Rows[0]);
                 if (folderProperty != null && dataSet.Tables[1] != null)

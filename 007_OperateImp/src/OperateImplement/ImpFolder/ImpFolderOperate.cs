@@ -112,7 +112,7 @@ namespace SeldeNor.OperateImp
             int intCountRows = 0;
             if (objCountRow != null)
             {
-                intCountRows = Convert.ToInt16(objCountRow);
+                intCountRows = Convert.ToInt32(objCountRow);
             }
             result = intCountRows;
 
@@ -127,7 +127,7 @@ namespace SeldeNor.OperateImp
             int intCountRows = 0;
             if (objCountRow != null)
             {
-                intCountRows = Convert.ToInt16(objCountRow);
+                intCountRows = Convert.ToInt32(objCountRow);
             }
             return intCountRows;
         }
@@ -192,7 +192,7 @@ namespace SeldeNor.OperateImp
             oleDbParameter[0] = new OleDbParameter("parentid", folderID);
             obj = this.impDataBase.ExecuteScalar(str1, oleDbParameter);
             bool flag = obj != null;
-            if (Convert.ToInt16(obj) > 0 && flag)
+            if (Convert.ToInt32(obj) > 0 && flag)
             {
                 result = true;
             }

@@ -278,7 +278,7 @@ namespace SeldeNor.OperateImp
             myString = "SELECT COUNT(*) FROM 任务信息表 WHERE 所选索引模板ID='" + EscapeSqlValue(templateID) + "'";
             result = impDataBase.ExecuteScalar(myString);
             isUsed = result != null;
-            return (isUsed ? System.Convert.ToInt16(result) > 0 : false);
+            return (isUsed ? System.Convert.ToInt32(result) > 0 : false);
         }
         #endregion
         #region 更新
