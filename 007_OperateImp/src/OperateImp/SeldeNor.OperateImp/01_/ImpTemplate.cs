@@ -294,21 +294,22 @@ namespace SeldeNor.OperateImp
             bool noFields = fieldCount == 0;
             if (noFields) return true;
             oleDbParameters = new OleDbParameter[2][];
-            oleDbParameters[0] = new OleDbParameter[1];
-            s1[0] = "UPDATE 索引字段集合 SET 索引字段集合名称=@ZdID";
+            oleDbParameters[0] = new OleDbParameter[2];
+            s1[0] = "UPDATE 索引字段集合 SET 索引字段集合名称=@ZdID WHERE ID=@ID";
             oleDbParameters[0][0] = new OleDbParameter("@ZdID", indexTemplate.Name);
+            oleDbParameters[0][1] = new OleDbParameter("@ID", indexTemplate.ID);
             s1[1] = "UPDATE 索引字段集合 SET 索引字段集合名称=@ZdID";
 
             oleDbParameters[1] = new OleDbParameter[fieldCount + 1];
-            oleDbParameters[1][0] = new OleDbParameter("@ZdID", indexTemplate.Name);
-            oleDbParameters[1][1] = new OleDbParameter("@ZdID", indexTemplate[0].ID);
+            oleDbParameters[1][0] = new OleDbParameter("@ZdID", indexTemplate[0].ID);
+            oleDbParameters[1][fieldCount] = new OleDbParameter("@ID", indexTemplate.ID);
             for (int listIndex = 1; listIndex < fieldCount; listIndex++)
             {
                 string paramName = "@ZdID" + listIndex.ToString();
-                fieldColumns = fieldColumns + "," + "字段" + listIndex.ToString();
-                oleDbParameters[1][listIndex + 1] = new OleDbParameter(paramName, indexTemplate[listIndex].ID);
+                fieldColumns = fieldColumns + "," + "字段" + listIndex.ToString() + "=" + paramName;
+                oleDbParameters[1][listIndex] = new OleDbParameter(paramName, indexTemplate[listIndex].ID);
             }
-            s1[1] = s1[1] + fieldColumns;
+            s1[1] = s1[1] + fieldColumns + " WHERE ID=@ID";
 
             return impDataBase.ExecuteUpdateSql(s1, oleDbParameters);
         }
