@@ -24,7 +24,7 @@ namespace SeldeNor.OperateImp
         /// <returns></returns>
         public bool CopyFolder(string enterpriseID, string folderID, string newParentFolderID)
         {
-            string sql = "update Folder set ParentID='" + EscapeSql(newParentFolderID) + "' where EnterpriseID='" + EscapeSql(enterpriseID) + "'";
+            string sql = "update Folder set ParentID='" + EscapeSql(newParentFolderID) + "' where EnterpriseID='" + EscapeSql(enterpriseID) + "' and FolderID='" + EscapeSql(folderID) + "'";
             return impDataBase.ExecuteUpdateSql(new string[] { sql });
         }
 
@@ -324,6 +324,10 @@ namespace SeldeNor.OperateImp
             }
             int num = 0;
 
+            if (dataSet.Tables.Count == 0 || dataSet.Tables[0].Rows.Count == 0)
+            {
+                return null;
+            }
             folderProperty = new FolderProperty(dataSet.Tables[0].Rows[0]);
             if (dataSet.Tables.Count != 0 && dataSet.Tables[1] != null)
             {
