@@ -115,7 +115,7 @@ values(@SVID,@FIELD,@VIEWINDEX,@SHOW)";
             SearchViewIndexTemplate retValue = null;
 
             const string strSqlMode =
-@"Select a.SVID, a.FIELD, a.SHOW, b.VIEWINDEX, b.CHINESENAME, b.ENGLISHNAME
+@"Select a.SVID, a.FIELD, a.SHOW, a.VIEWINDEX, b.CHINESENAME, b.ENGLISHNAME
 From COR_SEARCHVIEW a Inner Join COR_RECEIVE b on a.FIELD = b.FIELD 
 Where a.SVID = '{0}' Order By a.ID";
             string strSql = string.Format(strSqlMode, (string_0 ?? string.Empty).Replace("'", "''"));
