@@ -162,7 +162,7 @@ namespace SeldeNor.OperateImp
             }
             catch (Exception ex)
             {
-                oleDbCommand.Transaction.Rollback();
+                if (oleDbCommand != null && oleDbCommand.Transaction != null) oleDbCommand.Transaction.Rollback();
                 result = false;
                 Log.AddLog("SQLHELPER", "-----》" + ex.Message);
             }
@@ -209,7 +209,7 @@ namespace SeldeNor.OperateImp
             }
             catch (Exception ex)
             {
-                oleDbCommand.Transaction.Rollback();
+                if (oleDbCommand != null && oleDbCommand.Transaction != null) oleDbCommand.Transaction.Rollback();
                 result = false;
                 Log.AddLog("数据库连接", "-----》" + ex.Message);
             }
