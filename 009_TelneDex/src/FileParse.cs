@@ -113,15 +113,16 @@ namespace SeldeNor.Office.TelneDex
         private string Word_2007Parse(string filename)
         {
             string content = "";
+            //用COM组件解析word文档
+            object file = Missing.Value;
+            Microsoft.Office.Interop.Word.Application appword = null;
+            //创建一个新的空文档
+            Microsoft.Office.Interop.Word.Document worddoc = null;
             try
             {
 
-                //用COM组件解析word文档
-                object file = Missing.Value;
                 //创建Application(用来启动服务的应用程序)
-                Microsoft.Office.Interop.Word.Application appword = new Microsoft.Office.Interop.Word.ApplicationClass();
-                //创建一个新的空文档
-                Microsoft.Office.Interop.Word.Document worddoc = null;
+                appword = new Microsoft.Office.Interop.Word.ApplicationClass();
                 object filepath = filename;
                 object idconvert = false;
                 object vissible = file;
@@ -152,6 +153,17 @@ namespace SeldeNor.Office.TelneDex
             catch (System.Exception ex)
             {
                 Utility.Log.AddErrorLog("Exception", "FileParse", "WordParse", filename + "---Error:" + ex.Message);
+            }
+            finally
+            {
+                if (worddoc != null)
+                {
+                    try { worddoc.Close(ref file, ref file, ref file); } catch (System.Exception) { }
+                }
+                if (appword != null)
+                {
+                    try { appword.Quit(ref file, ref file, ref file); } catch (System.Exception) { }
+                }
             }
             return content;
         }
@@ -452,11 +464,13 @@ namespace SeldeNor.Office.TelneDex
         public string PPTXParse_2007(string filename)
         {
             string content = "";
+            Microsoft.Office.Interop.PowerPoint.Application pptApp = null;
+            Presentation ppt = null;
             try
             {
                 string pptxUrl = filename;
-                Microsoft.Office.Interop.PowerPoint.Application pptApp = new Microsoft.Office.Interop.PowerPoint.ApplicationClass();
-                Presentation ppt = pptApp.Presentations.Open(pptxUrl, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoFalse);
+                pptApp = new Microsoft.Office.Interop.PowerPoint.ApplicationClass();
+                ppt = pptApp.Presentations.Open(pptxUrl, Microsoft.Office.Core.MsoTriState.msoTrue, Microsoft.Office.Core.MsoTriState.msoFalse, Microsoft.Office.Core.MsoTriState.msoFalse);
                 foreach (Microsoft.Office.Interop.PowerPoint.Slide s in ppt.Slides)
                 {
                     foreach (Microsoft.Office.Interop.PowerPoint.Shape shape in s.Shapes)
@@ -475,6 +489,17 @@ namespace SeldeNor.Office.TelneDex
             catch (System.Exception ex)
             {
                 Utility.Log.AddErrorLog("Exception", "FileParse", "PPTParse", filename + "---Error:" + ex.Message);
+            }
+            finally
+            {
+                if (ppt != null)
+                {
+                    try { ppt.Close(); } catch (System.Exception) { }
+                }
+                if (pptApp != null)
+                {
+                    try { pptApp.Quit(); } catch (System.Exception) { }
+                }
             }
             return content;
         }
