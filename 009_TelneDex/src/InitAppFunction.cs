@@ -80,7 +80,8 @@ namespace SeldeNor.Office.TelneDex
             {
                 b = false;
                 Log.AddLog(ServiceMain.LogFile, "InitAppFunction", "InitSynorixFolder-" + ex.Message);
-                MessageBox.Show("重建失败。原因：" + ex.Message);
+                if (Environment.UserInteractive)
+                    MessageBox.Show("重建失败。原因：" + ex.Message);
             }
             return b;
         }
