@@ -160,6 +160,11 @@ namespace ZALRAREX.TwainFast
             if (flag)
             {
                 Utility.WriteRegistry("AutoRotateValue", "向左正转");
+                Utility.WriteRegistry("AutoRotate", "False");
+            }
+            else
+            {
+                Utility.WriteRegistry("AutoRotate", "True");
             }
         }
 
