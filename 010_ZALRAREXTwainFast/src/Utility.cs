@@ -87,7 +87,7 @@ namespace ZALRAREX.TwainFast
 			string text = null;
 			try
 			{
-				registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\SDYTWAIN", true);
+				registryKey = Registry.LocalMachine.OpenSubKey("SOFTWARE\\SDYTWAIN", false);
 				if(registryKey != null)
 				{
 					if(registryKey.GetValue(name) != null)
