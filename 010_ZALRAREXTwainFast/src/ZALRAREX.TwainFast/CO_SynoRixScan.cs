@@ -471,6 +471,7 @@ namespace ZALRAREX.TwainFast
 			this.lblStartNum.Text = "起始号";
 			this.lblStartNum.ThemeName = "TelerikMetroBlue";
 			this.nudNumCount.Location = new Point(186, 84);
+			this.nudNumCount.Maximum = short.MaxValue;
 			this.nudNumCount.Name = "nudNumCount";
 			this.nudNumCount.Size = new Size(40, 21);
 			this.nudNumCount.TabIndex = 7;
@@ -689,12 +690,12 @@ namespace ZALRAREX.TwainFast
 				{
 					this.chkShowScanDlg.Checked = false;
 				}
-				text = Utility.ReadRegistry("AutoRotate");
+				text = Utility.ReadRegistry("BitMapRotate");
 				bool flag2 = text != "0" && !string.IsNullOrEmpty(text);
 				if (flag2)
 				{
-					this.cboAutoRotate.Text = text;
 					this.chkAutoRotate.Checked = true;
+					this.cboAutoRotate.Text = text;
 				}
 				else
 				{

@@ -359,6 +359,7 @@ namespace ZALRAREX.TwainFast
             // nudNumCount
             // 
             this.nudNumCount.Location = new System.Drawing.Point(79, 169);
+            this.nudNumCount.Maximum = short.MaxValue;
             this.nudNumCount.Name = "nudNumCount";
             this.nudNumCount.Size = new System.Drawing.Size(71, 27);
             this.nudNumCount.TabIndex = 7;
