@@ -279,11 +279,11 @@ namespace SeldeNor.OperateProxy
             }
             try
             {
-                DeleteFile(storePath + newName);
+                if (!string.Equals(oldName, newName, StringComparison.OrdinalIgnoreCase)) DeleteFile(storePath + newName);
                 File.Move(storePath + oldName, storePath + newName);
                 if (File.Exists(storePath + oldName + ".thumb"))
                 {
-                    DeleteFile(storePath + newName + ".thumb");
+                    if (!string.Equals(oldName, newName, StringComparison.OrdinalIgnoreCase)) DeleteFile(storePath + newName + ".thumb");
                     File.Move(storePath + oldName + ".thumb", storePath + newName + ".thumb");
                 }
             }
