@@ -389,6 +389,13 @@ namespace SeldeNor.Control.Tests
                 ListView list = AppFolder.Field<ListView>(bagList, "lsvDocument");
                 Assert.Equal(new[] { "租赁合同", "采购合同" }, list.Items.Cast<ListViewItem>().Select(i => ((DocumentProperty)i.Tag).Name).OrderBy(n => n, System.StringComparer.Ordinal));
                 Assert.True(added > 0);
+
+                // 大图标方式显示空档案袋：列表为空，不报错
+                DocumentBag empty = new DocumentBag { Name = "空袋" };
+                Assert.True(DocumentBagProxy.CreateDocumentBag(empty).ReturnResult);
+                SeldeNor.Utility.SystemAndNet.WriteRegistry(SeldeNor.Utility.Coordinator.RJReg.CO_DocumentBagList2View.ViewType, enmDocListView.eLargeIcon.ToString());
+                Assert.Equal("", AppFolder.Dismissing(() => bagList.DocumentBagPro = DocumentBagProxy.GetDocBagInfo(empty.ID)));
+                Assert.Empty(list.Items);
             });
         }
 
@@ -425,6 +432,9 @@ namespace SeldeNor.Control.Tests
                 setting.InitUserControl();
                 TreeView fields = AppFolder.Field<TreeView>(setting, "tvFields");
                 fields.SelectedNode = fields.Nodes[0];
+                // 单击没有字段的根节点“所有字段”
+                setting.GetType().GetMethod("tvFields_NodeMouseClick", BindingFlags.NonPublic | BindingFlags.Instance)
+                    .Invoke(setting, new object[] { fields, new TreeNodeMouseClickEventArgs(fields.Nodes[0], MouseButtons.Left, 1, 0, 0) });
 
                 AppFolder.Field<ToolStripMenuItem>(setting, "mnuFieldAdd").PerformClick();
                 TreeNode node = fields.SelectedNode;

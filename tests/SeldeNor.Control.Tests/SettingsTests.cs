@@ -48,7 +48,7 @@ namespace SeldeNor.Control.Tests
         }
 
         /// <summary>
-        /// 同一索引模板的自动保存、自动索引设置再次保存时替换原来的一项
+        /// 同一索引模板的自动保存、自动索引设置再次保存时替换原来的一项；设置文件不存在时保存即新建它
         /// </summary>
         [Fact]
         public void TemplateSettings_SavedTwice_LastOneReadBack()
@@ -56,6 +56,8 @@ namespace SeldeNor.Control.Tests
             const string id = "0c6d1f3e-5b7a-4e2c-9d41-2a8f6e3b7c10";
             AppFolder.Run(() =>
             {
+                System.IO.File.Delete(GeneralFunction.ApplicationPath + "AutoSaveSetting.xml");
+                System.IO.File.Delete(GeneralFunction.ApplicationPath + "Config.xml");
                 foreach (string folder in new[] { "文件夹一", "文件夹二" })
                 {
                     AutoSaveSetting.SetAutoSaveTemplate(new AutoSaveTemplate { IndexTemplateID = id, SpecifyFolderID = folder });

@@ -26,6 +26,21 @@ namespace SeldeNor.Entity.Tests
         }
 
         [Fact]
+        public void ComboListItemsAndIntMinimumKeptThroughFieldXml()
+        {
+            var combo = new clsComboxListFieldCtrol();
+            combo.AddItem("A<B & C>");
+            combo.DefaultSelectedItem = "A<B & C>";
+            var readCombo = (clsComboxListFieldCtrol)new Fields("F4", "类别", enmFieldType.eComBoxList, enmFieldValueType.eString, combo.ToXML()).FieldCtrol;
+            Assert.Equal("A<B & C>", readCombo[0]);
+            Assert.Equal("A<B & C>", readCombo.DefaultSelectedItem);
+
+            var number = new clsIntTextFieldCtrol { MinValue = 5 };
+            var readNumber = (clsIntTextFieldCtrol)new Fields("F5", "份数", enmFieldType.eIntTextBox, enmFieldValueType.eString, number.ToXML()).FieldCtrol;
+            Assert.Equal(5, readNumber.MinValue);
+        }
+
+        [Fact]
         public void DateFieldKeepsFormatAndDefaultValue()
         {
             var ctrol = new clsDateTimeFieldCtrol { DateTimeFormat = "yyyy年MM月dd日", DefaultValue = new DateTime(2010, 7, 21, 8, 30, 0) };
@@ -67,6 +82,26 @@ namespace SeldeNor.Entity.Tests
             documents.Sort(new DocumentPropertyPaiXu());
 
             Assert.Equal("A.txt", ((DocumentProperty)documents[0]).Name);
+        }
+    }
+
+    /// <summary>
+    /// 文件夹、文档的对象 XML（拖放时传递）：空的字段读回为空，备注读回
+    /// </summary>
+    public class ObjectXmlTests
+    {
+        [Fact]
+        public void FolderAndDocumentKeepEmptyFieldsAndDescriptionThroughObjectXml()
+        {
+            var folder = new FolderProperty("f1") { Name = "合同" };
+            var readFolder = new FolderProperty(folder.GetObjectXml(), true);
+            Assert.Equal("合同", readFolder.Name);
+            Assert.Equal("", readFolder.Description);
+
+            var document = new DocumentProperty { Name = "采购合同", Description = "待审" };
+            var readDocument = new DocumentProperty(document.GetObjectXml(), false);
+            Assert.Equal("待审", readDocument.Description);
+            Assert.Equal("", readDocument.ParentID);
         }
     }
 

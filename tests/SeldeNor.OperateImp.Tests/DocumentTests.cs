@@ -70,6 +70,7 @@ namespace SeldeNor.OperateImp.Tests
             FolderDocumentProperty folder = imp.GetFolderDocInfo("f1", enmFolderSort.SortByName);
             Assert.Equal("合同", folder.Name);
             Assert.Equal(1, folder.DocumentsCount);
+            Assert.Null(imp.GetFolderDocInfo("f9", enmFolderSort.SortByName));
 
             Assert.True(imp.CopyDocument("d1", "f2", "d2", "v2", "卷1", "合同副本.doc"));
             Assert.Equal(1, imp.GetDocumentCount("f2"));

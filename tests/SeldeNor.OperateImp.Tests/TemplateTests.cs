@@ -88,8 +88,11 @@ namespace SeldeNor.OperateImp.Tests
             Assert.True(read["TITLE"].IsView);
             Assert.False(read["AUTHOR"].IsView);
             template["AUTHOR"].IsView = true;
+            template["AUTHOR"].FieldViewIndex = 0;
+            template["TITLE"].FieldViewIndex = 1;
             Assert.True(imp.UpdateSvTemplate(template));
             Assert.True(imp.GetSvTemplateInfo("s1")["AUTHOR"].IsView);
+            Assert.Equal(1, imp.GetSvTemplateInfo("s1")["TITLE"].FieldViewIndex);
             Assert.Equal(2, imp.GetSvTemplateDataTable("s1").Rows.Count);
         }
     }
