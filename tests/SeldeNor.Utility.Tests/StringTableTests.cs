@@ -55,7 +55,7 @@ namespace SeldeNor.Utility.Tests
             string root = Path.GetFullPath(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "..", "..", ".."));
             List<string> missing = new List<string>();
             int found = 0;
-            foreach (string dir in Directory.GetDirectories(root, "0*"))
+            foreach (string dir in Array.ConvertAll(new[] { "SeldeNor.Office.Service", "SeldeNor.Control", "SeldeNor.DataManage", "SeldeNor.Entity", "LaJiFenLei.ElementComp", "SeldeNor.Office", "SeldeNor.OperateImp", "SeldeNor.OperateWebProxy", "SeldeNor.Office.TelneDex", "ZALRAREX.TwainFast" }, name => Path.Combine(root, name)))
             {
                 foreach (string file in Directory.GetFiles(dir, "*.cs", SearchOption.AllDirectories))
                 {
