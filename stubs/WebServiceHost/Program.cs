@@ -1,4 +1,4 @@
-// 替身：WS.asmx Web 服务的宿主（原服务器无法获得）。在 127.0.0.1 上监听，端口取自参数或 008 设置中的地址。
+// 替身：WS.asmx Web 服务的宿主（原服务器无法获得）。在 127.0.0.1 上监听，端口取自参数或 SeldeNor.OperateWebProxy 设置中的地址。
 using System;
 using SeldeNor.OperateWebProxy.SynoRixWeb;
 
