@@ -58,7 +58,7 @@ namespace SeldeNor.Control.Doc
                     _newDocument.ParentID = folderDocumentProperty_0.ID;
                     _newDocument.ModifyType = enmObjectModifyType.eAdd;
                     if (enmDocListView_0 == enmDocListView.eIndexTemplate)
-                        _newDocument.IndexTemplate = IndexTemplateProxy.GetIndexTemplate(string_0);
+                        _newDocument.IndexTemplate = IndexTemplateProxy.GetIndexTemplate(indexTemplateId);
 
                     if (sender.Tag == null)
                     {

@@ -15,33 +15,33 @@ namespace SeldeNor.Control.Doc
 {
     public partial class CO_FolderDocListView : BasePane
     {
-        private void method_2()
+        private void SetIndexViewColumns()
         {
-            IndexTemplate localTemplate = IndexTemplateProxy.GetIndexTemplate(this.string_0);
-            bool bool_0 = localTemplate != null ? true : false;
+            IndexTemplate localTemplate = IndexTemplateProxy.GetIndexTemplate(this.indexTemplateId);
+            bool hasTemplate = localTemplate != null ? true : false;
 
             this.lsvDocument.Columns.Clear();
 
             this.lsvDocument.Columns.Add("名称", 200);
 
-            if (bool_0)
+            if (hasTemplate)
             {
                 int priv = localTemplate.FieldsCount;
-                bool bool_1 = 0 < priv ? true : false;
+                bool hasMoreFields = 0 < priv ? true : false;
                 int i = 0;
-                for (; bool_1; )
+                for (; hasMoreFields; )
                 {
                     this.lsvDocument.Columns.Add(localTemplate[i].Name, 150);
 
                     i++;
-                    bool_1 = i < priv ? true : false;
+                    hasMoreFields = i < priv ? true : false;
                 }
             }
         }
 
 
 
-        private void method_19()
+        private void ShowDocumentIndex()
         {
             try
             {
@@ -57,9 +57,9 @@ namespace SeldeNor.Control.Doc
 
                 /// 获取索引模板
                 SelectedDocument.IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(SelectedDocument.ID);
-                bool bool_0 = SelectedDocument.IndexTemplate != null ? true : false;
+                bool hasTemplate = SelectedDocument.IndexTemplate != null ? true : false;
                 /// 有索引模板
-                if (bool_0 == true)
+                if (hasTemplate == true)
                 {
                     /// 设置索引模板提示框
                     this.GroupBoxFolderIndexTmpName.Text = "索引模板：" + SelectedDocument.IndexTemplate.Name;
@@ -86,8 +86,8 @@ namespace SeldeNor.Control.Doc
                     }
                     this.lsvIndex1.Items.Add(listViewItem);
 
-                    bool bool_1 = SelectedDocument.IndexTemplate.FieldsCount > 5;
-                    if (bool_1)
+                    bool hasSecondRow = SelectedDocument.IndexTemplate.FieldsCount > 5;
+                    if (hasSecondRow)
                     {
                         ListViewItem listViewItem2 = new ListViewItem(SelectedDocument.IndexTemplate[6].Value.ToString());
                         for (int i = 7; i < SelectedDocument.IndexTemplate.FieldsCount; i++)
@@ -104,7 +104,7 @@ namespace SeldeNor.Control.Doc
             }
         }
 
-        private void method_20()
+        private void ShowDocumentAbstract()
         {
             switch (this.SelectedDocument.DocumentType.ToLower())
             {
@@ -133,12 +133,12 @@ namespace SeldeNor.Control.Doc
 
 
 
-        private void method_21(FolderProperty folderProperty_0)
+        private void ShowFolderIndex(FolderProperty folder)
         {
             try
             {
                 /// 获取索引模板
-                folderProperty_0.IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(folderProperty_0.ID);
+                folder.IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(folder.ID);
                 /// 设置索引模板提示框
                 this.groupBoxIndexTmpName.Text = "索引模板";
 
@@ -150,25 +150,25 @@ namespace SeldeNor.Control.Doc
                 this.lsvFolderIndex2.Items.Clear();
                 this.lsvFolderIndex2.Columns.Clear();
 
-                bool bool_0 = folderProperty_0.IndexTemplate != null ? true : false;
+                bool hasTemplate = folder.IndexTemplate != null ? true : false;
                 /// 有索引
-                if (bool_0)
+                if (hasTemplate)
                 {
                     /// 设置索引模板提示框
-                    this.groupBoxIndexTmpName.Text = "索引模板：" + folderProperty_0.IndexTemplate.Name;
+                    this.groupBoxIndexTmpName.Text = "索引模板：" + folder.IndexTemplate.Name;
 
                     /// 设置索引框头
-                    int priv = folderProperty_0.IndexTemplate.FieldsCount;
+                    int priv = folder.IndexTemplate.FieldsCount;
                     int i = 0;
                     for (; i < priv; )
                     {
                         if (i < 6)
                         {
-                            this.lsvFolderIndex1.Columns.Add(folderProperty_0.IndexTemplate[i].Name, gitFilter1Column);
+                            this.lsvFolderIndex1.Columns.Add(folder.IndexTemplate[i].Name, gitFilter1Column);
                         }
                         else
                         {
-                            this.lsvFolderIndex2.Columns.Add(folderProperty_0.IndexTemplate[i].Name, gitFilter1Column);
+                            this.lsvFolderIndex2.Columns.Add(folder.IndexTemplate[i].Name, gitFilter1Column);
                         }
 
                         i++;
@@ -176,12 +176,12 @@ namespace SeldeNor.Control.Doc
 
 
                     /// 填充索引框的具体内容
-                    ListViewItem listViewItem = new ListViewItem(folderProperty_0.IndexTemplate[0].Value.ToString());
+                    ListViewItem listViewItem = new ListViewItem(folder.IndexTemplate[0].Value.ToString());
 
                     int i2 = 1;
-                    for (; i2 < folderProperty_0.IndexTemplate.FieldsCount && i2 < 6; )
+                    for (; i2 < folder.IndexTemplate.FieldsCount && i2 < 6; )
                     {
-                        listViewItem.SubItems.Add(folderProperty_0.IndexTemplate[i2].Value.ToString());
+                        listViewItem.SubItems.Add(folder.IndexTemplate[i2].Value.ToString());
 
 
                         i2++;
@@ -189,16 +189,16 @@ namespace SeldeNor.Control.Doc
 
                     this.lsvFolderIndex1.Items.Add(listViewItem);
 
-                    bool bool_1 = folderProperty_0.IndexTemplate.FieldsCount >= 6 ? true : false;
-                    if (bool_1)
+                    bool hasSecondRow = folder.IndexTemplate.FieldsCount >= 6 ? true : false;
+                    if (hasSecondRow)
                     {
                         /// 填充索引框的具体内容
-                        ListViewItem listViewItem2 = new ListViewItem(folderProperty_0.IndexTemplate[6].Value.ToString());
+                        ListViewItem listViewItem2 = new ListViewItem(folder.IndexTemplate[6].Value.ToString());
 
                         i2 = 7;
-                        for (; i2 < folderProperty_0.IndexTemplate.FieldsCount; )
+                        for (; i2 < folder.IndexTemplate.FieldsCount; )
                         {
-                            listViewItem2.SubItems.Add(folderProperty_0.IndexTemplate[i2].Value.ToString());
+                            listViewItem2.SubItems.Add(folder.IndexTemplate[i2].Value.ToString());
 
 
                             i2++;

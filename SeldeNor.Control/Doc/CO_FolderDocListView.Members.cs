@@ -27,10 +27,10 @@ namespace SeldeNor.Control.Doc
         private List<ListViewItem> list_0;                              // 加载时先放入的列表项
         private ImageList imageList_0;                                  // 大图标视图的缩略图
         private enmDocListView enmDocListView_0 = enmDocListView.eLargeIcon;
-        private string string_0 = "";                                   // 索引视图的索引模板
-        private string string_1 = "";                                   // 索引视图的标题
+        private string indexTemplateId = "";                            // 索引视图的索引模板
+        private string indexTemplateName = "";                          // 索引视图的标题
         private ColumnHeader[] columnHeader_0;                          // 常规视图的列
-        private bool bool_1;                                            // 选择文档对话框模式
+        private bool isSelectDocDlgMode;                                // 选择文档对话框模式
         private Document_AfterAdd document_AfterAdd_0;
         private Document_AfterDelete document_AfterDelete_0;
         private Document_AfterSelect document_AfterSelect_0;
@@ -84,7 +84,7 @@ namespace SeldeNor.Control.Doc
                 folderDocumentProperty_0 = value;
                 if (folderDocumentProperty_0 != null)
                 {
-                    method_4();
+                    LoadDocumentList();
                 }
             }
         }
@@ -133,7 +133,7 @@ namespace SeldeNor.Control.Doc
         {
             set
             {
-                bool_1 = value;
+                isSelectDocDlgMode = value;
                 btnDocNew.Visible = !value;
                 btnDocImport.Visible = !value;
                 btnDocFastImport.Visible = !value;
@@ -172,7 +172,7 @@ namespace SeldeNor.Control.Doc
             try
             {
                 ApplyEditionRights();
-                if (bool_1)
+                if (isSelectDocDlgMode)
                 {
                     IsSelectDocDlgMode = true;
                 }
@@ -203,7 +203,7 @@ namespace SeldeNor.Control.Doc
         {
             if (folderDocumentProperty_0 != null)
             {
-                method_4();
+                LoadDocumentList();
             }
         }
 
@@ -235,27 +235,27 @@ namespace SeldeNor.Control.Doc
         /// <summary>
         /// 选择索引模板作为索引视图
         /// </summary>
-        private void method_22(object sender, EventArgs e)
+        private void IndexTemplateMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem item = (ToolStripMenuItem)sender;
-            string_0 = item.Name;
-            string_1 = item.Text;
+            indexTemplateId = item.Name;
+            indexTemplateName = item.Text;
             SystemAndNet.WriteRegistry(Module1.Cmile_96_83AAD33E1D<string>(2087324144u), Module1.Cmile_96_C8DD2DF4E0<string>(2069372840u));
             mnuIndexInfo.Checked = true;
             mnuLargeIcon.Checked = false;
             mnuGeneralInfo.Checked = false;
-            method_4();
+            LoadDocumentList();
         }
 
         /// <summary>
         /// 常规视图：每个文档一行，列按 ViewColumnHeader 的列名取文档的属性
         /// </summary>
-        private void method_11(FolderDocumentProperty folderDocumentProperty_1)
+        private void FillGeneralItems(FolderDocumentProperty folder)
         {
-            for (int i = 0; i < folderDocumentProperty_1.DocumentsCount; i++)
+            for (int i = 0; i < folder.DocumentsCount; i++)
             {
-                DocumentProperty document = folderDocumentProperty_1[i];
-                ListViewItem item = new ListViewItem(method_5(document), GeneralFunction.GetDocSmallListIconIndex(ref imageList_1, document.DocumentType));
+                DocumentProperty document = folder[i];
+                ListViewItem item = new ListViewItem(GetDocumentDisplayName(document), GeneralFunction.GetDocSmallListIconIndex(ref imageList_1, document.DocumentType));
                 item.Tag = document;
                 item.ForeColor = document.Color;
                 for (int j = 1; columnHeader_0 != null && j < columnHeader_0.Length; j++)
@@ -289,16 +289,16 @@ namespace SeldeNor.Control.Doc
         /// <summary>
         /// 索引视图：列出用当前索引模板的文档，各列为索引值
         /// </summary>
-        private void method_13(FolderDocumentProperty folderDocumentProperty_1)
+        private void FillIndexItems(FolderDocumentProperty folder)
         {
-            for (int i = 0; i < folderDocumentProperty_1.DocumentsCount; i++)
+            for (int i = 0; i < folder.DocumentsCount; i++)
             {
-                DocumentProperty document = folderDocumentProperty_1[i];
-                if (document.IndexTemplate == null || document.IndexTemplate.ID != string_0)
+                DocumentProperty document = folder[i];
+                if (document.IndexTemplate == null || document.IndexTemplate.ID != indexTemplateId)
                 {
                     continue;
                 }
-                ListViewItem item = new ListViewItem(method_5(document), GeneralFunction.GetDocSmallListIconIndex(ref imageList_1, document.DocumentType));
+                ListViewItem item = new ListViewItem(GetDocumentDisplayName(document), GeneralFunction.GetDocSmallListIconIndex(ref imageList_1, document.DocumentType));
                 item.Tag = document;
                 item.ForeColor = document.Color;
                 for (int j = 0; j < document.IndexTemplate.FieldsCount; j++)
@@ -312,13 +312,13 @@ namespace SeldeNor.Control.Doc
         /// <summary>
         /// 取得各文档的索引模板
         /// </summary>
-        private void method_16(FolderDocumentProperty folderDocumentProperty_1)
+        private void LoadDocumentIndexTemplates(FolderDocumentProperty folder)
         {
-            for (int i = 0; i < folderDocumentProperty_1.DocumentsCount; i++)
+            for (int i = 0; i < folder.DocumentsCount; i++)
             {
-                if (folderDocumentProperty_1[i].IndexTemplate == null)
+                if (folder[i].IndexTemplate == null)
                 {
-                    folderDocumentProperty_1[i].IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(folderDocumentProperty_1[i].ID);
+                    folder[i].IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(folder[i].ID);
                 }
             }
         }
@@ -333,9 +333,9 @@ namespace SeldeNor.Control.Doc
             if (lsvDocument.View == View.LargeIcon && imageList_0 != null)
             {
                 Image image = DocumentHelper.GetThumbnailImageForDoc(document);
-                imageIndex = image != null ? method_8(ref image) : 0;
+                imageIndex = image != null ? AddThumbnail(ref image) : 0;
             }
-            ListViewItem item = new ListViewItem(method_5(document), imageIndex);
+            ListViewItem item = new ListViewItem(GetDocumentDisplayName(document), imageIndex);
             item.Tag = document;
             item.ForeColor = document.Color;
             lsvDocument.Items.Add(item);
@@ -359,7 +359,7 @@ namespace SeldeNor.Control.Doc
                 + "\r\n创建日期：" + folderDocumentProperty_0.CreateDate.ToString(GeneralSettings.DateTimeFormat)
                 + "\r\n文档数：" + folderDocumentProperty_0.DocumentsCount
                 + "\r\n描述：" + folderDocumentProperty_0.Description;
-            method_21(folderDocumentProperty_0);
+            ShowFolderIndex(folderDocumentProperty_0);
         }
 
         /// <summary>
@@ -378,8 +378,8 @@ namespace SeldeNor.Control.Doc
                 + "\r\n大小：" + document.Size
                 + "\r\n创建日期：" + document.CreateDate.ToString(GeneralSettings.DateTimeFormat)
                 + "\r\n位置：" + folderDocumentProperty_0.PathString;
-            method_19();
-            method_20();
+            ShowDocumentIndex();
+            ShowDocumentAbstract();
         }
 
         private void tabMain_Selected(object sender, EventArgs e)
@@ -568,7 +568,7 @@ namespace SeldeNor.Control.Doc
                 }
                 if (targetFolder.ID == folderDocumentProperty_0.ID)
                 {
-                    method_4();
+                    LoadDocumentList();
                 }
                 if (document_AfterAdd_0 != null)
                 {

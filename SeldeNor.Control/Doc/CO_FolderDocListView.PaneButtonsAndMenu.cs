@@ -37,7 +37,7 @@ namespace SeldeNor.Control.Doc
 			if (this.SelectedDocument != null)
 			{
 				DocumentHelper.IndexDocument(this.SelectedDocument);
-				this.method_19();
+				this.ShowDocumentIndex();
 			}
 		}
 
@@ -121,9 +121,9 @@ namespace SeldeNor.Control.Doc
 					toolStripMenuItem.Name = indexTemplateList[num2].ID;
 					toolStripMenuItem.Size = new Size(152, 22);
 					toolStripMenuItem.Text = indexTemplateList[num2].Name;
-					toolStripMenuItem.Click += this.method_22;
+					toolStripMenuItem.Click += this.IndexTemplateMenuItem_Click;
 					toolStripMenuItem.Tag = Module1.Cmile_96_E2F0622090<string>(1822976626u);
-					bool flag = indexTemplateList[num2].ID == this.string_0;
+					bool flag = indexTemplateList[num2].ID == this.indexTemplateId;
 					if (flag)
 					{
 						toolStripMenuItem.Checked = true;
