@@ -27,10 +27,10 @@ namespace SeldeNor.Control.DocBag
         /// <summary>
         /// 按索引方案初始化列表的列
         /// </summary>
-        /// <param name="string_2">索引方案标识</param>
-        private void method_1(string string_2)
+        /// <param name="templateId">索引方案标识</param>
+        private void SetIndexViewColumns(string templateId)
         {
-            IndexTemplate currentindexTemplate = IndexTemplateProxy.GetIndexTemplate(string_2);
+            IndexTemplate currentindexTemplate = IndexTemplateProxy.GetIndexTemplate(templateId);
             if (currentindexTemplate != null)
             {
                 int num = currentindexTemplate.FieldsCount;
@@ -45,12 +45,12 @@ namespace SeldeNor.Control.DocBag
         /// <summary>
         /// 填充档案袋中文档对象的索引方案
         /// </summary>
-        /// <param name="documentBag_1">文档袋</param>
-        private void method_10(DocumentBag documentBag_1)
+        /// <param name="bag">文档袋</param>
+        private void LoadDocumentIndexTemplates(DocumentBag bag)
         {
-            for (int i = 0; i < documentBag_1.DocumentsCount; i++)
+            for (int i = 0; i < bag.DocumentsCount; i++)
             {
-                documentBag_1[i].IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(documentBag_1[i].ID);
+                bag[i].IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(bag[i].ID);
             }
         }
         /// <summary>
@@ -58,21 +58,21 @@ namespace SeldeNor.Control.DocBag
         /// </summary>
         /// <param name="sender"></param>
         /// <param name="e"></param>
-        private void method_11(object sender, EventArgs e)
+        private void IndexTemplateMenuItem_Click(object sender, EventArgs e)
         {
             try
             {
                 this.Cursor = Cursors.WaitCursor;
 
                 ToolStripMenuItem item = (ToolStripMenuItem)sender;
-                string_0 = item.Name;
-                string_1 = item.Text;
+                indexTemplateId = item.Name;
+                indexTemplateName = item.Text;
                 item.Checked = true;
 
                 //写入注册表
                 SystemAndNet.WriteRegistry(Coordinator.RJReg.CO_DocumentBagList2View.ViewType, enmDocListView.eIndexTemplate.ToString());
-                SystemAndNet.WriteRegistry(Coordinator.RJReg.CO_DocumentBagList2View.IndexTemplateName, string_0);
-                SystemAndNet.WriteRegistry(Coordinator.RJReg.CO_DocumentBagList2View.ViewHeadName, string_1);
+                SystemAndNet.WriteRegistry(Coordinator.RJReg.CO_DocumentBagList2View.IndexTemplateName, indexTemplateId);
+                SystemAndNet.WriteRegistry(Coordinator.RJReg.CO_DocumentBagList2View.ViewHeadName, indexTemplateName);
 
                 //显示相应的记录信息
                 mnuIndexInfo.Checked = true;
@@ -136,23 +136,23 @@ namespace SeldeNor.Control.DocBag
                         imageList_1.ImageSize = new Size(DocumentSettings.ImageThumbSize, DocumentSettings.ImageThumbSize);
                         lsvDocument.LargeImageList = imageList_1;
                         lsvDocument.View = View.LargeIcon;
-                        this.method_4();
+                        this.FillPageThumbnails();
                         CaptionText = Coordinator.RJResult.Document.List.LargeIconTitle;
                         break;
                     case enmDocListView.eGeneralIndex:
                         lsvDocument.Columns.Clear();
                         lsvDocument.Columns.AddRange(columnHeader_0);
                         lsvDocument.View = View.Details;
-                        this.method_6();
+                        this.EnsureSmallIcons();
                         LoadLargeLargeIconList((List<object>)currentSource);
                         CaptionText = Coordinator.RJResult.Document.List.Title;
                         break;
                     case enmDocListView.eIndexTemplate:
-                        method_1(string_0);
+                        SetIndexViewColumns(indexTemplateId);
                         lsvDocument.View = View.Details;
-                        this.method_6();
+                        this.EnsureSmallIcons();
                         LoadLargeListFilterByOrder((List<object>)currentSource);
-                        CaptionText = Coordinator.RJResult.Document.List.IndexTitle + string_1 + Coordinator.RJResult.Document.List.IndexTitleEnd;
+                        CaptionText = Coordinator.RJResult.Document.List.IndexTitle + indexTemplateName + Coordinator.RJResult.Document.List.IndexTitleEnd;
                         break;
                     default:
                         break;
@@ -172,26 +172,26 @@ namespace SeldeNor.Control.DocBag
         /// <summary>
         /// 获取文档的显示名称，已签出的文档加上标记
         /// </summary>
-        /// <param name="documentProperty_0">文档属性</param>
+        /// <param name="document">文档属性</param>
         /// <returns>文档显示名称</returns>
-        private String method_3(DocumentProperty documentProperty_0)
+        private String GetDocumentDisplayName(DocumentProperty document)
         {
             string retStr = "";
-            bool sw = documentProperty_0.DocumentState == enmDocumentState.已签出;
+            bool sw = document.DocumentState == enmDocumentState.已签出;
             if (sw)
             {
-                retStr = Coordinator.RJResult.Document.List.AuditOutDoc + documentProperty_0.Name;
+                retStr = Coordinator.RJResult.Document.List.AuditOutDoc + document.Name;
             }
             else
             {
-                retStr = documentProperty_0.Name;
+                retStr = document.Name;
             }
             return retStr;
         }
         /// <summary>
         /// 按当前页填充文档缩图
         /// </summary>
-        private void method_4()
+        private void FillPageThumbnails()
         {
             try
             {
@@ -203,9 +203,9 @@ namespace SeldeNor.Control.DocBag
                     int num2 = 0;
                     if (image != null)
                     {
-                        num2 = method_5(ref image);
+                        num2 = AddThumbnail(ref image);
                     }
-                    ListViewItem item = new ListViewItem(method_3(documentBag_0[num]), num2);
+                    ListViewItem item = new ListViewItem(GetDocumentDisplayName(documentBag_0[num]), num2);
                     item.Tag = documentBag_0[num];
                     item.ToolTipText = GetItemText(documentBag_0[num].IndexTemplate);
                     lsvDocument.Items.Add(item);
@@ -226,30 +226,30 @@ namespace SeldeNor.Control.DocBag
         /// <summary>
         /// 将缩图加入到imageList1中, 返回该缩图的位置
         /// </summary>
-        /// <param name="image_0">指向的图片</param>
+        /// <param name="sourceImage">指向的图片</param>
         /// <returns>返回该缩图的位置</returns>
-        private int method_5(ref Image image_0)
+        private int AddThumbnail(ref Image sourceImage)
         {
             int num2;
             Bitmap image = new Bitmap(DocumentSettings.ImageThumbSize, DocumentSettings.ImageThumbSize);
             Graphics graphics = Graphics.FromImage(image);
             try
             {
-                graphics.DrawImage(image_0, (DocumentSettings.ImageThumbSize - image_0.Width) / 2, (DocumentSettings.ImageThumbSize - image_0.Height) / 2, image_0.Width, image_0.Height);
+                graphics.DrawImage(sourceImage, (DocumentSettings.ImageThumbSize - sourceImage.Width) / 2, (DocumentSettings.ImageThumbSize - sourceImage.Height) / 2, sourceImage.Width, sourceImage.Height);
                 imageList_1.Images.Add(image);
                 num2 = imageList_1.Images.Count - 1;
             }
             finally
             {
                 graphics.Dispose();
-                image_0.Dispose();
+                sourceImage.Dispose();
             }
             return num2;
         }
         /// <summary>
         /// 加载小图标列表
         /// </summary>
-        private void method_6()
+        private void EnsureSmallIcons()
         {
             if (imageList_0.Images.Count == 0)
             {

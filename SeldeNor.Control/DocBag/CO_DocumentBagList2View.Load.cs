@@ -66,20 +66,20 @@ namespace SeldeNor.Control.DocBag {
 
             if (!string.IsNullOrEmpty(indexWidth))
             {
-                string_0 = indexWidth;
+                indexTemplateId = indexWidth;
             }
             else
             {
-                string_0 = "";
+                indexTemplateId = "";
             }
 
             if (!string.IsNullOrEmpty(generalWidth))
             {
-                string_1 = generalWidth;
+                indexTemplateName = generalWidth;
             }
             else
             {
-                string_1 = "";
+                indexTemplateName = "";
             }
 
             if (string.IsNullOrEmpty(docListViewType))
@@ -128,7 +128,7 @@ namespace SeldeNor.Control.DocBag {
                             documentBag_0[i].IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(documentBag_0[i].ID);
                         }
 
-                        if (documentBag_0[i].IndexTemplate != null && documentBag_0[i].IndexTemplate.ID == string_0) {
+                        if (documentBag_0[i].IndexTemplate != null && documentBag_0[i].IndexTemplate.ID == indexTemplateId) {
                             list.Add(documentBag_0[i]);
                         }
                     }

@@ -50,8 +50,8 @@ namespace SeldeNor.Control.DocBag
         private DocumentBag documentBag_0;                              // 显示的档案袋
         private ImageList imageList_1;                                  // 大图标视图的缩略图
         private enmDocListView enmDocListView_0 = enmDocListView.eGeneralIndex;
-        private string string_0 = "";                                   // 索引视图的索引模板
-        private string string_1 = "";                                   // 索引视图的标题
+        private string indexTemplateId = "";                            // 索引视图的索引模板
+        private string indexTemplateName = "";                          // 索引视图的标题
         private ColumnHeader[] columnHeader_0;                          // 常规视图的列
         private DocBag_AddedItem ac;
         private DocBag_AfterSelect docBag_AfterSelect_0;
@@ -129,8 +129,8 @@ namespace SeldeNor.Control.DocBag
                 ToolStripMenuItem item = new ToolStripMenuItem();
                 item.Name = indexTemplateList[i].ID;
                 item.Text = indexTemplateList[i].Name;
-                item.Checked = indexTemplateList[i].ID == string_0;
-                item.Click += new EventHandler(method_11);
+                item.Checked = indexTemplateList[i].ID == indexTemplateId;
+                item.Click += new EventHandler(IndexTemplateMenuItem_Click);
                 mnuIndexInfo.DropDownItems.Add(item);
             }
         }

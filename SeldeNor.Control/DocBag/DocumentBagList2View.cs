@@ -30,7 +30,7 @@ namespace SeldeNor.Control.DocBag
                     for (; j < lists.Count; j++)
                     {
                         DocumentProperty p = (DocumentProperty)lists[j];
-                        ListViewItem li = new ListViewItem(method_3(p), GeneralFunction.GetDocSmallListIconIndex(ref this.imageList_0, p.DocumentType));
+                        ListViewItem li = new ListViewItem(GetDocumentDisplayName(p), GeneralFunction.GetDocSmallListIconIndex(ref this.imageList_0, p.DocumentType));
                         li.Tag = p;
                         i++;
                         if (i != 1)
@@ -119,8 +119,8 @@ namespace SeldeNor.Control.DocBag
                     {
                         DocumentProperty p = (DocumentProperty)lists[j];
                         if (p.IndexTemplate == null) continue;
-                        if (p.IndexTemplate.ID != this.string_0) continue;
-                        ListViewItem li = new ListViewItem(method_3(p), GeneralFunction.GetDocSmallListIconIndex(ref this.imageList_0, p.DocumentType));
+                        if (p.IndexTemplate.ID != this.indexTemplateId) continue;
+                        ListViewItem li = new ListViewItem(GetDocumentDisplayName(p), GeneralFunction.GetDocSmallListIconIndex(ref this.imageList_0, p.DocumentType));
                         //添加子项信息
                         li.Tag = p;
                         
