@@ -33,7 +33,7 @@ namespace SeldeNor.Control.Folder
 					btnModifyIndex.Enabled = btnModifyPro.Enabled;
 					if (refresh && loadContent)
 					{
-						method_8(folderProperty_0);
+						ShowFolderIndex(folderProperty_0);
 					}
 				}
 				else
@@ -59,7 +59,7 @@ namespace SeldeNor.Control.Folder
 					btnModifyIndex.Enabled = true;
 					if (refresh && loadContent)
 					{
-						method_8(SelectedFolder);
+						ShowFolderIndex(SelectedFolder);
 					}
 				}
 			}

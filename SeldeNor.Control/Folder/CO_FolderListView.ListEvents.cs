@@ -29,7 +29,7 @@ namespace SeldeNor.Control.Folder
                 folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
                 folderProperty_0.PathString = text2;
             }
-            method_1();
+            ShowFolderView();
         }
 
         /// <summary>
@@ -283,7 +283,7 @@ namespace SeldeNor.Control.Folder
                     }
                 }
 
-                bool_1 = true;
+                dragStarted = true;
             }
             catch (Exception ex)
             {

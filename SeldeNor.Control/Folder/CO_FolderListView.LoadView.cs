@@ -46,15 +46,15 @@ namespace SeldeNor.Control.Folder
         /// <summary>
         /// 初始化视图
         /// </summary>
-        private void method_1()
+        private void ShowFolderView()
         {
             try
             {
                 this.Cursor = Cursors.WaitCursor;
                 string str = SystemAndNet.ReadRegistry("FileDocMicroView");
                 lsvFolders.Items.Clear();
-                this.string_0 = SystemAndNet.ReadRegistry("FileDocOrderType");
-                this.string_1 = SystemAndNet.ReadRegistry("FileDocMicroView");
+                this.indexTemplateId = SystemAndNet.ReadRegistry("FileDocOrderType");
+                this.indexTemplateName = SystemAndNet.ReadRegistry("FileDocMicroView");
                 this.CaptionText = "文件管理 - ";
                 switch (str)
                 {
@@ -77,25 +77,25 @@ namespace SeldeNor.Control.Folder
                     case enmDocListView.eLargeIcon:
                         lsvFolders.ListViewItemSorter = null;
                         lsvFolders.View = System.Windows.Forms.View.LargeIcon;
-                        method_2(this.folderProperty_0);
-                        method_3(this.folderProperty_0);
+                        LoadSubFolderIndexTemplates(this.folderProperty_0);
+                        AddLargeIconFolders(this.folderProperty_0);
                         break;
                     case enmDocListView.eGeneralIndex:
                         lsvFolders.Columns.Clear();
                         lsvFolders.Columns.AddRange(this.columnHeader_0);
                         lsvFolders.View = System.Windows.Forms.View.Details;
                         lsvFolders.ListViewItemSorter = new ListViewColumnSorter();
-                        method_2(this.folderProperty_0);
+                        LoadSubFolderIndexTemplates(this.folderProperty_0);
                         AddFolders(this.folderProperty_0);
                         this.CaptionText = "文档管理 - ";
                         break;
                     case enmDocListView.eIndexTemplate:
-                        LoadColumns(this.string_0);
+                        LoadColumns(this.indexTemplateId);
                         lsvFolders.ListViewItemSorter = new ListViewColumnSorter();
                         lsvFolders.View = System.Windows.Forms.View.Details;
-                        method_2(this.folderProperty_0);
+                        LoadSubFolderIndexTemplates(this.folderProperty_0);
                         AddTemplaceFolders(this.folderProperty_0);
-                        this.CaptionText = "文件管理 - " + this.string_1;
+                        this.CaptionText = "文件管理 - " + this.indexTemplateName;
                         break;
                 }
             }
@@ -114,13 +114,13 @@ namespace SeldeNor.Control.Folder
         /// <summary>
         /// 获取子文件夹索引模板
         /// </summary>
-        private void method_2(FolderProperty folderProperty_1)
+        private void LoadSubFolderIndexTemplates(FolderProperty parentFolder)
         {
-            for (int i = 0; (folderProperty_1.SubFoldersCount > 0) && (i < folderProperty_1.SubFoldersCount); i++)
+            for (int i = 0; (parentFolder.SubFoldersCount > 0) && (i < parentFolder.SubFoldersCount); i++)
             {
-                if (folderProperty_1[i].IndexTemplate == null)
+                if (parentFolder[i].IndexTemplate == null)
                 {
-                    folderProperty_1[i].IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(folderProperty_1[i].ID);
+                    parentFolder[i].IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(parentFolder[i].ID);
                 }
             }
         }
@@ -128,32 +128,32 @@ namespace SeldeNor.Control.Folder
        /// <summary>
         /// 加载当前文件夹的子文件夹列表
         /// </summary>
-        private void method_3(FolderProperty folderProperty_1)
+        private void AddLargeIconFolders(FolderProperty parentFolder)
         {
             try
             {
-                if (folderProperty_1.SubFoldersCount > 0)
+                if (parentFolder.SubFoldersCount > 0)
                 {
                     FolderProperty me = null;
-                    for (int j = 0; j < folderProperty_1.SubFoldersCount; j++)
+                    for (int j = 0; j < parentFolder.SubFoldersCount; j++)
                     {
-                        bool flag2 =  folderProperty_1[j].ID == "0";
+                        bool flag2 =  parentFolder[j].ID == "0";
                         if (flag2)
                         {
-                            me = folderProperty_1[j];
+                            me = parentFolder[j];
                         }
                         else
                         {
-                            folderProperty_1[j].PathString = folderProperty_1.PathString;
+                            parentFolder[j].PathString = parentFolder.PathString;
                             int imageIndex = 0;
-                            if (folderProperty_1[j].ObjectType == enmObjectType.eFolder)
+                            if (parentFolder[j].ObjectType == enmObjectType.eFolder)
                             {
                                 imageIndex = 2;
                             }
-                            ListViewItem item3 = new ListViewItem(folderProperty_1[j].Name, imageIndex);
-                            item3.Tag = folderProperty_1[j];
-                            item3.ToolTipText = GetToolTipTemplate(folderProperty_1[j].IndexTemplate);
-                            item3.ForeColor = folderProperty_1[j].Color;
+                            ListViewItem item3 = new ListViewItem(parentFolder[j].Name, imageIndex);
+                            item3.Tag = parentFolder[j];
+                            item3.ToolTipText = GetToolTipTemplate(parentFolder[j].IndexTemplate);
+                            item3.ForeColor = parentFolder[j].Color;
                             lsvFolders.Items.Add(item3);
                         }
                     }

@@ -14,13 +14,13 @@ namespace SeldeNor.Control.Folder
     public partial class CO_FolderListView : BasePane
     {
         private FolderProperty folderProperty_0;                        // 列出其子文件夹的父文件夹
-        private string string_0 = "";                                   // 索引视图的索引模板
-        private string string_1 = "";                                   // 索引视图的标题
+        private string indexTemplateId = "";                            // 索引视图的索引模板
+        private string indexTemplateName = "";                          // 索引视图的标题
         private enmDocListView enmDocListView_0 = enmDocListView.eLargeIcon;
         private ColumnHeader[] columnHeader_0;                          // 常规视图的列
         private Point point_0;                                          // 拖放位置
         private ListViewItem listViewItem_0;                            // 拖放目标项
-        private bool bool_1;                                            // 已开始拖动
+        private bool dragStarted;                                       // 已开始拖动
         private Folder_AfterAdd folder_AfterAdd_0;
         private Folder_DoubleClick folder_DoubleClick_0;
         private Folder_AfterDragDrop folder_AfterDragDrop_0;

@@ -64,11 +64,11 @@ namespace SeldeNor.Control.Folder
             if (viewType == "常规信息" && string.IsNullOrEmpty(viewColHeader) && string.IsNullOrEmpty(viewInfoColumnWidth))
             {
                 viewType = "大图标";
-                string_0 = "";
+                indexTemplateId = "";
             }
             else
             {
-                string_0 = viewColHeader;
+                indexTemplateId = viewColHeader;
             }
             switch (viewType)
             {
@@ -76,7 +76,7 @@ namespace SeldeNor.Control.Folder
                     mnuGeneralInfo.Checked = true;
                     mnuIndexInfo.Checked = false;
                     mnuLargeIcon.Checked = false;
-                    string_1 = viewInfoColumnWidth;
+                    indexTemplateName = viewInfoColumnWidth;
                     break;
 
                 case "IndexTemplateView":
@@ -95,7 +95,7 @@ namespace SeldeNor.Control.Folder
                     mnuGeneralInfo.Checked = false;
                     mnuIndexInfo.Checked = false;
                     mnuLargeIcon.Checked = true;
-                    string_1 = "";
+                    indexTemplateName = "";
                     SystemAndNet.WriteRegistry("FileDocMicroView", "ThumbView");
                     break;
             }

@@ -63,7 +63,7 @@ namespace SeldeNor.Control.Folder
               
             }
 			folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
-			method_1();
+			ShowFolderView();
         }
 
         private void btnSortFolderName_Click(object sender, EventArgs e)
@@ -77,7 +77,7 @@ namespace SeldeNor.Control.Folder
 
             }
             folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
-            method_1();
+            ShowFolderView();
         }
 
         private void btnSortDoczZhiNeng_Click(object sender, EventArgs e)
@@ -90,7 +90,7 @@ namespace SeldeNor.Control.Folder
                 btnSortFolderName.Checked = false;
             }
             folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
-            method_1();
+            ShowFolderView();
         }
 
         private void btnSortNone_Click(object sender, EventArgs e)
@@ -103,7 +103,7 @@ namespace SeldeNor.Control.Folder
             }
             SystemAndNet.WriteRegistry(RegisterItem.FolderSortType, "");
             folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
-            method_1();
+            ShowFolderView();
         }
 
 		private void cMnuFolders_Opening(object sender, CancelEventArgs e)

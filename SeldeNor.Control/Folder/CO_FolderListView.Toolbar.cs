@@ -190,7 +190,7 @@ namespace SeldeNor.Control.Folder
             string pathString = folderProperty_0.PathString;
             folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
             folderProperty_0.PathString = pathString;
-            method_1();
+            ShowFolderView();
         }
 
         private void btnShowType_Click(object sender, EventArgs e)
@@ -207,7 +207,7 @@ namespace SeldeNor.Control.Folder
                     item.Size = new Size(0x98, 0x16);
                     item.Name = allIndexTemplates[i].ID;
                     item.Text = allIndexTemplates[i].Name;
-                    bool flag2 = allIndexTemplates[i].ID == string_0;
+                    bool flag2 = allIndexTemplates[i].ID == indexTemplateId;
                     if (flag2)
                     {
                         item.Checked = true;
@@ -217,7 +217,7 @@ namespace SeldeNor.Control.Folder
                     {
                         item.CheckState = CheckState.Unchecked;
                     }
-                    item.Click += new EventHandler(method_9);
+                    item.Click += new EventHandler(IndexTemplateMenuItem_Click);
                     item.Tag = "IFC";
                     mnuIndexInfo.DropDownItems.Add(item);
                 }

@@ -18,7 +18,7 @@ namespace SeldeNor.Control.Folder
 	public partial class CO_FolderListView : BasePane
 	{
         //设置总索引行
-        private void method_8(FolderProperty folderProperty)
+        private void ShowFolderIndex(FolderProperty folderProperty)
         {
             try
             {
@@ -75,27 +75,27 @@ namespace SeldeNor.Control.Folder
             }
         }
         //切换视图显示方式
-        private void method_9(object sender, EventArgs e)
+        private void IndexTemplateMenuItem_Click(object sender, EventArgs e)
         {
             ToolStripMenuItem item;
             try
             {
                 this.Cursor = Cursors.WaitCursor;    //等待状态
                 item = (ToolStripMenuItem)sender;   //菜单传递过来的参数
-                this.string_0 = item.Name;
-                this.string_1 = item.Text;
+                this.indexTemplateId = item.Name;
+                this.indexTemplateName = item.Text;
                 item.Checked = true;   //没勾选自动勾选
                 SystemAndNet.WriteRegistry("FileDocMicroView", "IndexTemplateView");
-                SystemAndNet.WriteRegistry("FileDocOrderType", this.string_0);
+                SystemAndNet.WriteRegistry("FileDocOrderType", this.indexTemplateId);
                 this.LoadFolderListView();
                 this.mnuLargeIcon.Checked = false;
                 this.mnuIndexInfo.Checked = true;
                 this.mnuGeneralInfo.Checked = false;
                 SystemAndNet.WriteRegistry("FolderListViewShowType", "mnuIndexInfo");
-                this.string_0 = item.Name;   //item.Name = 视图列名为 Name
-                this.string_1 = item.Text;   //item.Text = 视图列名为 详细信息
-                SystemAndNet.WriteRegistry("FolderListViewShowName", this.string_1);
-                SystemAndNet.WriteRegistry("FolderListViewShowType", this.string_0);   //将设置写入注册表
+                this.indexTemplateId = item.Name; //item.Name = 视图列名为 Name
+                this.indexTemplateName = item.Text; //item.Text = 视图列名为 详细信息
+                SystemAndNet.WriteRegistry("FolderListViewShowName", this.indexTemplateName);
+                SystemAndNet.WriteRegistry("FolderListViewShowType", this.indexTemplateId); //将设置写入注册表
             }
             catch (Exception exception)
             {
