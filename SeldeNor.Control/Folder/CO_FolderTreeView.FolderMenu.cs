@@ -19,7 +19,7 @@ namespace SeldeNor.Control.Folder
         /// 加载树节点
         /// </summary>
         /// <param name="treeNode"></param>
-        private void method_4(System.Windows.Forms.TreeNode treeNode)
+        private void LoadChildNodes(System.Windows.Forms.TreeNode treeNode)
         {
             try
             {
@@ -66,7 +66,7 @@ namespace SeldeNor.Control.Folder
                         {
                             node.ForeColor = subFolder.Color;
                         }
-                        if (bool_0 || subFolder.ObjectType != enmObjectType.文档)
+                        if (showFolderDocument || subFolder.ObjectType != enmObjectType.文档)
                         {
                             FolderProperty childFolder = SeldeNor.OperateProxy.FolderAndDocument.FolderProxy.GetFolderProperty(subFolder.ID);
                             childFolder.PathString = subFolder.PathString;
@@ -117,7 +117,7 @@ namespace SeldeNor.Control.Folder
         /// <summary>
         /// 重命名节点
         /// </summary>
-        private void method_5(object sender, EventArgs e)
+        private void RenameNode_Click(object sender, EventArgs e)
         {
             RenameFolder();
         }
@@ -127,7 +127,7 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         /// <param name="nodes">搜索范围</param>
         /// <param name="path">节点路径</param>
-        private TreeNode method_6(TreeNodeCollection nodes, string path)
+        private TreeNode FindNodeByPath(TreeNodeCollection nodes, string path)
         {
             TreeNode result = null;
             if (nodes.Count < 1)
@@ -153,7 +153,7 @@ namespace SeldeNor.Control.Folder
                 {
                     if (restPath != null)
                     {
-                        TreeNode node2 = method_6(nodes[num].Nodes, restPath);
+                        TreeNode node2 = FindNodeByPath(nodes[num].Nodes, restPath);
                         if (node2 != null)
                         {
                             treeNode = node2;

@@ -25,7 +25,7 @@ namespace SeldeNor.Control.Folder
 				FolderProperty selectedFolder = this.SelectedFolder;
 				if (FolderHelper.MoveSubFolder(selectedFolder, out text))
 				{
-					TreeNode treeNode = this.method_6(this.trvFolders.Nodes, text);
+					TreeNode treeNode = this.FindNodeByPath(this.trvFolders.Nodes, text);
 					this.LoadSubFolders(this.trvFolders.SelectedNode.Parent);
 					this.LoadSubFolders(this.trvFolders.Nodes[0]);
 					if (!string.IsNullOrEmpty(text))
@@ -56,7 +56,7 @@ namespace SeldeNor.Control.Folder
 					bool flag3 = flag2;
 					if (flag3)
 					{
-						TreeNode selectedFolderNode = this.method_6(this.trvFolders.Nodes, dlgFolderView.SelectedFolderNode.FullPath);
+						TreeNode selectedFolderNode = this.FindNodeByPath(this.trvFolders.Nodes, dlgFolderView.SelectedFolderNode.FullPath);
 						this.LoadSubFolders(selectedFolderNode);
 					}
 				}

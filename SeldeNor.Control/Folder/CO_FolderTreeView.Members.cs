@@ -11,8 +11,8 @@ namespace SeldeNor.Control.Folder
     /// </summary>
     public partial class CO_FolderTreeView : BasePane
     {
-        private bool bool_0;                                    // 树中显示文档（ShowFolderDocument）
-        private bool bool_1;                                    // 点击上级节点时也重新选中
+        private bool showFolderDocument;                        // 树中显示文档（ShowFolderDocument）
+        private bool reselectOnParentClick;                     // 点击上级节点时也重新选中
         private Folder_AfterDragDrop folder_AfterDragDrop_0;
 
         /// <summary>
@@ -31,7 +31,7 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         private void trvFolders_AfterExpand(object sender, TreeViewEventArgs e)
         {
-            method_4(e.Node);
+            LoadChildNodes(e.Node);
         }
 
         /// <summary>

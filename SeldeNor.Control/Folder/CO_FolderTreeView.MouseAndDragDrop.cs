@@ -66,7 +66,7 @@ namespace SeldeNor.Control.Folder
             {
                 //右鍵
                 tree.SelectedNode = treeNode;
-                method_4(e.Node);
+                LoadChildNodes(e.Node);
             }
             else
             {
@@ -97,7 +97,7 @@ namespace SeldeNor.Control.Folder
                     isParentNode = false;
                 }
 
-                if (!(isParentNode && !bool_1) && trvFolders.SelectedNode != e.Node)
+                if (!(isParentNode && !reselectOnParentClick) && trvFolders.SelectedNode != e.Node)
                 {
                     trvFolders.SelectedNode = e.Node;
                 }

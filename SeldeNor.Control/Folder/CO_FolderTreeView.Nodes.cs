@@ -72,7 +72,7 @@ namespace SeldeNor.Control.Folder
                         {
                             FolderProperty child = folder[i];
                             child.PathString = folder.PathString + @"\" + child.Name;
-                            if (!(this.bool_0 || child.ObjectType != enmObjectType.otDocument))
+                            if (!(this.showFolderDocument || child.ObjectType != enmObjectType.otDocument))
                             {
                                 continue;
                             }

@@ -135,11 +135,11 @@ namespace SeldeNor.Control.Folder
     {
       get
       {
-        return bool_0;
+        return showFolderDocument;
       }
       set
       {
-        bool_0 = value;
+        showFolderDocument = value;
       }
     }
     

@@ -18,7 +18,7 @@ namespace SeldeNor.Control.Folder
             bool blnSelectedNode = trvFolders.SelectedNode != null;
             if (!blnSelectedNode) { return; }
             FolderDocumentProxy.AutoCommitWindowsSaveFolder();
-            if (SelectedFolder.ID != FolderHelper.UnionFolderID) { method_4(trvFolders.SelectedNode); }
+            if (SelectedFolder.ID != FolderHelper.UnionFolderID) { LoadChildNodes(trvFolders.SelectedNode); }
             if (folder_AfterSelect_0 != null) { folder_AfterSelect_0(sender, ce); }
         }
 
@@ -77,7 +77,7 @@ namespace SeldeNor.Control.Folder
                 mnuSortNone.Checked = false;
             }
             SystemAndNet.WriteRegistry("SortWay", mnuSortCreateDate.Checked ? "CreateDate" : "");
-            method_4(trvFolders.SelectedNode);
+            LoadChildNodes(trvFolders.SelectedNode);
         }
 
         private void mnuSortFolderName_Click(object sender, EventArgs e)
@@ -90,7 +90,7 @@ namespace SeldeNor.Control.Folder
                 mnuSortNone.Checked = false;
             }
             SystemAndNet.WriteRegistry("SortWay", mnuSortFolderName.Checked ? "FolderName" : "");
-            method_4(trvFolders.SelectedNode);
+            LoadChildNodes(trvFolders.SelectedNode);
         }
 
         private void mnuSortNone_Click(object sender, EventArgs e)
@@ -103,7 +103,7 @@ namespace SeldeNor.Control.Folder
                 mnuSortDoczZhiNeng.Checked = false;
             }
             SystemAndNet.WriteRegistry("SortWay", mnuSortNone.Checked ? "" : "");
-            method_4(trvFolders.SelectedNode);
+            LoadChildNodes(trvFolders.SelectedNode);
         }
 
         private void mnuSortDoczZhiNeng_Click(object sender, EventArgs e)
@@ -116,7 +116,7 @@ namespace SeldeNor.Control.Folder
                 mnuSortNone.Checked = false;
             }
             SystemAndNet.WriteRegistry("SortWay", mnuSortDoczZhiNeng.Checked ? "DoczZhiNeng" : "");
-            method_4(trvFolders.SelectedNode);
+            LoadChildNodes(trvFolders.SelectedNode);
         }
 
         public void ModifyFolderProperty()
@@ -174,7 +174,7 @@ namespace SeldeNor.Control.Folder
 
         public void ReLoadSelectedFolder()
         {
-            method_4(this.SelectedFolderNode);
+            LoadChildNodes(this.SelectedFolderNode);
         }
 
         public bool SelectSubFolder(FolderProperty folderProperty)

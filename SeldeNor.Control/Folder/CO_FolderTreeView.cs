@@ -79,7 +79,7 @@ namespace SeldeNor.Control.Folder
             this.editable = editable;
             this.rootFolder = FolderProxy.GetFolderProperty(rootFolderId, FolderHelper.GetFolderSortType());
             TreeNode treeNode = new TreeNode(this.rootFolder.Name, 0, 1) { Tag = this.rootFolder, ToolTipText = "医学影像" };
-            this.method_4(treeNode);
+            this.LoadChildNodes(treeNode);
             this.trvFolders.Nodes.Add(treeNode);
             this.trvFolders.SelectedNode = treeNode;
             treeNode.Expand();
@@ -96,7 +96,7 @@ namespace SeldeNor.Control.Folder
             this.manageable = manageable;
             this.rootFolder = FolderProxy.GetFolderProperty(rootFolderId, FolderHelper.GetFolderSortType());
             TreeNode treeNode = new TreeNode(this.rootFolder.Name, 0, 1) { Tag = this.rootFolder, ToolTipText = "医学影像" };
-            this.method_4(treeNode);
+            this.LoadChildNodes(treeNode);
             this.trvFolders.Nodes.Add(treeNode);
             this.trvFolders.SelectedNode = treeNode;
             treeNode.Expand();
