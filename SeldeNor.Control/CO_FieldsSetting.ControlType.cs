@@ -18,9 +18,9 @@ namespace SeldeNor.Control
             try
             {
                 Cursor = Cursors.WaitCursor;
-                bool_1 = false;
+                controlTypeMouseDown = false;
 
-                bool flag = !bool_0 && tvFields.SelectedNode != null;
+                bool flag = !isFieldShown && tvFields.SelectedNode != null;
 
                 if (flag)
                 {

@@ -71,7 +71,7 @@ namespace SeldeNor.Control
             this.gbDBText.Visible = false;
             this.gbDateTime.Visible = false;
             this.gbPro.Enabled = false;
-            this.bool_0 = false;
+            this.isFieldShown = false;
             if (e.Node.Text != "播放顺序")
             {
                 this.tvFields.SelectedNode = e.Node;
@@ -83,7 +83,7 @@ namespace SeldeNor.Control
                 this.ucRegard1.Visible = flag;
                 this.FieldsShow((Fields) e.Node.Tag);
                 this.gbPro.Enabled = true;
-                this.bool_0 = true;
+                this.isFieldShown = true;
             }
             else
             {
@@ -143,7 +143,7 @@ namespace SeldeNor.Control
         private void txtDBCString_TextChanged(object sender, EventArgs e)
         {
             Fields selectedField = this.SelectedField;
-            if ((selectedField != null) && this.bool_0)
+            if ((selectedField != null) && this.isFieldShown)
             {
                 clsDBTextFieldCtrol fieldCtrol = (clsDBTextFieldCtrol) selectedField.FieldCtrol;
                 fieldCtrol.DBConnectionString = this.txtDBCString.Text;
@@ -154,7 +154,7 @@ namespace SeldeNor.Control
         private void txtDBSelectSql_TextChanged(object sender, EventArgs e)
         {
             Fields selectedField = this.SelectedField;
-            if ((selectedField != null) && this.bool_0)
+            if ((selectedField != null) && this.isFieldShown)
             {
                 clsDBTextFieldCtrol fieldCtrol = (clsDBTextFieldCtrol) selectedField.FieldCtrol;
                 fieldCtrol.SelectSql = this.txtDBSelectSql.Text;

@@ -18,7 +18,7 @@ namespace SeldeNor.Control
     public partial class CO_FieldsSetting : UserControl, InterfacLoadData
     {
         #region 字段、属性
-        private bool bool_0, bool_1;               //记录字段列表和字段控件类型的拖动状态
+        private bool isFieldShown, controlTypeMouseDown; //记录字段列表和字段控件类型的拖动状态
         private RadButton btnAddItem;
         private RadButton btnCancle;
         private RadButton btnDeleteItem;
@@ -254,7 +254,7 @@ namespace SeldeNor.Control
         //鼠标按下下拉框选项事件
         private void cmbFieldControlType_MouseDown(object sender, MouseEventArgs e)
         {
-            bool_1 = true;
+            controlTypeMouseDown = true;
         }
 
         //设置日期字段类型

@@ -14,15 +14,15 @@ namespace SeldeNor.Control.Doc
 {
     public class FRM_HTMLProperty : Telerik.WinControls.UI.RadForm
     {
-        private bool bool_0 = false;
+        private bool hasModify = false;
 
-        private bool bool_1 = false;
+        private bool operateSuccess = false;
 
-        private eShowElementCommonProperty eShowElementCommonProperty_0;
+        private eShowElementCommonProperty showType;
 
-        private HTMLDocumentProperty htmldocumentProperty_0;
+        private HTMLDocumentProperty htmlProperty;
 
-        private IContainer icontainer_0;
+        private IContainer components;
 
         private CO_HTMLGerenalProPerty ucHTMLGerenalProperty1;
 
@@ -40,7 +40,7 @@ namespace SeldeNor.Control.Doc
         {
             get
             {
-                return this.bool_0;
+                return this.hasModify;
             }
         }
 
@@ -48,7 +48,7 @@ namespace SeldeNor.Control.Doc
         {
             get
             {
-                return this.htmldocumentProperty_0;
+                return this.htmlProperty;
             }
         }
 
@@ -56,7 +56,7 @@ namespace SeldeNor.Control.Doc
         {
             get
             {
-                return this.bool_1;
+                return this.operateSuccess;
             }
         }
 
@@ -65,28 +65,28 @@ namespace SeldeNor.Control.Doc
             this.InitializeComponent();
         }
 
-        public FRM_HTMLProperty(HTMLDocumentProperty htmldocumentProperty_1, eShowElementCommonProperty eShowElementCommonProperty_1)
+        public FRM_HTMLProperty(HTMLDocumentProperty htmlDocument, eShowElementCommonProperty showType)
         {
             this.InitializeComponent();
-            this.htmldocumentProperty_0 = htmldocumentProperty_1;
-            switch (eShowElementCommonProperty_1)
+            this.htmlProperty = htmlDocument;
+            switch (showType)
             {
                 case eShowElementCommonProperty.eNew:
                     {
                         this.Text = Module1.Cmile_96_E2F0622090<string>(333066645u);
-                        this.htmldocumentProperty_0 = new HTMLDocumentProperty();
-                        this.ucHTMLGerenalProperty1.HTMLProperty = this.htmldocumentProperty_0;
+                        this.htmlProperty = new HTMLDocumentProperty();
+                        this.ucHTMLGerenalProperty1.HTMLProperty = this.htmlProperty;
                         break;
                     }
 
                 case eShowElementCommonProperty.eView:
                     {
-                        this.ucHTMLGerenalProperty1.HTMLProperty = htmldocumentProperty_1;
-                        this.Text = htmldocumentProperty_1.Name + Module1.Cmile_96_E2F0622090<string>(2793211168u);
+                        this.ucHTMLGerenalProperty1.HTMLProperty = htmlDocument;
+                        this.Text = htmlDocument.Name + Module1.Cmile_96_E2F0622090<string>(2793211168u);
                         break;
                     }
             }
-            this.eShowElementCommonProperty_0 = eShowElementCommonProperty_1;
+            this.showType = showType;
         }
 
         private void btnExit_Click(object sender, EventArgs e)
@@ -103,18 +103,18 @@ namespace SeldeNor.Control.Doc
                 returnMessage = null;
                 if (this.ucHTMLGerenalProperty1.CheckInputError())
                 {
-                    this.bool_1 = false;
+                    this.operateSuccess = false;
                     return;
                 }
-                this.htmldocumentProperty_0 = this.ucHTMLGerenalProperty1.HTMLProperty;
-                this.bool_0 = this.ucHTMLGerenalProperty1.HasModify;
-                if (this.htmldocumentProperty_0 == null)
+                this.htmlProperty = this.ucHTMLGerenalProperty1.HTMLProperty;
+                this.hasModify = this.ucHTMLGerenalProperty1.HasModify;
+                if (this.htmlProperty == null)
                 {
                     return;
                 }
-                if (this.eShowElementCommonProperty_0 == eShowElementCommonProperty.eNew)
+                if (this.showType == eShowElementCommonProperty.eNew)
                 {
-                    returnMessage = SeldeNor.OperateProxy.FolderAndDocument.HTMLDocumentProxy.AddHTMLDocumentInfo(this.htmldocumentProperty_0);
+                    returnMessage = SeldeNor.OperateProxy.FolderAndDocument.HTMLDocumentProxy.AddHTMLDocumentInfo(this.htmlProperty);
                     if (!returnMessage.ReturnResult)
                     {
                         MessageBox.Show(returnMessage.Message, Module1.Cmile_96_E65BC236DD<string>(3894860941u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
@@ -123,15 +123,15 @@ namespace SeldeNor.Control.Doc
                 }
                 else
                 {
-                    returnMessage = SeldeNor.OperateProxy.FolderAndDocument.HTMLDocumentProxy.UpdateHTMLDocumentInfo(this.htmldocumentProperty_0);
+                    returnMessage = SeldeNor.OperateProxy.FolderAndDocument.HTMLDocumentProxy.UpdateHTMLDocumentInfo(this.htmlProperty);
                     if (!returnMessage.ReturnResult)
                     {
-                        this.bool_1 = false;
+                        this.operateSuccess = false;
                         MessageBox.Show(returnMessage.Message, Module1.Cmile_96_05D28C916D<string>(702868686u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         return;
                     }
                 }
-                this.bool_1 = true;
+                this.operateSuccess = true;
                 base.Close();
             }
             catch (Exception exception)
@@ -148,9 +148,9 @@ namespace SeldeNor.Control.Doc
 
         protected override void Dispose(bool disposing)
         {
-            if ((!disposing ? false : this.icontainer_0 != null))
+            if ((!disposing ? false : this.components != null))
             {
-                this.icontainer_0.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
