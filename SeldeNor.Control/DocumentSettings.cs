@@ -101,11 +101,11 @@ namespace SeldeNor.Control
 
 
 
-        public static string OpenDocExe(string string_0)
+        public static string OpenDocExe(string extension)
         {
             if (!bInitSettings) InitSettings();
             string exe = "";
-            if (bInitSettings && mFileExtension != null && mFileExtension.ContainsKey(string_0.ToLower())) exe = mFileExtension[string_0.ToLower()].ToString();
+            if (bInitSettings && mFileExtension != null && mFileExtension.ContainsKey(extension.ToLower())) exe = mFileExtension[extension.ToLower()].ToString();
             //未设置打开程序时交给系统：Windows 由外壳按文件类型打开（空），Linux 上 Mono 的外壳打开不转给系统，交给 xdg-open
             return exe == "" && Environment.OSVersion.Platform == PlatformID.Unix ? "xdg-open" : exe;
         }

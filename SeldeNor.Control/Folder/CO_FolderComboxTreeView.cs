@@ -57,14 +57,14 @@ namespace SeldeNor.Control.Folder
         /// 文件夹结构初始化方法
         /// </summary>
         /// <param name="DepartmentID">文件夹放置标识</param>
-        /// <param name="bool_0">是否可编辑</param>
-        public void InitFolderComboxTreeView(string DepartmentID, bool bool_0)
+        /// <param name="editable">是否可编辑</param>
+        public void InitFolderComboxTreeView(string DepartmentID, bool editable)
         {
             this.groupBox1.SuspendLayout();
             this.groupBox1.Controls.Clear();
             this.cboTreeView_1.TabIndex = 0;
             this.cboTreeView_1.TreeImageList = null;
-            this.cboTreeView_1 = new TreeCombo(DepartmentID, bool_0);//初始化窗体
+            this.cboTreeView_1 = new TreeCombo(DepartmentID, editable);//初始化窗体
             this.groupBox1.Controls.Add(cboTreeView_1);//将TreeCombo添加到GroupBox控件
             this.cboTreeView_1.Dock = DockStyle.Fill;
             this.cboTreeView_1.Name = "cboTreeView_1";

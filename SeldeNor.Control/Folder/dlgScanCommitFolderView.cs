@@ -29,10 +29,10 @@ namespace SeldeNor.Control.Folder
             this.InitializeComponent();
         }
 
-        public dlgScanCommitFolderView(string string_0)
+        public dlgScanCommitFolderView(string rootFolderId)
         {
             this.InitializeComponent();
-            this.ucFolderTreeView1 = new CO_FolderTreeView(string_0, true);
+            this.ucFolderTreeView1 = new CO_FolderTreeView(rootFolderId, true);
             this.scMain.Panel2.SuspendLayout();
             this.scMain.Panel2.Controls.Add(this.ucFolderTreeView1);
             this.ucFolderTreeView1.Dock = DockStyle.Fill;
@@ -42,7 +42,7 @@ namespace SeldeNor.Control.Folder
             this.ucFolderTreeView1.TabIndex = 0;
             this.ucFolderTreeView1.ShowOperateMenu = false;
             this.ucFolderTreeView1.ShowFolderDocument = true;
-            this.ucFolderTreeView1.AfterSelect += new Folder_AfterSelect(this.method_0);
+            this.ucFolderTreeView1.AfterSelect += new Folder_AfterSelect(this.ucFolderTreeView1_AfterSelect);
             this.scMain.Panel2.ResumeLayout(false);
             this.btnOK.Enabled = false;
         }
@@ -187,7 +187,7 @@ namespace SeldeNor.Control.Folder
             base.ResumeLayout(false);
         }
 
-        private void method_0(object sender, ElementEventArgs e)
+        private void ucFolderTreeView1_AfterSelect(object sender, ElementEventArgs e)
         {
             this.btnOK.Enabled = e.ElementObject.ObjectType == enmObjectType.File;
         }

@@ -15,11 +15,11 @@ namespace SeldeNor.Control.MyDesktop
 {
     public class FRM_ScheduleDocument : Telerik.WinControls.UI.RadForm
     {
-        private bool bool_0;
+        private bool addSuccess;
         private Telerik.WinControls.UI.RadButton btnSelectDocument;
-        private DocumentProperty documentProperty_0;
+        private DocumentProperty document;
         private Telerik.WinControls.UI.RadDateTimePicker dtPlan;
-        private IContainer icontainer_0;
+        private IContainer components;
         private Telerik.WinControls.UI.RadLabel label1;
         private Telerik.WinControls.UI.RadLabel label3;
         private Telerik.WinControls.UI.RadLabel lblDocName;
@@ -35,13 +35,13 @@ namespace SeldeNor.Control.MyDesktop
 
         private void btnExit_Click(object sender, EventArgs e)
         {
-            bool_0 = false;
+            addSuccess = false;
             base.Close();
         }
 
         private void btnOK_Click(object sender, EventArgs e)
         {
-            if (documentProperty_0 == null)
+            if (document == null)
             {
                 MessageBox.Show(Module1.Cmile_96_E65BC236DD<string>(2459566753u), Module1.Cmile_96_83AAD33E1D<string>(673790983u), MessageBoxButtons.OK, MessageBoxIcon.Hand);
                 return;
@@ -52,9 +52,9 @@ namespace SeldeNor.Control.MyDesktop
             {
                 ScheduleProperty scheduleProperty = new ScheduleProperty {
                     ScheduleType = enmScheduleType.Document,
-                    DocumentID = documentProperty_0.ID
+                    DocumentID = document.ID
                 };
-                scheduleProperty.OpDoc = documentProperty_0;
+                scheduleProperty.OpDoc = document;
                 scheduleProperty.Meno = txtMeno.Text;
                 DateTime time = dtPlan.Value;
                 DateTime time2 = DateTime.Now;
@@ -65,7 +65,7 @@ namespace SeldeNor.Control.MyDesktop
                 }
                 scheduleProperty.PlanDate = dtPlan.Value;
                 returnMessage = ScheduleProxy.AddSchedule(scheduleProperty);
-                bool_0 = returnMessage.ReturnResult;
+                addSuccess = returnMessage.ReturnResult;
                 if (returnMessage.ReturnResult)
                 {
                     base.Close();
@@ -88,8 +88,8 @@ namespace SeldeNor.Control.MyDesktop
             frm_selectDocDlg.ShowDialog(this);
             if (frm_selectDocDlg.SelectedDocument != null)
             {
-                documentProperty_0 = frm_selectDocDlg.SelectedDocument;
-                lblDocName.Text = documentProperty_0.PathString + Module1.Cmile_96_83AAD33E1D<string>(3663069135u) + documentProperty_0.Name + documentProperty_0.DocumentType;
+                document = frm_selectDocDlg.SelectedDocument;
+                lblDocName.Text = document.PathString + Module1.Cmile_96_83AAD33E1D<string>(3663069135u) + document.Name + document.DocumentType;
             }
             frm_selectDocDlg.Dispose();
         }
@@ -98,9 +98,9 @@ namespace SeldeNor.Control.MyDesktop
         {
             if (disposing)
             {
-                if (icontainer_0 != null)
+                if (components != null)
                 {
-                    icontainer_0.Dispose();
+                    components.Dispose();
                 }
             }
             base.Dispose(disposing);
@@ -230,7 +230,7 @@ namespace SeldeNor.Control.MyDesktop
         {
             get
             {
-                return bool_0;
+                return addSuccess;
             }
         }
 
@@ -238,15 +238,15 @@ namespace SeldeNor.Control.MyDesktop
         {
             get
             {
-                return documentProperty_0;
+                return document;
             }
             set
             {
                 btnSelectDocument.Enabled = value == null;
-                documentProperty_0 = value;
-                if (documentProperty_0 != null)
+                document = value;
+                if (document != null)
                 {
-                    lblDocName.Text = documentProperty_0.PathString + Module1.Cmile_96_E2F0622090<string>(930430109u) + documentProperty_0.Name + documentProperty_0.DocumentType;
+                    lblDocName.Text = document.PathString + Module1.Cmile_96_E2F0622090<string>(930430109u) + document.Name + document.DocumentType;
                 }
             }
         }

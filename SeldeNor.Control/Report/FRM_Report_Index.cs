@@ -16,46 +16,46 @@ namespace SeldeNor.Control.Report
 {
     public class FRM_Report_Index : RadForm
     {
-        public FRM_Report_Index(DocumentProperty documentProperty_1)
+        public FRM_Report_Index(DocumentProperty documentProperty)
         {
-            this.documentProperty_0 = documentProperty_1;
+            this.document = documentProperty;
 
             //获取对象的索引模板性质
-            if (this.documentProperty_0.IndexTemplate == null)
+            if (this.document.IndexTemplate == null)
             {
-                this.documentProperty_0.IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(this.documentProperty_0.ID);
+                this.document.IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(this.document.ID);
             }
 
-            if (this.documentProperty_0.IndexTemplate != null)
+            if (this.document.IndexTemplate != null)
             {
-                if (this.documentProperty_0.IndexTemplate.ReportName == IndexTemplateSettings.ReportType_FaWen)
+                if (this.document.IndexTemplate.ReportName == IndexTemplateSettings.ReportType_FaWen)
                 {
                     //发文
-                    this.string_0 = Module1.Cmile_96_05D28C916D<string>(3705485481u) + IndexTemplateSettings.ReportFile_FaWen + Module1.Cmile_96_E65BC236DD<string>(201920919u);
+                    this.reportResource = Module1.Cmile_96_05D28C916D<string>(3705485481u) + IndexTemplateSettings.ReportFile_FaWen + Module1.Cmile_96_E65BC236DD<string>(201920919u);
                 }
-                else if (this.documentProperty_0.IndexTemplate.ReportName == IndexTemplateSettings.ReportType_ShouWen)
+                else if (this.document.IndexTemplate.ReportName == IndexTemplateSettings.ReportType_ShouWen)
                 {
                     //收文
-                    this.string_0 = Module1.Cmile_96_C8DD2DF4E0<string>(3639769476u) + IndexTemplateSettings.ReportFile_ShouWen + Module1.Cmile_96_C8DD2DF4E0<string>(1819065068u);
+                    this.reportResource = Module1.Cmile_96_C8DD2DF4E0<string>(3639769476u) + IndexTemplateSettings.ReportFile_ShouWen + Module1.Cmile_96_C8DD2DF4E0<string>(1819065068u);
                 }
-                else if (this.documentProperty_0.IndexTemplate.ReportName == IndexTemplateSettings.ReportType_GongWenChuLi)
+                else if (this.document.IndexTemplate.ReportName == IndexTemplateSettings.ReportType_GongWenChuLi)
                 {
                     //公文处理
-                    this.string_0 = Module1.Cmile_96_E2F0622090<string>(1377004070u) + IndexTemplateSettings.ReportFile_GongWenChuLi + Module1.Cmile_96_E2F0622090<string>(1607280622u);
+                    this.reportResource = Module1.Cmile_96_E2F0622090<string>(1377004070u) + IndexTemplateSettings.ReportFile_GongWenChuLi + Module1.Cmile_96_E2F0622090<string>(1607280622u);
                 }
                 else
                 {
                     //默认报表模板
-                    this.string_0 = Module1.Cmile_96_E2F0622090<string>(1377004070u) + IndexTemplateSettings.ReportFile_Default + Module1.Cmile_96_05D28C916D<string>(3518580049u);
+                    this.reportResource = Module1.Cmile_96_E2F0622090<string>(1377004070u) + IndexTemplateSettings.ReportFile_Default + Module1.Cmile_96_05D28C916D<string>(3518580049u);
                 }
 
-                this.Text = Module1.Cmile_96_E65BC236DD<string>(3003059850u) + documentProperty_1.Name + Module1.Cmile_96_83AAD33E1D<string>(480665985u);
+                this.Text = Module1.Cmile_96_E65BC236DD<string>(3003059850u) + documentProperty.Name + Module1.Cmile_96_83AAD33E1D<string>(480665985u);
             }
             else
             {
                 //默认报表模板
-                this.string_0 = Module1.Cmile_96_E2F0622090<string>(1377004070u) + IndexTemplateSettings.ReportFile_Default + Module1.Cmile_96_05D28C916D<string>(3518580049u);
-                this.Text = Module1.Cmile_96_E65BC236DD<string>(3003059850u) + documentProperty_1.Name + Module1.Cmile_96_83AAD33E1D<string>(480665985u);
+                this.reportResource = Module1.Cmile_96_E2F0622090<string>(1377004070u) + IndexTemplateSettings.ReportFile_Default + Module1.Cmile_96_05D28C916D<string>(3518580049u);
+                this.Text = Module1.Cmile_96_E65BC236DD<string>(3003059850u) + documentProperty.Name + Module1.Cmile_96_83AAD33E1D<string>(480665985u);
             }
 
             this.InitializeComponent();
@@ -63,9 +63,9 @@ namespace SeldeNor.Control.Report
 
         protected override void Dispose(bool disposing)
         {
-            if (disposing && (this.icontainer_0 != null))
+            if (disposing && (this.components != null))
             {
-                this.icontainer_0.Dispose();
+                this.components.Dispose();
             }
             base.Dispose(disposing);
         }
@@ -77,24 +77,24 @@ namespace SeldeNor.Control.Report
                 this.Cursor = Cursors.WaitCursor;
 
                 //报表
-                List<ReportParameter> list = new List<ReportParameter>(this.documentProperty_0.IndexTemplate.FieldsCount * 2 + 2);
+                List<ReportParameter> list = new List<ReportParameter>(this.document.IndexTemplate.FieldsCount * 2 + 2);
 
-                list.Add(new ReportParameter(Module1.Cmile_96_C8DD2DF4E0<string>(1428087397u), this.documentProperty_0.Name));
-                list.Add(new ReportParameter(Module1.Cmile_96_83AAD33E1D<string>(2230164440u), this.documentProperty_0.IndexTemplate.Name));
+                list.Add(new ReportParameter(Module1.Cmile_96_C8DD2DF4E0<string>(1428087397u), this.document.Name));
+                list.Add(new ReportParameter(Module1.Cmile_96_83AAD33E1D<string>(2230164440u), this.document.IndexTemplate.Name));
 
-                for (int i = 0; i < this.documentProperty_0.IndexTemplate.FieldsCount; i++)
+                for (int i = 0; i < this.document.IndexTemplate.FieldsCount; i++)
                 {
-                    if (this.documentProperty_0.IndexTemplate[i].Value != null)
+                    if (this.document.IndexTemplate[i].Value != null)
                     {
                         //字段名称
-                        list.Add(new ReportParameter(Module1.Cmile_96_83AAD33E1D<string>(2699712540u) + i.ToString(), this.documentProperty_0.IndexTemplate[i].Name));
+                        list.Add(new ReportParameter(Module1.Cmile_96_83AAD33E1D<string>(2699712540u) + i.ToString(), this.document.IndexTemplate[i].Name));
 
                         //字段值
-                        list.Add(new ReportParameter(Module1.Cmile_96_E65BC236DD<string>(1584063401u) + i.ToString(), this.documentProperty_0.IndexTemplate[i].Value.ToString()));
+                        list.Add(new ReportParameter(Module1.Cmile_96_E65BC236DD<string>(1584063401u) + i.ToString(), this.document.IndexTemplate[i].Value.ToString()));
                     }
                 }
 
-                this.reportViewer1.LocalReport.ReportEmbeddedResource = this.string_0;
+                this.reportViewer1.LocalReport.ReportEmbeddedResource = this.reportResource;
                 this.reportViewer1.LocalReport.SetParameters(list.ToArray());
                 this.reportViewer1.RefreshReport();
             }
@@ -146,8 +146,8 @@ namespace SeldeNor.Control.Report
         }
 
         private Microsoft.Reporting.WinForms.ReportViewer reportViewer1;
-        private string string_0 = Module1.Cmile_96_83AAD33E1D<string>(1738002500u);
-        private DocumentProperty documentProperty_0;
-        private System.ComponentModel.IContainer icontainer_0;
+        private string reportResource = Module1.Cmile_96_83AAD33E1D<string>(1738002500u);
+        private DocumentProperty document;
+        private System.ComponentModel.IContainer components;
     }
 }
