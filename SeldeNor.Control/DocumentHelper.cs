@@ -280,18 +280,18 @@ namespace SeldeNor.Control
             }
         }
 
-        public static void OpenScanDocument(DocumentProperty documentProperty_0, bool bool_0)
+        public static void OpenScanDocument(DocumentProperty documentProperty, bool readOnly)
         {
-            if (documentProperty_0 != null)
+            if (documentProperty != null)
             {
                 try
                 {
                     FRM_ScanImageView view = new FRM_ScanImageView();
-                    view.InitForm(documentProperty_0, bool_0);
+                    view.InitForm(documentProperty, readOnly);
                     view.ShowDialog();
                     view.Dispose();
                     view = null;
-                    DocumentProxy.AddDocumentReadNums(documentProperty_0);
+                    DocumentProxy.AddDocumentReadNums(documentProperty);
                 }
                 catch (Exception exception)
                 {
@@ -301,32 +301,32 @@ namespace SeldeNor.Control
             }
         }
 
-        public static ReturnMessage OutputDocument(DocumentProperty documentProperty_0, string string_0)
+        public static ReturnMessage OutputDocument(DocumentProperty documentProperty, string directoryPath)
         {
             ReturnMessage message2;
             ReturnMessage returnMessage = new ReturnMessage();
-            bool flag = documentProperty_0.DocumentType == ".amp";
+            bool flag = documentProperty.DocumentType == ".amp";
             if (flag)
             {
                 SeldeNor.Control.Doc.FRM_ScanImageOutput output = new SeldeNor.Control.Doc.FRM_ScanImageOutput();
-                output.Text = documentProperty_0.FullName + "，" + output.Text;
+                output.Text = documentProperty.FullName + "，" + output.Text;
                 output.ShowDialog();
                 if (output.IsOutputJPG)
                 {
-                    message2 = OutputScanDocument(documentProperty_0, string_0, true);
+                    message2 = OutputScanDocument(documentProperty, directoryPath, true);
                 }
                 else
                 {
-                    message2 = OutputScanDocument(documentProperty_0, string_0, false);
+                    message2 = OutputScanDocument(documentProperty, directoryPath, false);
                 }
                 return message2;
             }
 
-            string str = FileManager.GetDocumentStoreRootPath(documentProperty_0) + FileManager.GetDocumentName(documentProperty_0);
-            string str2 = Path.Combine(string_0, documentProperty_0.Name + documentProperty_0.DocumentType);
+            string str = FileManager.GetDocumentStoreRootPath(documentProperty) + FileManager.GetDocumentName(documentProperty);
+            string str2 = Path.Combine(directoryPath, documentProperty.Name + documentProperty.DocumentType);
             if (File.Exists(str2))
             {
-                if (MessageBox.Show("创建目标文件：\r\r" + documentProperty_0.Name + documentProperty_0.DocumentType + "已存在，要进行覆盖吗？？", "输出电子文件", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
+                if (MessageBox.Show("创建目标文件：\r\r" + documentProperty.Name + documentProperty.DocumentType + "已存在，要进行覆盖吗？？", "输出电子文件", MessageBoxButtons.YesNo, MessageBoxIcon.Asterisk) == DialogResult.No)
                 {
                     returnMessage.ReturnResult = true;
                     return returnMessage;
@@ -335,19 +335,19 @@ namespace SeldeNor.Control
             return FileManager.CopyFile(str, str2);
         }
 
-        public static ReturnMessage OutputDocument_JPG(DocumentProperty documentProperty_0, string string_0)
+        public static ReturnMessage OutputDocument_JPG(DocumentProperty documentProperty, string directoryPath)
         {
             ReturnMessage returnMessage = new ReturnMessage();
             try
             {
-                bool flag = documentProperty_0.DocumentType == ".amp";
+                bool flag = documentProperty.DocumentType == ".amp";
                 if (flag)
                 {
-                    SeldeNor.OperateProxy.ReturnMessage msg = OutputScanDocument(documentProperty_0, string_0, true);
+                    SeldeNor.OperateProxy.ReturnMessage msg = OutputScanDocument(documentProperty, directoryPath, true);
                     return msg;
                 }
-                string documentStoreRootPath = FileManager.GetDocumentStoreRootPath(documentProperty_0) + FileManager.GetDocumentName(documentProperty_0);
-                string outputFileName = Path.Combine(string_0, documentProperty_0.Name + ".jpg");
+                string documentStoreRootPath = FileManager.GetDocumentStoreRootPath(documentProperty) + FileManager.GetDocumentName(documentProperty);
+                string outputFileName = Path.Combine(directoryPath, documentProperty.Name + ".jpg");
                 returnMessage.ReturnResult = ImageProcess.SaveToJpeg(outputFileName, documentStoreRootPath, 90L);
             }
             catch (Exception exception)
@@ -357,7 +357,7 @@ namespace SeldeNor.Control
             return returnMessage;
         }
 
-        public static ReturnMessage OutputDocument_PDF(DocumentProperty documentProperty_0, string string_0)
+        public static ReturnMessage OutputDocument_PDF(DocumentProperty documentProperty, string directoryPath)
         {
             string path = "";
             ReturnMessage message2;
@@ -365,14 +365,14 @@ namespace SeldeNor.Control
             ReturnMessage returnMessage = new ReturnMessage();
             try
             {
-                if (documentProperty_0.DocumentType == ".amp")
+                if (documentProperty.DocumentType == ".amp")
                 {
-                    message2 = OutputScanDocument(documentProperty_0, string_0, false);
+                    message2 = OutputScanDocument(documentProperty, directoryPath, false);
                     return message2;
                 }
-                path = FileManager.GetDocumentStoreRootPath(documentProperty_0) + FileManager.GetDocumentName(documentProperty_0);
+                path = FileManager.GetDocumentStoreRootPath(documentProperty) + FileManager.GetDocumentName(documentProperty);
                 string[] inputFileNames = new string[] { path };
-                string outputFileName = Path.Combine(string_0, documentProperty_0.Name + ".pdf");
+                string outputFileName = Path.Combine(directoryPath, documentProperty.Name + ".pdf");
                 returnMessage.ReturnResult = ImageToPDF.SavePDF(inputFileNames, outputFileName, true, 0x18);
             }
             catch (Exception exception)
@@ -382,35 +382,35 @@ namespace SeldeNor.Control
             return returnMessage;
         }
 
-        public static ReturnMessage OutputScanDocument(DocumentProperty documentProperty_0, string string_0, bool bool_0)
+        public static ReturnMessage OutputScanDocument(DocumentProperty documentProperty, string directoryPath, bool asJpg)
         {
             ReturnMessage message2;
             string path = "";
             ReturnMessage message = new ReturnMessage();
-            bool flag = documentProperty_0.DocumentType == ".amp";
+            bool flag = documentProperty.DocumentType == ".amp";
             if (!flag)
             {
                 message.Message = "当前文档不是扫描文档，无法输出。";
                 message2 = message;
                 return message2;
             }
-            string[] pagesFiles = new string[documentProperty_0.PageCount];
+            string[] pagesFiles = new string[documentProperty.PageCount];
             string scanRootPath = ScanFileManager.DocumentsRootPath;
-            ScanFileManager.DocumentsRootPath = FileManager.GetDocumentStoreRootPath(documentProperty_0);
-            Document document = new Document(documentProperty_0.CurrentVerID);
+            ScanFileManager.DocumentsRootPath = FileManager.GetDocumentStoreRootPath(documentProperty);
+            Document document = new Document(documentProperty.CurrentVerID);
 
             pagesFiles = document.GetPagesPath();
             ScanFileManager.DocumentsRootPath = scanRootPath;
             document = null;
-            if (bool_0)
+            if (asJpg)
             {
                 for (int i = 0; i < pagesFiles.Length; i++)
                 {
-                    path = Path.Combine(string_0, documentProperty_0.Name + "_" + (i + 1) + ".jpg");
+                    path = Path.Combine(directoryPath, documentProperty.Name + "_" + (i + 1) + ".jpg");
                     message = FileManager.CopyFile(pagesFiles[i], path);
                     if (!message.ReturnResult)
                     {
-                        FileManager.DeleteFolder(Path.Combine(string_0, documentProperty_0.Name));
+                        FileManager.DeleteFolder(Path.Combine(directoryPath, documentProperty.Name));
                         break;
                     }
                 }
@@ -418,7 +418,7 @@ namespace SeldeNor.Control
             }
             else
             {
-                string outputFileName = Path.Combine(string_0, documentProperty_0.Name + ".pdf");
+                string outputFileName = Path.Combine(directoryPath, documentProperty.Name + ".pdf");
                 message.ReturnResult = ImageToPDF.SavePDF(pagesFiles, outputFileName, true, 90);
                 if (!message.ReturnResult)
                 {
