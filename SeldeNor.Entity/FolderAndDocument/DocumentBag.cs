@@ -6,13 +6,13 @@ namespace SeldeNor.Entity.FolderAndDocument
     public class DocumentBag : ElementObject
     {
         //文档属性列表...................................................................
-        private DocumentPropertyList documentPropertyList_0;
+        private DocumentPropertyList documents;
 
         //文档包类型.....................................................................
-        private enmDocumentBagType enmDocumentBagType_0;
+        private enmDocumentBagType docBagType;
 
         //系统过滤..........................................................
-        private string string_0=""; //为系统级的过滤，用户添加的过滤不包括在这里
+        private string systemSql=""; //为系统级的过滤，用户添加的过滤不包括在这里
                                     //过滤语句 where 部分除去
                                     //如 userid like "%recv%" or  userid like "%sent%" or userid like "%trash%"
                                     //如文档类型
@@ -21,15 +21,15 @@ namespace SeldeNor.Entity.FolderAndDocument
         //系统过滤属性...................................................................
         public string SystemSQL
         {
-            get { return string_0; }
+            get { return systemSql; }
 
         }
 
         //文档包类型属性.................................................................
         public enmDocumentBagType DocBagType
         {
-            get { return enmDocumentBagType_0; }
-            set { enmDocumentBagType_0 = value; }
+            get { return docBagType; }
+            set { docBagType = value; }
         }
 
         //构造方法一.....................................................................
@@ -39,35 +39,35 @@ namespace SeldeNor.Entity.FolderAndDocument
         }
 
         //构造方法二.....................................................................
-        public DocumentBag(string string_1)
+        public DocumentBag(string id)
         {
-            this.sID = string_1;
+            this.sID = id;
             this.eObjectType = enmObjectType.eDocumentBag;
         }
 
         //构造方法三.....................................................................
-        public DocumentBag(string string_1, string string_2, string string_3, string string_4, enmDocumentBagType enmDocumentBagType_1,
-            string string_5)
+        public DocumentBag(string id, string name, string memo, string createUser, enmDocumentBagType docBagType,
+            string systemSql)
         {
-            this.sID = string_1;
-            this.sName = string_2;
-            this.sMeno = string_3;
-            this.sCreateUser = string_4;
-            this.enmDocumentBagType_0 = enmDocumentBagType_1;
+            this.sID = id;
+            this.sName = name;
+            this.sMeno = memo;
+            this.sCreateUser = createUser;
+            this.docBagType = docBagType;
             this.eObjectType = enmObjectType.eDocumentBag;
-            this.string_0 = string_5;
+            this.systemSql = systemSql;
         }
 
         //方法：添加一个文档......................................................................................
-        public bool AddDocument(DocumentProperty documentProperty_0)
+        public bool AddDocument(DocumentProperty document)
         {
             bool b = false;
 
-            if (this.documentPropertyList_0 == null)
+            if (this.documents == null)
             {
-                this.documentPropertyList_0 = new DocumentPropertyList(100);
+                this.documents = new DocumentPropertyList(100);
             }
-            this.documentPropertyList_0.AddDocument(documentProperty_0);
+            this.documents.AddDocument(document);
             b = true;
 
             return b;
@@ -75,18 +75,18 @@ namespace SeldeNor.Entity.FolderAndDocument
         }
 
         //方法：检查包中是否存在指定的文档...........................................................
-        public bool IsExistDocument(DocumentProperty documentProperty_0)
+        public bool IsExistDocument(DocumentProperty document)
         {
             bool reval = false;
 
-            bool bln_1 = this.documentPropertyList_0 == null;
+            bool bln_1 = this.documents == null;
             if (bln_1)
             {
                 reval = false;
             }
             else
             {
-                reval = this.documentPropertyList_0.IsExistDocument(documentProperty_0);
+                reval = this.documents.IsExistDocument(document);
             }
             return reval;
         }
@@ -94,9 +94,9 @@ namespace SeldeNor.Entity.FolderAndDocument
         //方法：清空包中的文档.................................................
         public void RemoveAllDocuments()
         {
-            if (this.documentPropertyList_0 != null)
+            if (this.documents != null)
             {
-                this.documentPropertyList_0 = null;
+                this.documents = null;
             }
         }
 
@@ -107,13 +107,13 @@ namespace SeldeNor.Entity.FolderAndDocument
             {
                 int iCount;
 
-                if (this.documentPropertyList_0 == null)
+                if (this.documents == null)
                 {
                     iCount = 0;
                 }
                 else
                 {
-                    iCount = this.documentPropertyList_0.Length;
+                    iCount = this.documents.Length;
                 }
 
                 return iCount;
@@ -121,22 +121,22 @@ namespace SeldeNor.Entity.FolderAndDocument
         }
 
         //属性：通过索引访问包中的文档信息....................
-        public DocumentProperty this[int int_0]
+        public DocumentProperty this[int index]
         {
             get
             {
-                return this.documentPropertyList_0[int_0];
+                return this.documents[index];
             }
         }
 
         //方法：从文档包类中删除指定的文档信息
-        public bool RemoveDocument(DocumentProperty documentProperty_0)
+        public bool RemoveDocument(DocumentProperty document)
         {
             bool bln_ret;
 
-            if (this.documentPropertyList_0 != null)
+            if (this.documents != null)
             {
-                bln_ret = this.documentPropertyList_0.RemoveDocument(documentProperty_0);
+                bln_ret = this.documents.RemoveDocument(document);
             }
             else
             {

@@ -6,18 +6,18 @@ namespace SeldeNor.Entity.FolderAndDocument
     public class DocumentPropertyList
     {
         //私有字段：文档列表............................
-        private ArrayList arrayList_0;
+        private ArrayList documents;
 
         //构造方法：文档列表......................
-        public DocumentPropertyList(int int_0)
+        public DocumentPropertyList(int capacity)
         {
-            this.arrayList_0 = new ArrayList(int_0);
+            this.documents = new ArrayList(capacity);
         }
 
         //方法：向列表中添加一个公文对像.......................................................................
-        public bool AddDocument(DocumentProperty documentProperty_0)
+        public bool AddDocument(DocumentProperty document)
         {
-            this.arrayList_0.Add(documentProperty_0);
+            this.documents.Add(document);
             return true;
         }
 
@@ -26,30 +26,30 @@ namespace SeldeNor.Entity.FolderAndDocument
         {
             //排序功能重载。
             //i=3,则对列表记录中 记录类型自定义的进行优先排序
-            if (arrayList_0 == null) return;
+            if (documents == null) return;
             bool bln_System = (i == 3); 
             if (bln_System)
             {
                 //为相应的字段赋与相应的值，在排序时就可以按该值用相应的方法排序。
-                foreach (DocumentProperty property in arrayList_0)
+                foreach (DocumentProperty property in documents)
                 {
                     property.ZhiNengName = property.Name.Replace("个", "27").Replace("公", "9")
                         .Replace("其", "22").Replace("份", "29").Replace("信", "31").Replace("告", "6")
                         .Replace("外", "24").Replace("签", "5").Replace("外", "24").Replace("出", "8");
                 }
-                arrayList_0.Sort(dColor, arrayList_0.Count - dColor, new DocumentPropertyPaiXu_ZhiNeng()); //优先根据叶子文件夹排序 
+                documents.Sort(dColor, documents.Count - dColor, new DocumentPropertyPaiXu_ZhiNeng()); //优先根据叶子文件夹排序 
             }
 
-            arrayList_0.Sort(dColor, arrayList_0.Count - dColor, new DocumentPropertyPaiXu());  //再根据文档状态排序
+            documents.Sort(dColor, documents.Count - dColor, new DocumentPropertyPaiXu());      //再根据文档状态排序
 
         }
 
         //方法：检查文档是否存在.................................................................................
-        public bool IsExistDocument(DocumentProperty documentProperty_0)
+        public bool IsExistDocument(DocumentProperty document)
         {
             bool bln_ret = false;
 
-            bool bln_exist = this.arrayList_0.IndexOf(documentProperty_0) == -1;
+            bool bln_exist = this.documents.IndexOf(document) == -1;
             if (bln_exist)
             {
                 bln_ret = false;
@@ -63,12 +63,12 @@ namespace SeldeNor.Entity.FolderAndDocument
         }
 
         //方法：从文档列表中删除指定的文档..............................
-        public bool RemoveDocument(DocumentProperty documentProperty_0)
+        public bool RemoveDocument(DocumentProperty document)
         {
             bool bln_ret;
 
             //数组移除指定的对像
-            this.arrayList_0.Remove(documentProperty_0);
+            this.documents.Remove(document);
 
             bln_ret = true;
 
@@ -76,12 +76,12 @@ namespace SeldeNor.Entity.FolderAndDocument
         }
 
         //方法：从文档列表中删除指定的文档..................................
-        public bool RemoveDocument(string string_0)
+        public bool RemoveDocument(string id)
         {
             bool bln_ret;
 
             //数组移除指定的对像
-            DocumentProperty doc = this[string_0];
+            DocumentProperty doc = this[id];
             bool bln_exist = doc == null;
 
             if (bln_exist)
@@ -90,7 +90,7 @@ namespace SeldeNor.Entity.FolderAndDocument
             }
             else
             {
-                this.arrayList_0.Remove(doc);
+                this.documents.Remove(doc);
                 bln_ret = true;
             }
 
@@ -98,13 +98,13 @@ namespace SeldeNor.Entity.FolderAndDocument
         }
 
         //属性：通过编号访问某指定的文档信息.................................
-        public DocumentProperty this[string string_0]
+        public DocumentProperty this[string id]
         {
             get
             {
-                foreach (DocumentProperty systemPropertyN in this.arrayList_0)
+                foreach (DocumentProperty systemPropertyN in this.documents)
                 {
-                    if (systemPropertyN.ID == string_0)
+                    if (systemPropertyN.ID == id)
                     {
                         return systemPropertyN;
                     }
@@ -115,11 +115,11 @@ namespace SeldeNor.Entity.FolderAndDocument
 
 
         //属性：通过索引访问列表中的文档..................
-        public DocumentProperty this[int int_0]
+        public DocumentProperty this[int index]
         {
             get
             {
-                return (DocumentProperty)this.arrayList_0[int_0];
+                return (DocumentProperty)this.documents[index];
             }
         }
 
@@ -128,7 +128,7 @@ namespace SeldeNor.Entity.FolderAndDocument
         {
             get
             {
-                return this.arrayList_0.Count;
+                return this.documents.Count;
             }
         }
     }
