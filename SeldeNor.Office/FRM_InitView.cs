@@ -17,7 +17,7 @@ namespace SeldeNor.Office
     //UI初始化View
     public class FRM_InitView : Form
     {
-        private IContainer icontainer_0;
+        private IContainer components;
         private Label lblCopyright;
         public Label lblInitInfo;
         private Label lblVersion;
@@ -220,13 +220,13 @@ namespace SeldeNor.Office
                 return "";
             }
         }
-        protected override void Dispose(bool bool_0)
+        protected override void Dispose(bool disposing)
         {
-            if (bool_0 && icontainer_0 != null)
+            if (disposing && components != null)
             {
-                icontainer_0.Dispose();
+                components.Dispose();
             }
-            base.Dispose(bool_0);
+            base.Dispose(disposing);
         }
 
         private void FRM_InitView_Shown(object sender, EventArgs e)

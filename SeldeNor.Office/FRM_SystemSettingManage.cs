@@ -33,14 +33,14 @@ namespace SeldeNor.Office
         /// <summary>
         /// 释放资源
         /// </summary>
-        /// <param name="bool_0">释放资源标识</param>
-        protected override void Dispose(bool bool_0)
+        /// <param name="disposing">释放资源标识</param>
+        protected override void Dispose(bool disposing)
         {
-            if (bool_0 && (this.icontainer_0 != null))
+            if (disposing && (this.components != null))
             {
-                this.icontainer_0.Dispose();
+                this.components.Dispose();
             }
-            base.Dispose(bool_0);
+            base.Dispose(disposing);
         }
         #endregion
 
@@ -331,7 +331,7 @@ namespace SeldeNor.Office
         #endregion
 
         #region 成员变量
-        private System.ComponentModel.IContainer icontainer_0;
+        private System.ComponentModel.IContainer components;
         private Telerik.WinControls.UI.RadStatusStrip tsState;
         private Telerik.WinControls.UI.RadLabelElement tspLoadSelectElement;
         private Telerik.WinControls.UI.RadPageView tabMain;

@@ -12,7 +12,7 @@ namespace SeldeNor.Control.Report
 {
 	public class CO_SystemReport : UserControl
 	{
-		private IContainer icontainer_0;
+		private IContainer components;
 
 		private RadPageView tabMain;
 
@@ -35,9 +35,9 @@ namespace SeldeNor.Control.Report
 
 		protected override void Dispose(bool disposing)
 		{
-			if (disposing && icontainer_0 != null)
+			if (disposing && components != null)
 			{
-				icontainer_0.Dispose();
+				components.Dispose();
 			}
 			base.Dispose(disposing);
 		}

@@ -15,7 +15,7 @@ namespace SeldeNor.AppSetings
     {
         private RadButton btnExit;
         private RadButton btnOK;
-        private IContainer icontainer_0;
+        private IContainer components;
         private RadLabel label1;
         private RadLabel label2;
         private RadLabel label3;
@@ -78,13 +78,13 @@ namespace SeldeNor.AppSetings
             base.Close();
         }
 
-        protected override void Dispose(bool bool_0)
+        protected override void Dispose(bool disposing)
         {
-            if (bool_0 && (this.icontainer_0 != null))
+            if (disposing && (this.components != null))
             {
-                this.icontainer_0.Dispose();
+                this.components.Dispose();
             }
-            base.Dispose(bool_0);
+            base.Dispose(disposing);
         }
 
         private void InitializeComponent()
