@@ -34,13 +34,13 @@ namespace SeldeNor.Office.TelneDex
             catch { }
         }
         //写入摘要.
-        public static void WriteDocumentAbstract(string string_0, string string_1)
+        public static void WriteDocumentAbstract(string fileName, string text)
         {
             try
             {
-                using (StreamWriter streamWriter = new StreamWriter(string_0, false))
+                using (StreamWriter streamWriter = new StreamWriter(fileName, false))
                 {
-                    streamWriter.Write(string_1);
+                    streamWriter.Write(text);
                     streamWriter.Flush();
                     streamWriter.Close();
                 }

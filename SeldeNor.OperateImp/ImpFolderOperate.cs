@@ -225,7 +225,7 @@ namespace SeldeNor.OperateImp
         #region 获得同级目录文档数量最大ID
         private int GetMaxOrderNumber(int level)
         {
-            int result_1;
+            int orderNumber;
             StringBuilder stringBuilder;
             object obj;
             stringBuilder = new StringBuilder(150);
@@ -234,13 +234,13 @@ namespace SeldeNor.OperateImp
             obj = impDataBase.ExecuteScalar(strIDList);
             if (obj != null)
             {
-                result_1 = (Convert.ToInt32(obj)) + 1;
+                orderNumber = (Convert.ToInt32(obj)) + 1;
             }
             else
             {
-                result_1 = 0;
+                orderNumber = 0;
             }
-            return result_1;
+            return orderNumber;
         }
         #endregion
         #region 更新排序编号

@@ -14,7 +14,7 @@ namespace SeldeNor.OperateImp
         /// <summary>
         /// 数据访问对象
         /// </summary>
-        private ImpDataBase impDataBase_0 = new ImpDataBase();
+        private ImpDataBase impDataBase = new ImpDataBase();
 
         #endregion
 
@@ -23,31 +23,31 @@ namespace SeldeNor.OperateImp
         /// <summary>
         /// 用户登录系统
         /// </summary>
-        /// <param name="string_0">用户登录名</param>
-        /// <param name="string_1">用户登录密码</param>
+        /// <param name="userName">用户登录名</param>
+        /// <param name="password">用户登录密码</param>
         /// <returns>返回以登录用户信息的用户实例</returns>
-        public User LogonSystem(string string_0, string string_1)
+        public User LogonSystem(string userName, string password)
         {
-            OleDbDataReader oleDbDataReader_0 = null;
-            User user_0 = null;
+            OleDbDataReader reader = null;
+            User user = null;
             try
             {
                 string strSql = @"Select * from COR_USER where NAME =@NAME and PASSWORD =@PASSWORD ";
                 OleDbParameter[] oleDbParameters =
                     new OleDbParameter[]
                     {
-                        new OleDbParameter("@NAME", string_0), new OleDbParameter("@PASSWORD", string_1)
+                        new OleDbParameter("@NAME", userName), new OleDbParameter("@PASSWORD", password)
                     };
                 //执行sql语句
-                oleDbDataReader_0 = impDataBase_0.ExecuteReader(strSql, oleDbParameters);
-                if (oleDbDataReader_0 != null)
+                reader = impDataBase.ExecuteReader(strSql, oleDbParameters);
+                if (reader != null)
                 {
-                    if (oleDbDataReader_0.Read())
+                    if (reader.Read())
                     {
                         //登录成功
-                        user_0 = new User(oleDbDataReader_0["ID"].ToString());
-                        user_0.Name = oleDbDataReader_0["NAME"].ToString();
-                        user_0.Description = oleDbDataReader_0["DESCRIPTION"].ToString();
+                        user = new User(reader["ID"].ToString());
+                        user.Name = reader["NAME"].ToString();
+                        user.Description = reader["DESCRIPTION"].ToString();
                     }
                     else
                     {
@@ -65,21 +65,21 @@ namespace SeldeNor.OperateImp
             }
             finally
             {
-                if (oleDbDataReader_0 != null)
+                if (reader != null)
                 {
-                    oleDbDataReader_0.Close();
-                    oleDbDataReader_0.Dispose();
+                    reader.Close();
+                    reader.Dispose();
                 }
             }
-            return user_0;
+            return user;
         }
 
         /// <summary>
         /// 用户退出系统
         /// </summary>
-        /// <param name="string_0">退出系统的用户名</param>
+        /// <param name="userName">退出系统的用户名</param>
         /// <returns>退出系统成功返回True;失败返回False</returns>
-        public bool LogoutSystem(string string_0)
+        public bool LogoutSystem(string userName)
         {
             throw new Exception(@"独立模式没有帐号验证");
         }
@@ -87,9 +87,9 @@ namespace SeldeNor.OperateImp
         /// <summary>
         /// 修改用户详细信息
         /// </summary>
-        /// <param name="user_0">需要修改的用户</param>
+        /// <param name="user">需要修改的用户</param>
         /// <returns>成功修改返回true；不成功智能False</returns>
-        public bool UpdateUserInfo(User user_0)
+        public bool UpdateUserInfo(User user)
         {
             bool retValue = false;
             string strSql =
@@ -97,10 +97,10 @@ namespace SeldeNor.OperateImp
             OleDbParameter[] oleDbParameters =
                 new OleDbParameter[]
                 {
-                    new OleDbParameter("@NAME", user_0.Name), new OleDbParameter("@PASSWORD", user_0.Password),
-                    new OleDbParameter("@DESCRIPTION", user_0.Description), new OleDbParameter("@ID", user_0.ID)
+                    new OleDbParameter("@NAME", user.Name), new OleDbParameter("@PASSWORD", user.Password),
+                    new OleDbParameter("@DESCRIPTION", user.Description), new OleDbParameter("@ID", user.ID)
                 };
-            retValue = impDataBase_0.ExecuteUpdateSql(strSql, oleDbParameters);
+            retValue = impDataBase.ExecuteUpdateSql(strSql, oleDbParameters);
             return retValue;
         }
 
