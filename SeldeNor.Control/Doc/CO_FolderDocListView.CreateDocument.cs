@@ -54,10 +54,10 @@ namespace SeldeNor.Control.Doc
                     DocumentProperty _newDocument = new DocumentProperty();
                     _newDocument.Name = frm.NewName;
                     _newDocument.Title = _newDocument.Name;
-                    _newDocument.PathString = folderDocumentProperty_0.PathString;
-                    _newDocument.ParentID = folderDocumentProperty_0.ID;
+                    _newDocument.PathString = parentFolder.PathString;
+                    _newDocument.ParentID = parentFolder.ID;
                     _newDocument.ModifyType = enmObjectModifyType.eAdd;
-                    if (enmDocListView_0 == enmDocListView.eIndexTemplate)
+                    if (listViewMode == enmDocListView.eIndexTemplate)
                         _newDocument.IndexTemplate = IndexTemplateProxy.GetIndexTemplate(indexTemplateId);
 
                     if (sender.Tag == null)
@@ -84,10 +84,10 @@ namespace SeldeNor.Control.Doc
                     if (_result)
                     {
                         AddDocumentToList(_newDocument);
-                        bool _hasEvent = document_AfterAdd_0 != null;
+                        bool _hasEvent = afterAdd != null;
                         if (_hasEvent)
                         {
-                            document_AfterAdd_0();
+                            afterAdd();
                         }
                     }
                     else

@@ -23,17 +23,17 @@ namespace SeldeNor.Control.Doc
     /// </summary>
     public partial class CO_FolderDocListView : BasePane
     {
-        private FolderDocumentProperty folderDocumentProperty_0;        // 列出其文档的文件夹
-        private List<ListViewItem> list_0;                              // 加载时先放入的列表项
-        private ImageList imageList_0;                                  // 大图标视图的缩略图
-        private enmDocListView enmDocListView_0 = enmDocListView.eLargeIcon;
+        private FolderDocumentProperty parentFolder;                    // 列出其文档的文件夹
+        private List<ListViewItem> loadingItems;                        // 加载时先放入的列表项
+        private ImageList thumbnailImages;                              // 大图标视图的缩略图
+        private enmDocListView listViewMode = enmDocListView.eLargeIcon;
         private string indexTemplateId = "";                            // 索引视图的索引模板
         private string indexTemplateName = "";                          // 索引视图的标题
-        private ColumnHeader[] columnHeader_0;                          // 常规视图的列
+        private ColumnHeader[] generalColumns;                          // 常规视图的列
         private bool isSelectDocDlgMode;                                // 选择文档对话框模式
-        private Document_AfterAdd document_AfterAdd_0;
-        private Document_AfterDelete document_AfterDelete_0;
-        private Document_AfterSelect document_AfterSelect_0;
+        private Document_AfterAdd afterAdd;
+        private Document_AfterDelete afterDelete;
+        private Document_AfterSelect afterSelect;
 
         public CO_FolderDocListView()
         {
@@ -47,8 +47,8 @@ namespace SeldeNor.Control.Doc
         /// </summary>
         public event Document_AfterAdd AfterAdd
         {
-            add { document_AfterAdd_0 += value; }
-            remove { document_AfterAdd_0 -= value; }
+            add { afterAdd += value; }
+            remove { afterAdd -= value; }
         }
 
         /// <summary>
@@ -56,8 +56,8 @@ namespace SeldeNor.Control.Doc
         /// </summary>
         public event Document_AfterDelete AfterDelete
         {
-            add { document_AfterDelete_0 += value; }
-            remove { document_AfterDelete_0 -= value; }
+            add { afterDelete += value; }
+            remove { afterDelete -= value; }
         }
 
         /// <summary>
@@ -65,8 +65,8 @@ namespace SeldeNor.Control.Doc
         /// </summary>
         public event Document_AfterSelect AfterSelect
         {
-            add { document_AfterSelect_0 += value; }
-            remove { document_AfterSelect_0 -= value; }
+            add { afterSelect += value; }
+            remove { afterSelect -= value; }
         }
 
         #endregion
@@ -78,11 +78,11 @@ namespace SeldeNor.Control.Doc
         /// </summary>
         public FolderDocumentProperty ParentFolder
         {
-            get { return folderDocumentProperty_0; }
+            get { return parentFolder; }
             set
             {
-                folderDocumentProperty_0 = value;
-                if (folderDocumentProperty_0 != null)
+                parentFolder = value;
+                if (parentFolder != null)
                 {
                     LoadDocumentList();
                 }
@@ -157,7 +157,7 @@ namespace SeldeNor.Control.Doc
         /// </summary>
         public ColumnHeader[] ViewColumnHeader
         {
-            set { columnHeader_0 = value; }
+            set { generalColumns = value; }
         }
 
         #endregion
@@ -201,7 +201,7 @@ namespace SeldeNor.Control.Doc
         /// </summary>
         public void RefreshDocumentList()
         {
-            if (folderDocumentProperty_0 != null)
+            if (parentFolder != null)
             {
                 LoadDocumentList();
             }
@@ -255,12 +255,12 @@ namespace SeldeNor.Control.Doc
             for (int i = 0; i < folder.DocumentsCount; i++)
             {
                 DocumentProperty document = folder[i];
-                ListViewItem item = new ListViewItem(GetDocumentDisplayName(document), GeneralFunction.GetDocSmallListIconIndex(ref imageList_1, document.DocumentType));
+                ListViewItem item = new ListViewItem(GetDocumentDisplayName(document), GeneralFunction.GetDocSmallListIconIndex(ref smallImageList, document.DocumentType));
                 item.Tag = document;
                 item.ForeColor = document.Color;
-                for (int j = 1; columnHeader_0 != null && j < columnHeader_0.Length; j++)
+                for (int j = 1; generalColumns != null && j < generalColumns.Length; j++)
                 {
-                    string columnName = columnHeader_0[j].Name.ToUpper();
+                    string columnName = generalColumns[j].Name.ToUpper();
                     if (columnName == TableField.TITLE.ToUpper())
                     {
                         item.SubItems.Add(document.Title);
@@ -282,7 +282,7 @@ namespace SeldeNor.Control.Doc
                         item.SubItems.Add("");
                     }
                 }
-                list_0.Add(item);
+                loadingItems.Add(item);
             }
         }
 
@@ -298,14 +298,14 @@ namespace SeldeNor.Control.Doc
                 {
                     continue;
                 }
-                ListViewItem item = new ListViewItem(GetDocumentDisplayName(document), GeneralFunction.GetDocSmallListIconIndex(ref imageList_1, document.DocumentType));
+                ListViewItem item = new ListViewItem(GetDocumentDisplayName(document), GeneralFunction.GetDocSmallListIconIndex(ref smallImageList, document.DocumentType));
                 item.Tag = document;
                 item.ForeColor = document.Color;
                 for (int j = 0; j < document.IndexTemplate.FieldsCount; j++)
                 {
                     item.SubItems.Add(document.IndexTemplate[j].Value.ToString());
                 }
-                list_0.Add(item);
+                loadingItems.Add(item);
             }
         }
 
@@ -328,9 +328,9 @@ namespace SeldeNor.Control.Doc
         /// </summary>
         private void AddDocumentToList(DocumentProperty document)
         {
-            folderDocumentProperty_0.AddDocument(document);
-            int imageIndex = GeneralFunction.GetDocSmallListIconIndex(ref imageList_1, document.DocumentType);
-            if (lsvDocument.View == View.LargeIcon && imageList_0 != null)
+            parentFolder.AddDocument(document);
+            int imageIndex = GeneralFunction.GetDocSmallListIconIndex(ref smallImageList, document.DocumentType);
+            if (lsvDocument.View == View.LargeIcon && thumbnailImages != null)
             {
                 Image image = DocumentHelper.GetThumbnailImageForDoc(document);
                 imageIndex = image != null ? AddThumbnail(ref image) : 0;
@@ -350,16 +350,16 @@ namespace SeldeNor.Control.Doc
         /// </summary>
         private void FullFolderProperty()
         {
-            if (folderDocumentProperty_0 == null)
+            if (parentFolder == null)
             {
                 return;
             }
-            txtFolderInfo.Text = "名称：" + folderDocumentProperty_0.Name
-                + "\r\n路径：" + folderDocumentProperty_0.PathString
-                + "\r\n创建日期：" + folderDocumentProperty_0.CreateDate.ToString(GeneralSettings.DateTimeFormat)
-                + "\r\n文档数：" + folderDocumentProperty_0.DocumentsCount
-                + "\r\n描述：" + folderDocumentProperty_0.Description;
-            ShowFolderIndex(folderDocumentProperty_0);
+            txtFolderInfo.Text = "名称：" + parentFolder.Name
+                + "\r\n路径：" + parentFolder.PathString
+                + "\r\n创建日期：" + parentFolder.CreateDate.ToString(GeneralSettings.DateTimeFormat)
+                + "\r\n文档数：" + parentFolder.DocumentsCount
+                + "\r\n描述：" + parentFolder.Description;
+            ShowFolderIndex(parentFolder);
         }
 
         /// <summary>
@@ -377,7 +377,7 @@ namespace SeldeNor.Control.Doc
                 + "\r\n类型：" + document.DocumentType
                 + "\r\n大小：" + document.Size
                 + "\r\n创建日期：" + document.CreateDate.ToString(GeneralSettings.DateTimeFormat)
-                + "\r\n位置：" + folderDocumentProperty_0.PathString;
+                + "\r\n位置：" + parentFolder.PathString;
             ShowDocumentIndex();
             ShowDocumentAbstract();
         }
@@ -436,11 +436,11 @@ namespace SeldeNor.Control.Doc
         /// </summary>
         public void AddDocument()
         {
-            if (folderDocumentProperty_0 == null || openFileDialog_1.ShowDialog() != DialogResult.OK)
+            if (parentFolder == null || importFileDialog.ShowDialog() != DialogResult.OK)
             {
                 return;
             }
-            foreach (string fileName in openFileDialog_1.FileNames)
+            foreach (string fileName in importFileDialog.FileNames)
             {
                 AddDocument(fileName);
             }
@@ -468,19 +468,19 @@ namespace SeldeNor.Control.Doc
                 foreach (ListViewItem item in items)
                 {
                     DocumentProperty document = (DocumentProperty)item.Tag;
-                    ReturnMessage returnMessage = FolderDocumentProxy.DeleteDocument(document, folderDocumentProperty_0);
+                    ReturnMessage returnMessage = FolderDocumentProxy.DeleteDocument(document, parentFolder);
                     if (!returnMessage.ReturnResult)
                     {
                         MessageBox.Show(returnMessage.Message, "删除文档", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                         continue;
                     }
-                    folderDocumentProperty_0.RemoveDocument(document);
+                    parentFolder.RemoveDocument(document);
                     lsvDocument.Items.Remove(item);
                 }
                 lsvDocument_MouseUp(null, new MouseEventArgs(MouseButtons.Left, 0, -1, -1, 0));
-                if (document_AfterDelete_0 != null)
+                if (afterDelete != null)
                 {
-                    document_AfterDelete_0();
+                    afterDelete();
                 }
             }
             catch (Exception ex)
@@ -528,7 +528,7 @@ namespace SeldeNor.Control.Doc
                 MessageBox.Show("请先选择文档。", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
                 return;
             }
-            dlgFolderView dlgFolderView = new dlgFolderView(caption, viewType, folderDocumentProperty_0);
+            dlgFolderView dlgFolderView = new dlgFolderView(caption, viewType, parentFolder);
             dlgFolderView.ShowDialog();
             FolderProperty targetFolder = dlgFolderView.SelectedFolder;
             if (targetFolder == null)
@@ -546,11 +546,11 @@ namespace SeldeNor.Control.Doc
                     ReturnMessage returnMessage;
                     if (viewType == FolderViewType.CopyDocument)
                     {
-                        returnMessage = FolderDocumentProxy.CopyDocument(folderDocumentProperty_0, document, targetFolder);
+                        returnMessage = FolderDocumentProxy.CopyDocument(parentFolder, document, targetFolder);
                     }
                     else if (viewType == FolderViewType.MoveDocument)
                     {
-                        returnMessage = FolderDocumentProxy.MoveDocument(folderDocumentProperty_0, document, targetFolder);
+                        returnMessage = FolderDocumentProxy.MoveDocument(parentFolder, document, targetFolder);
                     }
                     else
                     {
@@ -560,19 +560,19 @@ namespace SeldeNor.Control.Doc
                     {
                         MessageBox.Show(returnMessage.Message, caption, MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     }
-                    else if (viewType == FolderViewType.MoveDocument && targetFolder.ID != folderDocumentProperty_0.ID)
+                    else if (viewType == FolderViewType.MoveDocument && targetFolder.ID != parentFolder.ID)
                     {
-                        folderDocumentProperty_0.RemoveDocument(document);
+                        parentFolder.RemoveDocument(document);
                         lsvDocument.Items.Remove(item);
                     }
                 }
-                if (targetFolder.ID == folderDocumentProperty_0.ID)
+                if (targetFolder.ID == parentFolder.ID)
                 {
                     LoadDocumentList();
                 }
-                if (document_AfterAdd_0 != null)
+                if (afterAdd != null)
                 {
-                    document_AfterAdd_0();
+                    afterAdd();
                 }
             }
             catch (Exception ex)
@@ -718,7 +718,7 @@ namespace SeldeNor.Control.Doc
                     MessageBox.Show(AU.ErrorMsg, "提示", MessageBoxButtons.OK, MessageBoxIcon.Hand);
                     return;
                 }
-                if (saveFileDialog_0.ShowDialog() != DialogResult.OK)
+                if (saveExcelDialog.ShowDialog() != DialogResult.OK)
                 {
                     return;
                 }
@@ -737,7 +737,7 @@ namespace SeldeNor.Control.Doc
                     }
                     builder.Append("\n");
                 }
-                File.WriteAllText(saveFileDialog_0.FileName, builder.ToString(), Encoding.Default);
+                File.WriteAllText(saveExcelDialog.FileName, builder.ToString(), Encoding.Default);
             }
             catch (Exception ex)
             {

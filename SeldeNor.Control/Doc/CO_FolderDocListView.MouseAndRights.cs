@@ -37,7 +37,7 @@ namespace SeldeNor.Control.Doc
             if (!isExit)
             {
                 DocumentProperty document = (DocumentProperty)e.Item.Tag;
-                if (enmDocListView_0 == enmDocListView.eIndexTemplate)
+                if (listViewMode == enmDocListView.eIndexTemplate)
                 {
                     if (document.IndexTemplate == null)
                     {
@@ -67,7 +67,7 @@ namespace SeldeNor.Control.Doc
                 bool isClickEmpty = lsvDocument.GetItemAt(e.X, e.Y) == null;
                 bool isHaveRight = SeldeNor.OperateProxy.Rau.AU.CheckSystemEditionRight(SeldeNor.OperateProxy.Rau.eSystemEditionRight.eSystemIndex);
                 bool isHaveRight2 = SeldeNor.OperateProxy.Rau.AU.CheckSystemEditionRight(SeldeNor.OperateProxy.Rau.eSystemEditionRight.eDocInfoDetail);
-                bool isExitevent = document_AfterSelect_0 != null;
+                bool isExitevent = afterSelect != null;
                 if (isClickEmpty)
                 {
                     if (isSelectedFolders || isSelectedFolder)
@@ -104,7 +104,7 @@ namespace SeldeNor.Control.Doc
                     lsvDocument.Focus();
                     if (isExitevent)
                     {
-                        document_AfterSelect_0(sender, new SeldeNor.OperateProxy.EventArgs.ElementEventArgs(SelectedDocument));
+                        afterSelect(sender, new SeldeNor.OperateProxy.EventArgs.ElementEventArgs(SelectedDocument));
                     }
                 }
                 tabMain.Refresh();
@@ -154,10 +154,10 @@ namespace SeldeNor.Control.Doc
             {
                 DocumentProperty document = new DocumentProperty();
                 document.Name = System.IO.Path.GetFileNameWithoutExtension(filePath);
-                document.PathString = folderDocumentProperty_0.PathString;
+                document.PathString = parentFolder.PathString;
                 document.Title = document.Name;
                 document.DocumentType = System.IO.Path.GetExtension(filePath);
-                document.ParentID = folderDocumentProperty_0.ID;
+                document.ParentID = parentFolder.ID;
                 document.ModifyType = enmObjectModifyType.eInsert;
                 System.IO.FileInfo fileInfo = new System.IO.FileInfo(filePath);
                 document.Size = fileInfo.Length.ToString();
@@ -170,9 +170,9 @@ namespace SeldeNor.Control.Doc
                     return;
                 }
                 AddDocumentToList(document);
-                if (document_AfterAdd_0 != null)
+                if (afterAdd != null)
                 {
-                    document_AfterAdd_0();
+                    afterAdd();
                 }
                 
             }

@@ -22,10 +22,10 @@ namespace SeldeNor.Control.Doc
 	{
 		private void btnDocSoft_Click(object sender, EventArgs e)
 		{
-			if (this.folderDocumentProperty_0 != null)
+			if (this.parentFolder != null)
 			{
 				FRM_DocSortSet fRM_DocSortSet = new FRM_DocSortSet();
-				fRM_DocSortSet.RootFolder = this.folderDocumentProperty_0;
+				fRM_DocSortSet.RootFolder = this.parentFolder;
 				fRM_DocSortSet.ShowDialog();
 				fRM_DocSortSet.Dispose();
 				this.mnuRefresh_Click(sender, e);
@@ -43,15 +43,15 @@ namespace SeldeNor.Control.Doc
 
 		private void btnModifyFolderPro_Click(object sender, EventArgs e)
 		{
-			if (this.folderDocumentProperty_0 == null)
+			if (this.parentFolder == null)
 			{
 				return;
 			}
-			FolderProperty folderProperty = FolderHelper.ModifyFolderProperty(this.folderDocumentProperty_0, true, false);
+			FolderProperty folderProperty = FolderHelper.ModifyFolderProperty(this.parentFolder, true, false);
 			if (folderProperty != null)
 			{
-				this.folderDocumentProperty_0.Color = folderProperty.Color;
-				this.folderDocumentProperty_0.Name = folderProperty.Name;
+				this.parentFolder.Color = folderProperty.Color;
+				this.parentFolder.Name = folderProperty.Name;
 				this.FullFolderProperty();
 			}
 		}
@@ -59,9 +59,9 @@ namespace SeldeNor.Control.Doc
 		private void btnModifyFolderIndex_Click(object sender, EventArgs e)
 		{
 			FolderProperty folderProperty = null;
-			if (this.folderDocumentProperty_0 != null)
+			if (this.parentFolder != null)
 			{
-				folderProperty = FolderHelper.ModifyFolderProperty(this.folderDocumentProperty_0, false, true);
+				folderProperty = FolderHelper.ModifyFolderProperty(this.parentFolder, false, true);
 			}
 			if (folderProperty != null)
 			{
@@ -76,7 +76,7 @@ namespace SeldeNor.Control.Doc
 				return;
 			}
 			Color color = this.SelectedDocument.Color;
-			this.SelectedDocument.PathString = this.folderDocumentProperty_0.PathString;
+			this.SelectedDocument.PathString = this.parentFolder.PathString;
 			FRM_DocInfo fRM_DocInfo = new FRM_DocInfo(this.SelectedDocument);
 			fRM_DocInfo.ShowDialog();
 			fRM_DocInfo.Dispose();

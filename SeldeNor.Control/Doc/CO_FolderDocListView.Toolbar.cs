@@ -110,7 +110,7 @@ namespace SeldeNor.Control.Doc
 			string text;
 			DocumentProperty documentProperty;
 			FileInfo fileInfo;
-			if (this.openFileDialog_1.ShowDialog() == DialogResult.OK)
+			if (this.importFileDialog.ShowDialog() == DialogResult.OK)
 			{
 				try
 				{
@@ -118,7 +118,7 @@ namespace SeldeNor.Control.Doc
 					{
 						this.Cursor = Cursors.WaitCursor;
 						defaultObjectStoreArea = ObjectStoreAreaProxy.GetDefaultObjectStoreArea();
-						fileNames = this.openFileDialog_1.FileNames;
+						fileNames = this.importFileDialog.FileNames;
 						for (int num = 0; num < fileNames.Length; num++)
 						{
 							text = fileNames[num];
@@ -139,9 +139,9 @@ namespace SeldeNor.Control.Doc
 							}
 						}
 						this.RefreshDocumentList();
-						if (this.document_AfterAdd_0 != null)
+						if (this.afterAdd != null)
 						{
-							this.document_AfterAdd_0();
+							this.afterAdd();
 						}
 					}
 					catch (Exception ex)
@@ -164,7 +164,7 @@ namespace SeldeNor.Control.Doc
 				foreach (ListViewItem listViewItem in this.lsvDocument.SelectedItems)
 				{
 					DocumentProperty documentProperty = (DocumentProperty)listViewItem.Tag;
-					documentProperty.PathString = this.folderDocumentProperty_0.PathString;
+					documentProperty.PathString = this.parentFolder.PathString;
 					bool isFlagged = documentProperty.ColorValue != 0;
 					if (isFlagged)
 					{
