@@ -8,7 +8,7 @@ namespace SeldeNor.Control.DocBag
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(CO_DocumentBagList2View));
             this.tableLayoutPanel1 = new System.Windows.Forms.TableLayoutPanel();
             this.ucPagerControl21 = new SeldeNor.Control.PageControl.UCPagerControl2();
-            this.imageList_0 = new System.Windows.Forms.ImageList(this.components);
+            this.smallImageList = new System.Windows.Forms.ImageList(this.components);
             this.cMnuLocalDoc = new System.Windows.Forms.ContextMenuStrip(this.components);
             this.mnuRemoveDoc = new System.Windows.Forms.ToolStripMenuItem();
             this.tsSLine1 = new System.Windows.Forms.ToolStripSeparator();
@@ -71,11 +71,11 @@ namespace SeldeNor.Control.DocBag
             this.ucPagerControl21.StartIndex = 0;
             this.ucPagerControl21.TabIndex = 4;
             // 
-            // imageList_0
+            // smallImageList
             // 
-            this.imageList_0.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
-            this.imageList_0.ImageSize = new System.Drawing.Size(32, 32);
-            this.imageList_0.TransparentColor = System.Drawing.Color.Transparent;
+            this.smallImageList.ColorDepth = System.Windows.Forms.ColorDepth.Depth32Bit;
+            this.smallImageList.ImageSize = new System.Drawing.Size(32, 32);
+            this.smallImageList.TransparentColor = System.Drawing.Color.Transparent;
             // 
             // cMnuLocalDoc
             // 
@@ -150,7 +150,7 @@ namespace SeldeNor.Control.DocBag
             this.lsvDocument.Name = "lsvDocument";
             this.lsvDocument.ShowItemToolTips = true;
             this.lsvDocument.Size = new System.Drawing.Size(779, 349);
-            this.lsvDocument.SmallImageList = this.imageList_0;
+            this.lsvDocument.SmallImageList = this.smallImageList;
             this.lsvDocument.TabIndex = 3;
             this.lsvDocument.UseCompatibleStateImageBehavior = false;
             this.lsvDocument.View = System.Windows.Forms.View.Details;

@@ -108,40 +108,40 @@ namespace SeldeNor.Control.DocBag
                     bool sw2 = viewtype == enmDocListView.eIndexTemplate.ToString();
                     if (sw1)
                     {
-                        enmDocListView_0 = enmDocListView.eLargeIcon;
+                        listViewMode = enmDocListView.eLargeIcon;
                     }
                     else if (sw2)
                     {
-                        enmDocListView_0 = enmDocListView.eIndexTemplate;
+                        listViewMode = enmDocListView.eIndexTemplate;
                     }
                     else if (viewtype == enmDocListView.eGeneralIndex.ToString())
                     {
-                        enmDocListView_0 = enmDocListView.eGeneralIndex;
+                        listViewMode = enmDocListView.eGeneralIndex;
                     }
                 }
 
                 lsvDocument.Items.Clear();
-                enmDocListView mode = enmDocListView_0;
+                enmDocListView mode = listViewMode;
                 switch (mode)
                 {
                     case enmDocListView.eLargeIcon:
                         lsvDocument.LargeImageList = null;
-                        if (imageList_1 != null)
+                        if (thumbnailImages != null)
                         {
-                            imageList_1.Dispose();
-                            imageList_1 = null;
+                            thumbnailImages.Dispose();
+                            thumbnailImages = null;
                         }
-                        imageList_1 = new ImageList();
-                        imageList_1.ColorDepth = ColorDepth.Depth24Bit;
-                        imageList_1.ImageSize = new Size(DocumentSettings.ImageThumbSize, DocumentSettings.ImageThumbSize);
-                        lsvDocument.LargeImageList = imageList_1;
+                        thumbnailImages = new ImageList();
+                        thumbnailImages.ColorDepth = ColorDepth.Depth24Bit;
+                        thumbnailImages.ImageSize = new Size(DocumentSettings.ImageThumbSize, DocumentSettings.ImageThumbSize);
+                        lsvDocument.LargeImageList = thumbnailImages;
                         lsvDocument.View = View.LargeIcon;
                         this.FillPageThumbnails();
                         CaptionText = Coordinator.RJResult.Document.List.LargeIconTitle;
                         break;
                     case enmDocListView.eGeneralIndex:
                         lsvDocument.Columns.Clear();
-                        lsvDocument.Columns.AddRange(columnHeader_0);
+                        lsvDocument.Columns.AddRange(generalColumns);
                         lsvDocument.View = View.Details;
                         this.EnsureSmallIcons();
                         LoadLargeLargeIconList((List<object>)currentSource);
@@ -196,18 +196,18 @@ namespace SeldeNor.Control.DocBag
             try
             {
                 int num = ucPagerControl21.StartIndex;
-                if ((documentBag_0.DocumentsCount > 0) && (num < documentBag_0.DocumentsCount))
+                if ((documentBag.DocumentsCount > 0) && (num < documentBag.DocumentsCount))
                 do
                 {
-                    Image image = DocumentHelper.GetThumbnailImageForDoc(documentBag_0[num]);
+                    Image image = DocumentHelper.GetThumbnailImageForDoc(documentBag[num]);
                     int num2 = 0;
                     if (image != null)
                     {
                         num2 = AddThumbnail(ref image);
                     }
-                    ListViewItem item = new ListViewItem(GetDocumentDisplayName(documentBag_0[num]), num2);
-                    item.Tag = documentBag_0[num];
-                    item.ToolTipText = GetItemText(documentBag_0[num].IndexTemplate);
+                    ListViewItem item = new ListViewItem(GetDocumentDisplayName(documentBag[num]), num2);
+                    item.Tag = documentBag[num];
+                    item.ToolTipText = GetItemText(documentBag[num].IndexTemplate);
                     lsvDocument.Items.Add(item);
                     if (ac != null)
                     {
@@ -215,7 +215,7 @@ namespace SeldeNor.Control.DocBag
                     }
                     num++;
                 }
-                while (((documentBag_0.DocumentsCount > 0) && (num < documentBag_0.DocumentsCount)) && (num < (ucPagerControl21.StartIndex + ucPagerControl21.PageSize)));
+                while (((documentBag.DocumentsCount > 0) && (num < documentBag.DocumentsCount)) && (num < (ucPagerControl21.StartIndex + ucPagerControl21.PageSize)));
             }
             catch (Exception exception)
             {
@@ -236,8 +236,8 @@ namespace SeldeNor.Control.DocBag
             try
             {
                 graphics.DrawImage(sourceImage, (DocumentSettings.ImageThumbSize - sourceImage.Width) / 2, (DocumentSettings.ImageThumbSize - sourceImage.Height) / 2, sourceImage.Width, sourceImage.Height);
-                imageList_1.Images.Add(image);
-                num2 = imageList_1.Images.Count - 1;
+                thumbnailImages.Images.Add(image);
+                num2 = thumbnailImages.Images.Count - 1;
             }
             finally
             {
@@ -251,9 +251,9 @@ namespace SeldeNor.Control.DocBag
         /// </summary>
         private void EnsureSmallIcons()
         {
-            if (imageList_0.Images.Count == 0)
+            if (smallImageList.Images.Count == 0)
             {
-                GeneralFunction.FillIDocSmallListIcon(ref imageList_0);
+                GeneralFunction.FillIDocSmallListIcon(ref smallImageList);
             }
         }
 

@@ -17,12 +17,12 @@ namespace SeldeNor.Control.DocBag {
     {
         public DocumentBag DocumentBagPro
         {
-            get { return documentBag_0; }
+            get { return documentBag; }
             set
             {
-                documentBag_0 = value;
+                documentBag = value;
 
-                if (documentBag_0 != null)
+                if (documentBag != null)
                 {
                     LoadDocumentBag();
                 }
@@ -123,21 +123,21 @@ namespace SeldeNor.Control.DocBag {
                 int i;
                 if (objectIndexTemplateID == "Model")
                 {
-                    for (i = 0; i < documentBag_0.DocumentsCount; i++) {
-                        if (documentBag_0[i].IndexTemplate == null) {
-                            documentBag_0[i].IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(documentBag_0[i].ID);
+                    for (i = 0; i < documentBag.DocumentsCount; i++) {
+                        if (documentBag[i].IndexTemplate == null) {
+                            documentBag[i].IndexTemplate = ObjectIndexTemplateProxy.GetObjectIndexTemplate(documentBag[i].ID);
                         }
 
-                        if (documentBag_0[i].IndexTemplate != null && documentBag_0[i].IndexTemplate.ID == indexTemplateId) {
-                            list.Add(documentBag_0[i]);
+                        if (documentBag[i].IndexTemplate != null && documentBag[i].IndexTemplate.ID == indexTemplateId) {
+                            list.Add(documentBag[i]);
                         }
                     }
                 }
                 else
                 {
-                    for (i = 0; i < documentBag_0.DocumentsCount; i++)
+                    for (i = 0; i < documentBag.DocumentsCount; i++)
                     {
-                        list.Add(documentBag_0[i]);
+                        list.Add(documentBag[i]);
                     }
                 }
 

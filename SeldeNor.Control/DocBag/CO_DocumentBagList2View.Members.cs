@@ -18,7 +18,7 @@ namespace SeldeNor.Control.DocBag
         private IContainer components;
         private TableLayoutPanel tableLayoutPanel1;
         private SeldeNor.Control.PageControl.UCPagerControl2 ucPagerControl21;
-        private ImageList imageList_0;                                  // 小图标
+        private ImageList smallImageList;                               // 小图标
         private ContextMenuStrip cMnuLocalDoc;
         private ToolStripMenuItem mnuRemoveDoc;
         private ToolStripSeparator tsSLine1;
@@ -47,15 +47,15 @@ namespace SeldeNor.Control.DocBag
         private ToolStripSeparator toolStripSeparator2;
         private ToolStripButton btnDocPro;
 
-        private DocumentBag documentBag_0;                              // 显示的档案袋
-        private ImageList imageList_1;                                  // 大图标视图的缩略图
-        private enmDocListView enmDocListView_0 = enmDocListView.eGeneralIndex;
+        private DocumentBag documentBag;                                // 显示的档案袋
+        private ImageList thumbnailImages;                              // 大图标视图的缩略图
+        private enmDocListView listViewMode = enmDocListView.eGeneralIndex;
         private string indexTemplateId = "";                            // 索引视图的索引模板
         private string indexTemplateName = "";                          // 索引视图的标题
-        private ColumnHeader[] columnHeader_0;                          // 常规视图的列
+        private ColumnHeader[] generalColumns;                          // 常规视图的列
         private DocBag_AddedItem ac;
-        private DocBag_AfterSelect docBag_AfterSelect_0;
-        private Folder_GotoSelectFolder folder_GotoSelectFolder_0;
+        private DocBag_AfterSelect afterSelect;
+        private Folder_GotoSelectFolder gotoSelectFolder;
 
         public CO_DocumentBagList2View()
         {
@@ -87,8 +87,8 @@ namespace SeldeNor.Control.DocBag
         /// </summary>
         public event DocBag_AfterSelect AfterSelect
         {
-            add { docBag_AfterSelect_0 += value; }
-            remove { docBag_AfterSelect_0 -= value; }
+            add { afterSelect += value; }
+            remove { afterSelect -= value; }
         }
 
         /// <summary>
@@ -96,15 +96,15 @@ namespace SeldeNor.Control.DocBag
         /// </summary>
         public event Folder_GotoSelectFolder GotoSelectFolder
         {
-            add { folder_GotoSelectFolder_0 += value; }
-            remove { folder_GotoSelectFolder_0 -= value; }
+            add { gotoSelectFolder += value; }
+            remove { gotoSelectFolder -= value; }
         }
 
         private void lsvDocument_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (lsvDocument.SelectedItems.Count > 0 && docBag_AfterSelect_0 != null)
+            if (lsvDocument.SelectedItems.Count > 0 && afterSelect != null)
             {
-                docBag_AfterSelect_0(sender, new ElementEventArgs(SelectedDocument));
+                afterSelect(sender, new ElementEventArgs(SelectedDocument));
             }
         }
 
@@ -181,9 +181,9 @@ namespace SeldeNor.Control.DocBag
                 return;
             }
             DocumentProperty document = (DocumentProperty)lsvDocument.SelectedItems[0].Tag;
-            if (folder_GotoSelectFolder_0 != null)
+            if (gotoSelectFolder != null)
             {
-                folder_GotoSelectFolder_0(document.ParentID, document.ID);
+                gotoSelectFolder(document.ParentID, document.ID);
             }
         }
     }

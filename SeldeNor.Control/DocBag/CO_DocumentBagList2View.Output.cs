@@ -145,13 +145,13 @@ namespace SeldeNor.Control.DocBag
         {
             if (lsvDocument.SelectedItems.Count > 0)
             {
-                if (MessageBox.Show("确定将选中的 " + lsvDocument.SelectedItems.Count + " 个文件从文件包" + documentBag_0.Name + "当中移除吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                if (MessageBox.Show("确定将选中的 " + lsvDocument.SelectedItems.Count + " 个文件从文件包" + documentBag.Name + "当中移除吗?", "提示", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
                 {
                     foreach (ListViewItem items in lsvDocument.SelectedItems)
                     {
                         lsvDocument.Items.Remove(lsvDocument.SelectedItems[0]);
                         DocumentProperty doc = (DocumentProperty)items.Tag;                                                
-                        ReturnMessage msg = DocumentBagProxy.RemoveDocument(doc, documentBag_0);
+                        ReturnMessage msg = DocumentBagProxy.RemoveDocument(doc, documentBag);
                         if (msg.ReturnResult)
                         {
                             doc.PathString = "file:////" + this.DocumentBagPro.Name + "/";

@@ -55,8 +55,8 @@ namespace SeldeNor.Control.DocBag
         /// </summary>
         public enmDocListView ListViewType
         {
-            get { return enmDocListView_0; }
-            set { enmDocListView_0 = value; }
+            get { return listViewMode; }
+            set { listViewMode = value; }
         }
 
         /// <summary>
@@ -93,7 +93,7 @@ namespace SeldeNor.Control.DocBag
         /// </summary>
         public ColumnHeader[] ViewColumnHeader
         {
-            set { columnHeader_0 = value; }
+            set { generalColumns = value; }
         }
     }
 }

@@ -30,7 +30,7 @@ namespace SeldeNor.Control.DocBag
                     for (; j < lists.Count; j++)
                     {
                         DocumentProperty p = (DocumentProperty)lists[j];
-                        ListViewItem li = new ListViewItem(GetDocumentDisplayName(p), GeneralFunction.GetDocSmallListIconIndex(ref this.imageList_0, p.DocumentType));
+                        ListViewItem li = new ListViewItem(GetDocumentDisplayName(p), GeneralFunction.GetDocSmallListIconIndex(ref this.smallImageList, p.DocumentType));
                         li.Tag = p;
                         i++;
                         if (i != 1)
@@ -120,7 +120,7 @@ namespace SeldeNor.Control.DocBag
                         DocumentProperty p = (DocumentProperty)lists[j];
                         if (p.IndexTemplate == null) continue;
                         if (p.IndexTemplate.ID != this.indexTemplateId) continue;
-                        ListViewItem li = new ListViewItem(GetDocumentDisplayName(p), GeneralFunction.GetDocSmallListIconIndex(ref this.imageList_0, p.DocumentType));
+                        ListViewItem li = new ListViewItem(GetDocumentDisplayName(p), GeneralFunction.GetDocSmallListIconIndex(ref this.smallImageList, p.DocumentType));
                         //添加子项信息
                         li.Tag = p;
                         
