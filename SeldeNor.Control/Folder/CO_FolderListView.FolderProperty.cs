@@ -21,19 +21,19 @@ namespace SeldeNor.Control.Folder
 			{
 				if (SelectedFolder == null)
 				{
-					txtFolderName.Text = folderProperty_0.Name;
-					txtCreateDate.Text = folderProperty_0.CreateDate.ToString(GeneralSettings.DateTimeFormat);
-					txtFolderPath.Text = folderProperty_0.PathString;
-					CheckBoxFolderFlag.Checked = folderProperty_0.ColorValue == 1;
+					txtFolderName.Text = currentFolder.Name;
+					txtCreateDate.Text = currentFolder.CreateDate.ToString(GeneralSettings.DateTimeFormat);
+					txtFolderPath.Text = currentFolder.PathString;
+					CheckBoxFolderFlag.Checked = currentFolder.ColorValue == 1;
 					txtFolderType.Text = "";
 					lblSubCount.Text = "";
-					txtSubCount.Text = FolderProxy.GetSubFolderCount(folderProperty_0.ID).ToString();
-					txtFolderDesc.Text = folderProperty_0.Description;
-					btnModifyPro.Enabled = folderProperty_0.ID != "";
+					txtSubCount.Text = FolderProxy.GetSubFolderCount(currentFolder.ID).ToString();
+					txtFolderDesc.Text = currentFolder.Description;
+					btnModifyPro.Enabled = currentFolder.ID != "";
 					btnModifyIndex.Enabled = btnModifyPro.Enabled;
 					if (refresh && loadContent)
 					{
-						ShowFolderIndex(folderProperty_0);
+						ShowFolderIndex(currentFolder);
 					}
 				}
 				else

@@ -23,11 +23,11 @@ namespace SeldeNor.Control.Folder
         public void LoadFolderListView()
         {
             string text2 = null;
-            if (folderProperty_0 != null)
+            if (currentFolder != null)
             {
-                text2 = folderProperty_0.PathString;
-                folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
-                folderProperty_0.PathString = text2;
+                text2 = currentFolder.PathString;
+                currentFolder = FolderProxy.GetFolderProperty(currentFolder.ID, FolderHelper.GetFolderSortType());
+                currentFolder.PathString = text2;
             }
             ShowFolderView();
         }
@@ -41,7 +41,7 @@ namespace SeldeNor.Control.Folder
         {
             ListViewColumnSorter listViewColumnSorter = null;
             bool flag = false;
-            bool canSort = enmDocListView_0 != 0 && lsvFolders.ListViewItemSorter != null;
+            bool canSort = listViewMode != 0 && lsvFolders.ListViewItemSorter != null;
 
             if (canSort)
             {
@@ -80,10 +80,10 @@ namespace SeldeNor.Control.Folder
                 if (lsvFolders.SelectedItems.Count > 0)
                 {
                     FolderProperty folderProperty = (FolderProperty)lsvFolders.SelectedItems[0].Tag;
-                    if (folder_DoubleClick_0 != null)
+                    if (doubleClicks != null)
                     {
                         ElementEventArgs e2 = new ElementEventArgs(folderProperty);
-                        folder_DoubleClick_0(sender, e2);
+                        doubleClicks(sender, e2);
                     }
                 }
             }
@@ -94,9 +94,9 @@ namespace SeldeNor.Control.Folder
         {
             try
             {
-                if (folder_AfterDragDrop_0 != null)
+                if (afterDragDrop != null)
                 {
-                    folder_AfterDragDrop_0(null, null);
+                    afterDragDrop(null, null);
                 }
 
                 if (!this.AllowDrop)
@@ -104,23 +104,23 @@ namespace SeldeNor.Control.Folder
                     return;
                 }
 
-                point_0.X = e.X;
-                point_0.Y = e.Y;
+                dropPoint.X = e.X;
+                dropPoint.Y = e.Y;
 
-                point_0 = lsvFolders.PointToClient(point_0);
-                listViewItem_0 = lsvFolders.GetItemAt(point_0.X, point_0.Y);
+                dropPoint = lsvFolders.PointToClient(dropPoint);
+                dropTargetItem = lsvFolders.GetItemAt(dropPoint.X, dropPoint.Y);
 
                 FolderProperty folderProperty = null;
-                if (listViewItem_0 != null)
+                if (dropTargetItem != null)
                 {
-                    listViewItem_0.BackColor = Color.White;
-                    folderProperty = (FolderProperty)listViewItem_0.Tag;
+                    dropTargetItem.BackColor = Color.White;
+                    folderProperty = (FolderProperty)dropTargetItem.Tag;
                 }
 
-                if (listViewItem_0 == null)
+                if (dropTargetItem == null)
                 {
                     // 拖到空白处时，目标为当前档案夹
-                    folderProperty = folderProperty_0;
+                    folderProperty = currentFolder;
                 }
 
                 string text = (string)e.Data.GetData(typeof(string));
@@ -136,7 +136,7 @@ namespace SeldeNor.Control.Folder
                     return;
                 }
 
-                bool flag3 = folderProperty.ID == folderProperty_0.ID;
+                bool flag3 = folderProperty.ID == currentFolder.ID;
                 bool flag5 = e.Effect == DragDropEffects.Move;
                 bool flag6 = e.Effect == DragDropEffects.Copy;
                 ReturnMessage returnMessage = null;
@@ -199,16 +199,16 @@ namespace SeldeNor.Control.Folder
             try
             {
                 bool dataPresent = e.Data.GetDataPresent(DataFormats.Text);
-                point_0.X = e.X;
-                point_0.Y = e.Y;
+                dropPoint.X = e.X;
+                dropPoint.Y = e.Y;
 
-                point_0 = lsvFolders.PointToClient(point_0);
-                listViewItem_0 = lsvFolders.GetItemAt(point_0.X, point_0.Y);
+                dropPoint = lsvFolders.PointToClient(dropPoint);
+                dropTargetItem = lsvFolders.GetItemAt(dropPoint.X, dropPoint.Y);
 
                 FolderProperty folderProperty = null;
-                if (listViewItem_0 != null)
+                if (dropTargetItem != null)
                 {
-                    folderProperty = (FolderProperty)listViewItem_0.Tag;
+                    folderProperty = (FolderProperty)dropTargetItem.Tag;
                 }
 
                 if ((folderProperty != null) && (folderProperty.ObjectType == enmObjectType.Disk))

@@ -59,42 +59,42 @@ namespace SeldeNor.Control.Folder
                 switch (str)
                 {
                     case "ThumbView":
-                        this.enmDocListView_0 = enmDocListView.eLargeIcon;
+                        this.listViewMode = enmDocListView.eLargeIcon;
                         break;
                     case "GeneralIndexView":
-                        this.enmDocListView_0 = enmDocListView.eGeneralIndex;
+                        this.listViewMode = enmDocListView.eGeneralIndex;
                         break;
                     case "IndexTemplateView":
-                        this.enmDocListView_0 = enmDocListView.eIndexTemplate;
+                        this.listViewMode = enmDocListView.eIndexTemplate;
                         break;
                     default:
-                        this.enmDocListView_0 = enmDocListView.eLargeIcon;
+                        this.listViewMode = enmDocListView.eLargeIcon;
                         break;
                 }
 
-                switch (this.enmDocListView_0)
+                switch (this.listViewMode)
                 {
                     case enmDocListView.eLargeIcon:
                         lsvFolders.ListViewItemSorter = null;
                         lsvFolders.View = System.Windows.Forms.View.LargeIcon;
-                        LoadSubFolderIndexTemplates(this.folderProperty_0);
-                        AddLargeIconFolders(this.folderProperty_0);
+                        LoadSubFolderIndexTemplates(this.currentFolder);
+                        AddLargeIconFolders(this.currentFolder);
                         break;
                     case enmDocListView.eGeneralIndex:
                         lsvFolders.Columns.Clear();
-                        lsvFolders.Columns.AddRange(this.columnHeader_0);
+                        lsvFolders.Columns.AddRange(this.generalColumns);
                         lsvFolders.View = System.Windows.Forms.View.Details;
                         lsvFolders.ListViewItemSorter = new ListViewColumnSorter();
-                        LoadSubFolderIndexTemplates(this.folderProperty_0);
-                        AddFolders(this.folderProperty_0);
+                        LoadSubFolderIndexTemplates(this.currentFolder);
+                        AddFolders(this.currentFolder);
                         this.CaptionText = "文档管理 - ";
                         break;
                     case enmDocListView.eIndexTemplate:
                         LoadColumns(this.indexTemplateId);
                         lsvFolders.ListViewItemSorter = new ListViewColumnSorter();
                         lsvFolders.View = System.Windows.Forms.View.Details;
-                        LoadSubFolderIndexTemplates(this.folderProperty_0);
-                        AddTemplaceFolders(this.folderProperty_0);
+                        LoadSubFolderIndexTemplates(this.currentFolder);
+                        AddTemplaceFolders(this.currentFolder);
                         this.CaptionText = "文件管理 - " + this.indexTemplateName;
                         break;
                 }

@@ -13,18 +13,18 @@ namespace SeldeNor.Control.Folder
     /// </summary>
     public partial class CO_FolderListView : BasePane
     {
-        private FolderProperty folderProperty_0;                        // 列出其子文件夹的父文件夹
+        private FolderProperty currentFolder;                           // 列出其子文件夹的父文件夹
         private string indexTemplateId = "";                            // 索引视图的索引模板
         private string indexTemplateName = "";                          // 索引视图的标题
-        private enmDocListView enmDocListView_0 = enmDocListView.eLargeIcon;
-        private ColumnHeader[] columnHeader_0;                          // 常规视图的列
-        private Point point_0;                                          // 拖放位置
-        private ListViewItem listViewItem_0;                            // 拖放目标项
+        private enmDocListView listViewMode = enmDocListView.eLargeIcon;
+        private ColumnHeader[] generalColumns;                          // 常规视图的列
+        private Point dropPoint;                                        // 拖放位置
+        private ListViewItem dropTargetItem;                            // 拖放目标项
         private bool dragStarted;                                       // 已开始拖动
-        private Folder_AfterAdd folder_AfterAdd_0;
-        private Folder_DoubleClick folder_DoubleClick_0;
-        private Folder_AfterDragDrop folder_AfterDragDrop_0;
-        private Folder_ReLoad folder_ReLoad_0;
+        private Folder_AfterAdd afterAdd;
+        private Folder_DoubleClick doubleClicks;
+        private Folder_AfterDragDrop afterDragDrop;
+        private Folder_ReLoad reLoadFolder;
 
         public CO_FolderListView(string name)
         {
@@ -37,8 +37,8 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         public event Folder_AfterAdd AfterAdd
         {
-            add { folder_AfterAdd_0 += value; }
-            remove { folder_AfterAdd_0 -= value; }
+            add { afterAdd += value; }
+            remove { afterAdd -= value; }
         }
 
         /// <summary>
@@ -46,8 +46,8 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         public event Folder_DoubleClick DoubleClicks
         {
-            add { folder_DoubleClick_0 += value; }
-            remove { folder_DoubleClick_0 -= value; }
+            add { doubleClicks += value; }
+            remove { doubleClicks -= value; }
         }
 
         /// <summary>
@@ -55,21 +55,21 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         public event Folder_ReLoad ReLoadFolder
         {
-            add { folder_ReLoad_0 += value; }
-            remove { folder_ReLoad_0 -= value; }
+            add { reLoadFolder += value; }
+            remove { reLoadFolder -= value; }
         }
 
         private void btnFldAdd_Click(object sender, EventArgs e)
         {
             try
             {
-                FolderProperty folder = FolderHelper.AddSubFolder(folderProperty_0);
+                FolderProperty folder = FolderHelper.AddSubFolder(currentFolder);
                 if (folder != null)
                 {
                     LoadFolderListView();
-                    if (folder_AfterAdd_0 != null)
+                    if (afterAdd != null)
                     {
-                        folder_AfterAdd_0(this, new ElementEventArgs(folder));
+                        afterAdd(this, new ElementEventArgs(folder));
                     }
                 }
             }

@@ -34,8 +34,8 @@ namespace SeldeNor.Control.Folder
             var selected = lsvFolders.SelectedItems.Count > 0;
             if (selected)
             {
-                if (FolderHelper.MoveSubFolder(SelectedFolder) && folder_ReLoad_0 != null)
-                    folder_ReLoad_0(null, null);
+                if (FolderHelper.MoveSubFolder(SelectedFolder) && reLoadFolder != null)
+                    reLoadFolder(null, null);
             }
             else
                 MessageBox.Show("未修改", "提示", MessageBoxButtons.OK, MessageBoxIcon.Asterisk);
@@ -130,7 +130,7 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         public enmDocListView ListViewType
         {
-            get { return enmDocListView_0; }
+            get { return listViewMode; }
         }
 
         /// <summary>
@@ -138,8 +138,8 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         public FolderProperty ParentFolder
         {
-            get { return folderProperty_0; }
-            set { folderProperty_0 = value; }
+            get { return currentFolder; }
+            set { currentFolder = value; }
         }
 
         /// <summary>
@@ -160,7 +160,7 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         public ColumnHeader[] ViewColumnHeader
         {
-            set { columnHeader_0 = value; }
+            set { generalColumns = value; }
         }
         #endregion
     }

@@ -62,7 +62,7 @@ namespace SeldeNor.Control.Folder
                 btnSortDoczZhiNeng.Checked = false;
               
             }
-			folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
+			currentFolder = FolderProxy.GetFolderProperty(currentFolder.ID, FolderHelper.GetFolderSortType());
 			ShowFolderView();
         }
 
@@ -76,7 +76,7 @@ namespace SeldeNor.Control.Folder
                 btnSortDoczZhiNeng.Checked = false;
 
             }
-            folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
+            currentFolder = FolderProxy.GetFolderProperty(currentFolder.ID, FolderHelper.GetFolderSortType());
             ShowFolderView();
         }
 
@@ -89,7 +89,7 @@ namespace SeldeNor.Control.Folder
                 btnSortCreateDate.Checked = false;
                 btnSortFolderName.Checked = false;
             }
-            folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
+            currentFolder = FolderProxy.GetFolderProperty(currentFolder.ID, FolderHelper.GetFolderSortType());
             ShowFolderView();
         }
 
@@ -102,7 +102,7 @@ namespace SeldeNor.Control.Folder
                 btnSortDoczZhiNeng.Checked = false;
             }
             SystemAndNet.WriteRegistry(RegisterItem.FolderSortType, "");
-            folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
+            currentFolder = FolderProxy.GetFolderProperty(currentFolder.ID, FolderHelper.GetFolderSortType());
             ShowFolderView();
         }
 
@@ -191,10 +191,10 @@ namespace SeldeNor.Control.Folder
                             lsvFolders.Items.Remove(item);
                         }
                     }
-                    bool flag5 = folder_ReLoad_0 != null;
+                    bool flag5 = reLoadFolder != null;
                     if (flag5)
                     {
-                        folder_ReLoad_0(null, null);
+                        reLoadFolder(null, null);
                     }
                     else
                     {

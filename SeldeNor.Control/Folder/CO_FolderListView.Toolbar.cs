@@ -110,10 +110,10 @@ namespace SeldeNor.Control.Folder
 
         private void btnFolderSoft_Click(object sender, EventArgs e)
         {
-            if (folderProperty_0 != null)
+            if (currentFolder != null)
             {
                 FRM_FolderSortSet set = new FRM_FolderSortSet();
-                set.RootFolder = folderProperty_0;
+                set.RootFolder = currentFolder;
                 set.ShowDialog();
                 set.Dispose();
                 btnRefresh_Click(sender, e);
@@ -130,7 +130,7 @@ namespace SeldeNor.Control.Folder
             if (folder == null)
             {
                 FullFolderProperty(false, true);
-                folder = FolderHelper.ModifyFolderProperty(folderProperty_0, false, true);
+                folder = FolderHelper.ModifyFolderProperty(currentFolder, false, true);
             }
         }
 
@@ -141,12 +141,12 @@ namespace SeldeNor.Control.Folder
             if (flag)
             {
                 FullFolderProperty(true, false);
-                folder = FolderHelper.ModifyFolderProperty(folderProperty_0, true, false);
+                folder = FolderHelper.ModifyFolderProperty(currentFolder, true, false);
                 bool flag2 = folder != null;
                 if (flag2)
                 {
-                    folderProperty_0.Name = folder.Name;
-                    folderProperty_0.Color = folder.Color;
+                    currentFolder.Name = folder.Name;
+                    currentFolder.Color = folder.Color;
                     FullFolderProperty(true, false);
                 }
             }
@@ -187,9 +187,9 @@ namespace SeldeNor.Control.Folder
 
         private void btnRefresh_Click(object sender, EventArgs e)
         {
-            string pathString = folderProperty_0.PathString;
-            folderProperty_0 = FolderProxy.GetFolderProperty(folderProperty_0.ID, FolderHelper.GetFolderSortType());
-            folderProperty_0.PathString = pathString;
+            string pathString = currentFolder.PathString;
+            currentFolder = FolderProxy.GetFolderProperty(currentFolder.ID, FolderHelper.GetFolderSortType());
+            currentFolder.PathString = pathString;
             ShowFolderView();
         }
 
