@@ -13,9 +13,9 @@ namespace SeldeNor.Control.Folder
 {
 	public partial class CO_FolderTreeView : BasePane
 	{
-		private Folder_AfterDelete folder_AfterDelete_0;
+		private Folder_AfterDelete afterDelete;
 
-		private Folder_AfterSelect folder_AfterSelect_0;
+		private Folder_AfterSelect afterSelect;
 
 		public void MoveSubFolder()
 		{
@@ -82,10 +82,10 @@ namespace SeldeNor.Control.Folder
 					this.trvFolders.SelectedNode.Remove();
 					this.trvFolders.SelectedNode = parent;
 					this.trvFolders.Refresh();
-					bool flag = this.folder_AfterDelete_0 != null;
+					bool flag = this.afterDelete != null;
 					if (flag)
 					{
-						this.folder_AfterDelete_0(null, new OperateProxy.EventArgs.ElementEventArgs(this.SelectedFolder));
+						this.afterDelete(null, new OperateProxy.EventArgs.ElementEventArgs(this.SelectedFolder));
 					}
 				}
 			}
@@ -106,17 +106,17 @@ namespace SeldeNor.Control.Folder
 			base.Dispose(disposing);
 		}
 
-		public bool FindAndOpenDocumentFolder(FolderProperty folderProperty_1)
+		public bool FindAndOpenDocumentFolder(FolderProperty folder)
 		{
 			bool isChoose = false;
 			TreeNode treeNode = null;
-			if (folderProperty_1 == null)
+			if (folder == null)
 			{
 				this.trvFolders.SelectedNode = null;
 			}
 			else
 			{
-				TreeNode treeNode1 = this.FindNode(folderProperty_1, true);
+				TreeNode treeNode1 = this.FindNode(folder, true);
 				if (treeNode1 == null)
 				{
 					isChoose = false;
@@ -141,14 +141,14 @@ namespace SeldeNor.Control.Folder
 					{
 						this.FindNode((FolderProperty)treeNodes[i].Tag, true).Expand();
 					}
-					treeNode1 = this.FindNode(folderProperty_1, true);
+					treeNode1 = this.FindNode(folder, true);
 					this.trvFolders.SelectedNode = treeNode1;
 					treeNode1.Expand();
 					treeNode1.EnsureVisible();
-					bool flag1 = this.folder_AfterSelect_0 != null;
+					bool flag1 = this.afterSelect != null;
 					if (flag1)
 					{
-						this.folder_AfterSelect_0(null, new OperateProxy.EventArgs.ElementEventArgs(folderProperty_1));
+						this.afterSelect(null, new OperateProxy.EventArgs.ElementEventArgs(folder));
 					}
 				}
 			}

@@ -13,16 +13,16 @@ namespace SeldeNor.Control.Folder
     {
         private bool showFolderDocument;                        // 树中显示文档（ShowFolderDocument）
         private bool reselectOnParentClick;                     // 点击上级节点时也重新选中
-        private Folder_AfterDragDrop folder_AfterDragDrop_0;
+        private Folder_AfterDragDrop afterDragDrop;
 
         /// <summary>
         /// 用键盘切换节点时通知选中的文件夹（鼠标点击由 NodeMouseClick 通知）
         /// </summary>
         private void trvFolders_AfterSelect(object sender, TreeViewEventArgs e)
         {
-            if (e.Action == TreeViewAction.ByKeyboard && folder_AfterSelect_0 != null)
+            if (e.Action == TreeViewAction.ByKeyboard && afterSelect != null)
             {
-                folder_AfterSelect_0(sender, new ElementEventArgs(SelectedFolder));
+                afterSelect(sender, new ElementEventArgs(SelectedFolder));
             }
         }
 
@@ -39,14 +39,14 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         private void trvFolders_ItemDrag(object sender, ItemDragEventArgs e)
         {
-            treeNode_1 = (TreeNode)e.Item;
-            FolderProperty folder = (FolderProperty)treeNode_1.Tag;
+            draggedNode = (TreeNode)e.Item;
+            FolderProperty folder = (FolderProperty)draggedNode.Tag;
             if (folder != null)
             {
-                trvFolders.SelectedNode = treeNode_1;
+                trvFolders.SelectedNode = draggedNode;
                 DoDragDrop(folder.GetObjectXml(), DragDropEffects.Copy | DragDropEffects.Move);
             }
-            treeNode_1 = null;
+            draggedNode = null;
         }
 
         /// <summary>

@@ -20,14 +20,14 @@ namespace SeldeNor.Control.Folder
         /// </summary>
         private void trvFolders_MouseUp(object sender, MouseEventArgs e)
         {
-            if (treeNode_0 != null)
+            if (dropTargetNode != null)
             {
-                treeNode_0.BackColor = SystemColors.Window;
+                dropTargetNode.BackColor = SystemColors.Window;
             }
 
-            if (treeNode_1 != null)
+            if (draggedNode != null)
             {
-                treeNode_1.BackColor = SystemColors.Window;
+                draggedNode.BackColor = SystemColors.Window;
             }
         }
         #endregion
@@ -102,10 +102,10 @@ namespace SeldeNor.Control.Folder
                     trvFolders.SelectedNode = e.Node;
                 }
 
-                if (folder_AfterSelect_0 != null)
+                if (afterSelect != null)
                 {
                     ElementEventArgs args = new ElementEventArgs(SelectedFolder);
-                    folder_AfterSelect_0(sender, args);
+                    afterSelect(sender, args);
                 }
             }
         }
@@ -127,15 +127,15 @@ namespace SeldeNor.Control.Folder
                 //有Copy不一定成功(權限)
                 bool isSuccess = false;
 
-                FolderProperty targetFolder = (FolderProperty)treeNode_0.Tag;
-                enmObjectType objectType = elementObject_0.ObjectType;
+                FolderProperty targetFolder = (FolderProperty)dropTargetNode.Tag;
+                enmObjectType objectType = draggedObject.ObjectType;
 
-                if (treeNode_1 != null)
+                if (draggedNode != null)
                 {
                     if (objectType == enmObjectType.Document || objectType == enmObjectType.SignDocument)
                     {
                         //複製檔案
-                        returnMessage = FolderDocumentProxy.CopyDocument(SelectedFolder, (DocumentProperty)elementObject_0, targetFolder);
+                        returnMessage = FolderDocumentProxy.CopyDocument(SelectedFolder, (DocumentProperty)draggedObject, targetFolder);
                         bool isCopyFailed = !returnMessage.ReturnResult;
 
                         if (!isCopyFailed)
@@ -144,7 +144,7 @@ namespace SeldeNor.Control.Folder
                             if (e.Effect == DragDropEffects.Move)
                             {
                                 //刪除檔案
-                                returnMessage = FolderDocumentProxy.MoveDocument(SelectedFolder, (DocumentProperty)elementObject_0, targetFolder);
+                                returnMessage = FolderDocumentProxy.MoveDocument(SelectedFolder, (DocumentProperty)draggedObject, targetFolder);
 
                                 if (returnMessage.ReturnResult)
                                 {
@@ -171,7 +171,7 @@ namespace SeldeNor.Control.Folder
                     {
                         
                         //複製文件夾
-                        returnMessage = FolderProxy.CopyFolder((FolderProperty)elementObject_0, targetFolder);
+                        returnMessage = FolderProxy.CopyFolder((FolderProperty)draggedObject, targetFolder);
                         bool isCopyFailed = !returnMessage.ReturnResult;
 
                         if (!isCopyFailed)
@@ -180,12 +180,12 @@ namespace SeldeNor.Control.Folder
                             if (e.Effect == DragDropEffects.Move)
                             {
                                 //刪除文件夾
-                                returnMessage = FolderProxy.MoveFolder((FolderProperty)elementObject_0, targetFolder);
+                                returnMessage = FolderProxy.MoveFolder((FolderProperty)draggedObject, targetFolder);
 
                                 if (returnMessage.ReturnResult)
                                 {
                                     //樹狀結構移動
-                                    treeNode_1.Remove();
+                                    draggedNode.Remove();
                                     isSuccess = true;
                                 }
                                 else
@@ -210,10 +210,10 @@ namespace SeldeNor.Control.Folder
                     isSuccess = true;
                 }
 
-                if (isSuccess && folder_AfterDragDrop_0 != null)
+                if (isSuccess && afterDragDrop != null)
                 {
                     //結束之後執行的事件
-                    folder_AfterDragDrop_0(null, null);
+                    afterDragDrop(null, null);
                 }
             }
             catch (Exception ex)
@@ -224,11 +224,11 @@ namespace SeldeNor.Control.Folder
             }
             finally
             {
-                elementObject_0 = null;
+                draggedObject = null;
 
-                if (treeNode_0 != null)
+                if (dropTargetNode != null)
                 {
-                    treeNode_0.BackColor = Color.White;
+                    dropTargetNode.BackColor = Color.White;
                 }
             }
         }

@@ -18,42 +18,42 @@ namespace SeldeNor.Control.Folder
     {
       try
       {
-        if (treeNode_0 != null && treeNode_0.BackColor == Color.Blue)
+        if (dropTargetNode != null && dropTargetNode.BackColor == Color.Blue)
         {
-          treeNode_0.BackColor = Color.White;
+          dropTargetNode.BackColor = Color.White;
         }
 
         Point tmpP = new Point(0, 0);
         tmpP.X = e.X;
         tmpP.Y = e.Y;
         tmpP = trvFolders.PointToClient(tmpP);
-        treeNode_0 = trvFolders.GetNodeAt(tmpP);
+        dropTargetNode = trvFolders.GetNodeAt(tmpP);
 
-        if (treeNode_0 == null)
+        if (dropTargetNode == null)
         {
           e.Effect = DragDropEffects.None;
           return;
         }
 
-        treeNode_0.BackColor = Color.Blue;
+        dropTargetNode.BackColor = Color.Blue;
 
-        FolderProperty folderProperty = (FolderProperty)treeNode_0.Tag;
+        FolderProperty folderProperty = (FolderProperty)dropTargetNode.Tag;
         if (folderProperty == null)
         {
           e.Effect = DragDropEffects.None;
           return;
         }
 
-        if (elementObject_0 != null)
+        if (draggedObject != null)
         {
-          if (elementObject_0.ObjectType == enmObjectType.Folder
-            || (folderProperty.ObjectType == enmObjectType.FileDocument && elementObject_0.ObjectType == enmObjectType.FileDocument))
+          if (draggedObject.ObjectType == enmObjectType.Folder
+            || (folderProperty.ObjectType == enmObjectType.FileDocument && draggedObject.ObjectType == enmObjectType.FileDocument))
           {
             e.Effect = DragDropEffects.None;
             return;
           }
 
-          if (folderProperty.ObjectType == enmObjectType.Folder && elementObject_0.ObjectType == enmObjectType.Source)
+          if (folderProperty.ObjectType == enmObjectType.Folder && draggedObject.ObjectType == enmObjectType.Source)
           {
             e.Effect = DragDropEffects.Move;
             return;
@@ -73,7 +73,7 @@ namespace SeldeNor.Control.Folder
           return;
         }
 
-        elementObject_0 = GeneralFunction.ElementObjectFactory(data);
+        draggedObject = GeneralFunction.ElementObjectFactory(data);
 
         if (e.KeyState == 9 || folderProperty.ObjectType != enmObjectType.FileDocument)
         {

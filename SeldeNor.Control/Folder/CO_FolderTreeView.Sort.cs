@@ -19,7 +19,7 @@ namespace SeldeNor.Control.Folder
             if (!blnSelectedNode) { return; }
             FolderDocumentProxy.AutoCommitWindowsSaveFolder();
             if (SelectedFolder.ID != FolderHelper.UnionFolderID) { LoadChildNodes(trvFolders.SelectedNode); }
-            if (folder_AfterSelect_0 != null) { folder_AfterSelect_0(sender, ce); }
+            if (afterSelect != null) { afterSelect(sender, ce); }
         }
 
         private void mnuSort_DropDownOpening(object sender, EventArgs e)
@@ -205,9 +205,9 @@ namespace SeldeNor.Control.Folder
 
         private void trvFolders_DragLeave(object sender, EventArgs e)
         {
-            if (this.treeNode_0 != null)
+            if (this.dropTargetNode != null)
             {
-                this.treeNode_0.BackColor = System.Drawing.SystemColors.Window;
+                this.dropTargetNode.BackColor = System.Drawing.SystemColors.Window;
             }
         }
     }

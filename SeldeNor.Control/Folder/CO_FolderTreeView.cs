@@ -19,7 +19,7 @@ namespace SeldeNor.Control.Folder
         private bool editable;
         private bool manageable;
         private ContextMenuStrip cMnuFolders;
-        private ElementObject elementObject_0;
+        private ElementObject draggedObject;
         private FolderProperty rootFolder;
         private System.ComponentModel.IContainer extraContainer;
         private ImageList imageList_0;
@@ -41,8 +41,8 @@ namespace SeldeNor.Control.Folder
         private ToolStripSeparator toolStripMenuItem4;
         private ToolStripSeparator toolStripMenuItem3;
         private ToolStripSeparator toolStripMenuItem1;
-        private TreeNode treeNode_1;
-        private TreeNode treeNode_0;
+        private TreeNode draggedNode;
+        private TreeNode dropTargetNode;
         private TreeView trvFolders;
         private System.ComponentModel.IContainer components;
         private ToolStripMenuItem mnuSortDoczZhiNeng;
@@ -53,11 +53,11 @@ namespace SeldeNor.Control.Folder
         #region 事件
         public event Folder_AfterAdd AfterAdd;
 
-        public event Folder_AfterDelete AfterDelete { add { folder_AfterDelete_0 += value; } remove { folder_AfterDelete_0 -= value; } }
+        public event Folder_AfterDelete AfterDelete { add { afterDelete += value; } remove { afterDelete -= value; } }
 
-        public event Folder_AfterDragDrop AfterDragDrop { add { folder_AfterDragDrop_0 += value; } remove { folder_AfterDragDrop_0 -= value; } }
+        public event Folder_AfterDragDrop AfterDragDrop { add { afterDragDrop += value; } remove { afterDragDrop -= value; } }
 
-        public event Folder_AfterSelect AfterSelect { add { folder_AfterSelect_0 += value; } remove { folder_AfterSelect_0 -= value; } }
+        public event Folder_AfterSelect AfterSelect { add { afterSelect += value; } remove { afterSelect -= value; } }
 
         #endregion
 
