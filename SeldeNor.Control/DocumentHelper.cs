@@ -16,32 +16,32 @@ namespace SeldeNor.Control
 {
     public class DocumentHelper
     {
-        public static bool CheckIn(DocumentProperty documentProperty_0, OpenFileDialog openFileDialog_0)
+        public static bool CheckIn(DocumentProperty documentProperty, OpenFileDialog openFileDialog)
         {
             bool flag;
             bool result = false;
             FileVersionProperty nullable = new FileVersionProperty();
             string path = "";
-            string str2 = FileManager.GetDocumentStoreRootPath(documentProperty_0.ID) + FileManager.GetDocumentName(documentProperty_0);
+            string str2 = FileManager.GetDocumentStoreRootPath(documentProperty.ID) + FileManager.GetDocumentName(documentProperty);
             try
             {
                 if (DocumentSettings.Version.UsedCheckOutSaveOptiond)
                 {
-                    path = Path.Combine(DocumentSettings.Version.CheckOutSavePath, documentProperty_0.ID + documentProperty_0.DocumentType);
+                    path = Path.Combine(DocumentSettings.Version.CheckOutSavePath, documentProperty.ID + documentProperty.DocumentType);
                 }
                 else
                 {
-                    openFileDialog_0.Title = "选择要签入的文档";
-                    flag = openFileDialog_0.ShowDialog() == DialogResult.OK;
+                    openFileDialog.Title = "选择要签入的文档";
+                    flag = openFileDialog.ShowDialog() == DialogResult.OK;
                     if (flag)
                     {
-                        path = openFileDialog_0.FileName;
+                        path = openFileDialog.FileName;
                     }
                 }
                 if (path != "")
                 {
                     FileInfo info = new FileInfo(path);
-                    nullable.DocumentID = documentProperty_0.ID;
+                    nullable.DocumentID = documentProperty.ID;
                     //修改将源文件名与后缀名分开
                     nullable.Name = Path.GetFileNameWithoutExtension(path);
                     nullable.FileType = Path.GetExtension(path);
@@ -51,7 +51,7 @@ namespace SeldeNor.Control
                     ReturnMessage message = FileManager.CopyFile(path, str2);
                     if (message.ReturnResult)
                     {
-                        message = DocumentProxy.CheckInDocument(nullable, documentProperty_0);
+                        message = DocumentProxy.CheckInDocument(nullable, documentProperty);
                         if (!message.ReturnResult)
                         {
                             FileManager.DeleteFile(str2);
@@ -78,10 +78,10 @@ namespace SeldeNor.Control
             return result;
         }
 
-        public static bool CheckOut(DocumentProperty documentProperty_0, SaveFileDialog saveFileDialog_0)
+        public static bool CheckOut(DocumentProperty documentProperty, SaveFileDialog saveFileDialog)
         {
             string fileName = "";
-            ReturnMessage message = DocumentProxy.CheckOutDocument(documentProperty_0);
+            ReturnMessage message = DocumentProxy.CheckOutDocument(documentProperty);
             try
             {
                 if (message.ReturnResult)
@@ -89,22 +89,22 @@ namespace SeldeNor.Control
                     bool flag;
                     if (DocumentSettings.Version.UsedCheckOutSaveOptiond)
                     {
-                        fileName = Path.Combine(DocumentSettings.Version.CheckOutSavePath, documentProperty_0.ID + documentProperty_0.DocumentType);
+                        fileName = Path.Combine(DocumentSettings.Version.CheckOutSavePath, documentProperty.ID + documentProperty.DocumentType);
                     }
                     else
                     {
-                        saveFileDialog_0.FileName = documentProperty_0.Name + documentProperty_0.DocumentType;
-                        saveFileDialog_0.Title = "文件另存为--" + saveFileDialog_0.FileName;
-                        saveFileDialog_0.Filter = "人像及影像图片文件(JPG)|*.jpg";
-                        saveFileDialog_0.CheckFileExists = false;
-                        flag = saveFileDialog_0.ShowDialog() == DialogResult.OK;
+                        saveFileDialog.FileName = documentProperty.Name + documentProperty.DocumentType;
+                        saveFileDialog.Title = "文件另存为--" + saveFileDialog.FileName;
+                        saveFileDialog.Filter = "人像及影像图片文件(JPG)|*.jpg";
+                        saveFileDialog.CheckFileExists = false;
+                        flag = saveFileDialog.ShowDialog() == DialogResult.OK;
                         if (!flag)
                         {
                             return false;
                         }
-                        fileName = Path.Combine(saveFileDialog_0.InitialDirectory, saveFileDialog_0.FileName);
+                        fileName = Path.Combine(saveFileDialog.InitialDirectory, saveFileDialog.FileName);
                     }
-                    message = FileManager.CopyFile(FileManager.GetDocumentStoreRootPath(documentProperty_0.ID) + FileManager.GetDocumentName(documentProperty_0), fileName);
+                    message = FileManager.CopyFile(FileManager.GetDocumentStoreRootPath(documentProperty.ID) + FileManager.GetDocumentName(documentProperty), fileName);
                     if (message.ReturnResult)
                     {
                         if (MessageBox.Show("是否立刻打开文件？", "签出文档", MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -132,14 +132,14 @@ namespace SeldeNor.Control
             return message.ReturnResult;
         }
 
-        public static Image GetThumbnailImageForDoc(DocumentProperty documentProperty_0)
+        public static Image GetThumbnailImageForDoc(DocumentProperty documentProperty)
         {
-            string sourceFile = FileManager.GetDocumentStoreRootPath(documentProperty_0) + FileManager.GetDocumentName(documentProperty_0);
+            string sourceFile = FileManager.GetDocumentStoreRootPath(documentProperty) + FileManager.GetDocumentName(documentProperty);
             string path = "";
             string str3 = "";
-            if (!string.IsNullOrEmpty(documentProperty_0.DocumentType))
+            if (!string.IsNullOrEmpty(documentProperty.DocumentType))
             {
-                str3 = documentProperty_0.DocumentType.Substring(1).ToLower();
+                str3 = documentProperty.DocumentType.Substring(1).ToLower();
             }
             switch (str3)
             {
@@ -206,26 +206,26 @@ namespace SeldeNor.Control
             return image2;
         }
 
-        public static void IndexDocument(DocumentProperty documentProperty_0)
+        public static void IndexDocument(DocumentProperty documentProperty)
         {
-            if (documentProperty_0 != null)
+            if (documentProperty != null)
             {
-                FRM_DocIndex index = new FRM_DocIndex(documentProperty_0);
+                FRM_DocIndex index = new FRM_DocIndex(documentProperty);
                 index.ShowDialog();
                 index.Dispose();
             }
         }
 
-        public static void LocalNetSendFile(DocumentProperty documentProperty_0)
+        public static void LocalNetSendFile(DocumentProperty documentProperty)
         {
         }
 
-        public static void OpenAddWizardTempOtherDocument(DocumentProperty documentProperty_0)
+        public static void OpenAddWizardTempOtherDocument(DocumentProperty documentProperty)
         {
-            if (documentProperty_0 != null)
+            if (documentProperty != null)
             {
-                string str2 = documentProperty_0.DocumentType.Length > 0 ? DocumentSettings.OpenDocExe(documentProperty_0.DocumentType.ToLower().Substring(1)).Trim() : "";
-                string str = FileManager.GetTempDocumentsPath(documentProperty_0);
+                string str2 = documentProperty.DocumentType.Length > 0 ? DocumentSettings.OpenDocExe(documentProperty.DocumentType.ToLower().Substring(1)).Trim() : "";
+                string str = FileManager.GetTempDocumentsPath(documentProperty);
                 try
                 {
                     if (str2 == "")
@@ -245,20 +245,20 @@ namespace SeldeNor.Control
             }
         }
 
-        public static void OpenDocument(DocumentProperty documentProperty_0)
+        public static void OpenDocument(DocumentProperty documentProperty)
         {
-            if (documentProperty_0 != null)
+            if (documentProperty != null)
             {
-                if (documentProperty_0.DocumentType == ".amp")
+                if (documentProperty.DocumentType == ".amp")
                 {
-                    OpenScanDocument(documentProperty_0, false);
+                    OpenScanDocument(documentProperty, false);
                 }
                 else
                 {
                     try
                     {
-                        string fileName = documentProperty_0.DocumentType.Length > 0 ? DocumentSettings.OpenDocExe(documentProperty_0.DocumentType.ToLower().Substring(1)) : "";
-                        string str2 = FileManager.GetDocumentStoreRootPath(documentProperty_0) + FileManager.GetDocumentName(documentProperty_0);
+                        string fileName = documentProperty.DocumentType.Length > 0 ? DocumentSettings.OpenDocExe(documentProperty.DocumentType.ToLower().Substring(1)) : "";
+                        string str2 = FileManager.GetDocumentStoreRootPath(documentProperty) + FileManager.GetDocumentName(documentProperty);
                         bool flag = fileName == "";
                         if (flag)
                         {
@@ -268,8 +268,8 @@ namespace SeldeNor.Control
                         {
                             Process.Start(fileName, "\"" + str2 + "\"");
                         }
-                        DocumentProxy.AddDocumentReadNums(documentProperty_0);
-                        DocumentProxy.ModifyFullIndex(documentProperty_0, false);
+                        DocumentProxy.AddDocumentReadNums(documentProperty);
+                        DocumentProxy.ModifyFullIndex(documentProperty, false);
                     }
                     catch (Exception exception)
                     {
@@ -430,7 +430,7 @@ namespace SeldeNor.Control
             return message2;
         }
 
-        public static void SendEmail(DocumentPropertyList documentPropertyList_0)
+        public static void SendEmail(DocumentPropertyList documents)
         {
             ReturnMessage message = new ReturnMessage();
             //得到打开文档使用的执行程序
@@ -445,20 +445,20 @@ namespace SeldeNor.Control
             try
             {
                 string str = "";
-                if (documentPropertyList_0 == null)
+                if (documents == null)
                 {
                     Process.Start("mailto:");
                     return;
                 }
-                List<string> tempFiles = new List<string>(documentPropertyList_0.Length);
-                for (int i = 0; i < documentPropertyList_0.Length; i++)
+                List<string> tempFiles = new List<string>(documents.Length);
+                for (int i = 0; i < documents.Length; i++)
                 {
-                    ScanFileManager.DocumentsRootPath = FileManager.GetDocumentStoreRootPath(documentPropertyList_0[i]);
-                    document = new Document(documentPropertyList_0[i].CurrentVerID);
-                    string source = FileManager.GetDocumentStoreRootPath(documentPropertyList_0[i]) + FileManager.GetDocumentName(documentPropertyList_0[i]);
-                    if (documentPropertyList_0[i].DocumentType == ".amp")
+                    ScanFileManager.DocumentsRootPath = FileManager.GetDocumentStoreRootPath(documents[i]);
+                    document = new Document(documents[i].CurrentVerID);
+                    string source = FileManager.GetDocumentStoreRootPath(documents[i]) + FileManager.GetDocumentName(documents[i]);
+                    if (documents[i].DocumentType == ".amp")
                     {
-                        string str3 = Path.Combine(FileManager.ReadTempPath, documentPropertyList_0[i].Name + ".pdf");
+                        string str3 = Path.Combine(FileManager.ReadTempPath, documents[i].Name + ".pdf");
                         message.ReturnResult = ImageToPDF.SavePDF(document.GetPagesPath(), str3, true, 90);
                         if (!message.ReturnResult)
                         {
@@ -470,7 +470,7 @@ namespace SeldeNor.Control
                     }
                     else
                     {
-                        string str2 = Path.Combine(FileManager.GetTempDocumentsRootPath, documentPropertyList_0[i].Name + documentPropertyList_0[i].DocumentType);
+                        string str2 = Path.Combine(FileManager.GetTempDocumentsRootPath, documents[i].Name + documents[i].DocumentType);
                         tempFiles.Add(str2);
                         message = FileManager.CopyFile(source, str2);
                         if (!message.ReturnResult)
