@@ -10,19 +10,19 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
     {
         #region Variables
 
-        private Color color_0;
-        private Color color_1;
-        private Color color_2;
-        private Color color_3;
-        private Pen pen_0;
-        private Pen pen_1;
-        private Pen pen_2;
-        private Pen pen_3;
-        private SolidBrush solidBrush_0;
-        private SolidBrush solidBrush_1;
-        private SolidBrush solidBrush_2;
-        private SolidBrush solidBrush_3;
-        private StringFormat stringFormat_0;
+        private Color darkColor;
+        private Color darkDarkColor;
+        private Color lightColor;
+        private Color lightLightColor;
+        private Pen darkPen;
+        private Pen darkDarkPen;
+        private Pen lightPen;
+        private Pen lightLightPen;
+        private SolidBrush darkBrush;
+        private SolidBrush darkDarkBrush;
+        private SolidBrush lightBrush;
+        private SolidBrush lightLightBrush;
+        private StringFormat stringFormat;
 
         #endregion
 
@@ -30,112 +30,112 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
 
         public GDIUtils()
         {
-            this.stringFormat_0 = new StringFormat();
+            this.stringFormat = new StringFormat();
             this.Dark = SystemColors.ControlDark;
             this.DarkDark = SystemColors.ControlDarkDark;
             this.Light = SystemColors.ControlLight;
             this.LightLight = SystemColors.ControlLightLight;
         }
 
-        public GDIUtils(Color color_4, Color color_5, Color color_6, Color color_7)
+        public GDIUtils(Color dark, Color darkDark, Color light, Color lightLight)
         {
-            this.stringFormat_0 = new StringFormat();
-            this.Dark = color_4;
-            this.DarkDark = color_5;
-            this.Light = color_6;
-            this.LightLight = color_7;
+            this.stringFormat = new StringFormat();
+            this.Dark = dark;
+            this.DarkDark = darkDark;
+            this.Light = light;
+            this.LightLight = lightLight;
         }
         #endregion
 
         #region Methods
 
-        public Point CalculateCenter(Rectangle rectangle_0, Size size_0)
+        public Point CalculateCenter(Rectangle rectangle, Size size)
         {
             Point point = new Point();
-            point.X = rectangle_0.X + ((rectangle_0.Width - size_0.Width) / 2);
-            point.Y = rectangle_0.Y + ((rectangle_0.Height - size_0.Height) / 2);
+            point.X = rectangle.X + ((rectangle.Width - size.Width) / 2);
+            point.Y = rectangle.Y + ((rectangle.Height - size.Height) / 2);
             return point;
         }
 
         public void Dispose()
         {
-            if (this.pen_0 != null)
+            if (this.darkPen != null)
             {
-                this.pen_0.Dispose();
-                this.pen_0 = null;
+                this.darkPen.Dispose();
+                this.darkPen = null;
             }
-            if (this.solidBrush_0 != null)
+            if (this.darkBrush != null)
             {
-                this.solidBrush_0.Dispose();
-                this.solidBrush_0 = null;
+                this.darkBrush.Dispose();
+                this.darkBrush = null;
             }
-            if (this.pen_1 != null)
+            if (this.darkDarkPen != null)
             {
-                this.pen_1.Dispose();
-                this.pen_1 = null;
+                this.darkDarkPen.Dispose();
+                this.darkDarkPen = null;
             }
-            if (this.solidBrush_1 != null)
+            if (this.darkDarkBrush != null)
             {
-                this.solidBrush_1.Dispose();
-                this.solidBrush_1 = null;
+                this.darkDarkBrush.Dispose();
+                this.darkDarkBrush = null;
             }
-            if (this.pen_2 != null)
+            if (this.lightPen != null)
             {
-                this.pen_2.Dispose();
-                this.pen_2 = null;
+                this.lightPen.Dispose();
+                this.lightPen = null;
             }
-            if (this.solidBrush_2 != null)
+            if (this.lightBrush != null)
             {
-                this.solidBrush_2.Dispose();
-                this.solidBrush_2 = null;
+                this.lightBrush.Dispose();
+                this.lightBrush = null;
             }
-            if (this.pen_3 != null)
+            if (this.lightLightPen != null)
             {
-                this.pen_3.Dispose();
-                this.pen_3 = null;
+                this.lightLightPen.Dispose();
+                this.lightLightPen = null;
             }
-            if (this.solidBrush_3 != null)
+            if (this.lightLightBrush != null)
             {
-                this.solidBrush_3.Dispose();
-                this.solidBrush_3 = null;
+                this.lightLightBrush.Dispose();
+                this.lightLightBrush = null;
             }
         }
 
-        public void Draw3DBox(Graphics graphics_0, Rectangle rectangle_0, Canvas3DStyle canvas3DStyle_0)
+        public void Draw3DBox(Graphics graphics, Rectangle rectangle, Canvas3DStyle style)
         {
             Point p1 = new Point();
             Point p2 = new Point();
             Point p3 = new Point();
             Point[] pts = new Point[] { p1, p2, p1, p3 };
-            switch (canvas3DStyle_0)
+            switch (style)
             {
                 case Canvas3DStyle.Title:
-                    graphics_0.DrawRectangle(this.pen_0, rectangle_0);
-                    p1.X = rectangle_0.X + 1;
-                    p1.Y = rectangle_0.Y + 1;
-                    p2.X = rectangle_0.X + 1;
-                    p2.Y = rectangle_0.Y + rectangle_0.Height - 1;
-                    p3.X = rectangle_0.X + rectangle_0.Width - 1;
-                    p3.Y = rectangle_0.Y + 1;
+                    graphics.DrawRectangle(this.darkPen, rectangle);
+                    p1.X = rectangle.X + 1;
+                    p1.Y = rectangle.Y + 1;
+                    p2.X = rectangle.X + 1;
+                    p2.Y = rectangle.Y + rectangle.Height - 1;
+                    p3.X = rectangle.X + rectangle.Width - 1;
+                    p3.Y = rectangle.Y + 1;
                     pts[0] = p1;
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_3, pts);
+                    graphics.DrawLines(this.lightLightPen, pts);
                     return;
 
                 case Canvas3DStyle.Raised:
-                    p1.X = rectangle_0.X;
-                    p1.Y = rectangle_0.Y;
-                    p2.X = rectangle_0.X + rectangle_0.Width;
-                    p2.Y = rectangle_0.Y;
-                    p3.X = rectangle_0.X;
-                    p3.Y = rectangle_0.Y + rectangle_0.Height;
+                    p1.X = rectangle.X;
+                    p1.Y = rectangle.Y;
+                    p2.X = rectangle.X + rectangle.Width;
+                    p2.Y = rectangle.Y;
+                    p3.X = rectangle.X;
+                    p3.Y = rectangle.Y + rectangle.Height;
                     pts[0] = p1;
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_3, pts);
+                    graphics.DrawLines(this.lightLightPen, pts);
                     p1.X++;
                     p1.Y++;
                     p2.X -= 2;
@@ -146,18 +146,18 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_2, pts);
-                    p1.X = rectangle_0.X + rectangle_0.Width;
-                    p1.Y = rectangle_0.Y + rectangle_0.Height;
-                    p2.X = rectangle_0.X;
-                    p2.Y = rectangle_0.Y + rectangle_0.Height;
-                    p3.X = rectangle_0.X + rectangle_0.Width;
-                    p3.Y = rectangle_0.Y;
+                    graphics.DrawLines(this.lightPen, pts);
+                    p1.X = rectangle.X + rectangle.Width;
+                    p1.Y = rectangle.Y + rectangle.Height;
+                    p2.X = rectangle.X;
+                    p2.Y = rectangle.Y + rectangle.Height;
+                    p3.X = rectangle.X + rectangle.Width;
+                    p3.Y = rectangle.Y;
                     pts[0] = p1;
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_1, pts);
+                    graphics.DrawLines(this.darkDarkPen, pts);
                     p1.X--;
                     p1.Y--;
                     p2.X++;
@@ -168,50 +168,50 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_0, pts);
+                    graphics.DrawLines(this.darkPen, pts);
                     return;
 
                 case Canvas3DStyle.Single:
-                    p1.X = rectangle_0.X;
-                    p1.Y = rectangle_0.Y;
-                    p2.X = rectangle_0.X + rectangle_0.Width;
-                    p2.Y = rectangle_0.Y;
-                    p3.X = rectangle_0.X;
-                    p3.Y = rectangle_0.Y + rectangle_0.Height;
+                    p1.X = rectangle.X;
+                    p1.Y = rectangle.Y;
+                    p2.X = rectangle.X + rectangle.Width;
+                    p2.Y = rectangle.Y;
+                    p3.X = rectangle.X;
+                    p3.Y = rectangle.Y + rectangle.Height;
                     pts[0] = p1;
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_0, pts);
-                    p1.X = rectangle_0.X + rectangle_0.Width;
-                    p1.Y = rectangle_0.Y + rectangle_0.Height;
-                    p2.X = rectangle_0.X;
-                    p2.Y = rectangle_0.Y + rectangle_0.Height;
-                    p3.X = rectangle_0.X + rectangle_0.Width;
-                    p3.Y = rectangle_0.Y;
+                    graphics.DrawLines(this.darkPen, pts);
+                    p1.X = rectangle.X + rectangle.Width;
+                    p1.Y = rectangle.Y + rectangle.Height;
+                    p2.X = rectangle.X;
+                    p2.Y = rectangle.Y + rectangle.Height;
+                    p3.X = rectangle.X + rectangle.Width;
+                    p3.Y = rectangle.Y;
                     pts[0] = p1;
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_3, pts);
+                    graphics.DrawLines(this.lightLightPen, pts);
                     return;
 
                 case Canvas3DStyle.Flat:
-                    graphics_0.DrawRectangle(this.pen_0, rectangle_0);
+                    graphics.DrawRectangle(this.darkPen, rectangle);
                     return;
 
                 case Canvas3DStyle.Upped:
-                    p1.X = rectangle_0.X;
-                    p1.Y = rectangle_0.Y;
-                    p2.X = rectangle_0.X + rectangle_0.Width;
-                    p2.Y = rectangle_0.Y;
-                    p3.X = rectangle_0.X;
-                    p3.Y = rectangle_0.Y + rectangle_0.Height;
+                    p1.X = rectangle.X;
+                    p1.Y = rectangle.Y;
+                    p2.X = rectangle.X + rectangle.Width;
+                    p2.Y = rectangle.Y;
+                    p3.X = rectangle.X;
+                    p3.Y = rectangle.Y + rectangle.Height;
                     pts[0] = p1;
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_0, pts);
+                    graphics.DrawLines(this.darkPen, pts);
                     p1.X++;
                     p1.Y++;
                     p2.X -= 2;
@@ -222,18 +222,18 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_1, pts);
-                    p1.X = rectangle_0.X + rectangle_0.Width;
-                    p1.Y = rectangle_0.Y + rectangle_0.Height;
-                    p2.X = rectangle_0.X;
-                    p2.Y = rectangle_0.Y + rectangle_0.Height;
-                    p3.X = rectangle_0.X + rectangle_0.Width;
-                    p3.Y = rectangle_0.Y;
+                    graphics.DrawLines(this.darkDarkPen, pts);
+                    p1.X = rectangle.X + rectangle.Width;
+                    p1.Y = rectangle.Y + rectangle.Height;
+                    p2.X = rectangle.X;
+                    p2.Y = rectangle.Y + rectangle.Height;
+                    p3.X = rectangle.X + rectangle.Width;
+                    p3.Y = rectangle.Y;
                     pts[0] = p1;
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_3, pts);
+                    graphics.DrawLines(this.lightLightPen, pts);
                     p1.X--;
                     p1.Y--;
                     p2.X++;
@@ -244,7 +244,7 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
                     pts[2] = p1;
                     pts[1] = p2;
                     pts[3] = p3;
-                    graphics_0.DrawLines(this.pen_2, pts);
+                    graphics.DrawLines(this.lightPen, pts);
                     return;
 
                 default:
@@ -252,19 +252,19 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
             }
         }
 
-        public void Draw3DLine(Graphics graphics_0, Point point_0, Point point_1)
+        public void Draw3DLine(Graphics graphics, Point start, Point end)
         {
-            Pen pen = new Pen(this.solidBrush_0);
-            Pen pen2 = new Pen(this.solidBrush_3);
-            graphics_0.DrawLine(pen2, point_0, point_1);
-            bool flag = point_0.X == point_1.X;
-            Point[] points = new Point[] { point_0, point_1 };
+            Pen pen = new Pen(this.darkBrush);
+            Pen pen2 = new Pen(this.lightLightBrush);
+            graphics.DrawLine(pen2, start, end);
+            bool flag = start.X == end.X;
+            Point[] points = new Point[] { start, end };
             if (flag)
             {
                 points[0].X--;
                 points[1].X--;
             }
-            else if (point_0.Y == point_1.Y)
+            else if (start.Y == end.Y)
             {
                 points[0].Y--;
                 points[1].Y--;
@@ -276,16 +276,16 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
                 points[1].X--;
                 points[1].Y--;
             }
-            graphics_0.DrawLine(pen, points[0], points[1]);
+            graphics.DrawLine(pen, points[0], points[1]);
             pen.Dispose();
             pen2.Dispose();
         }
 
-        public void DrawActiveRectangle(Graphics graphics_0, Rectangle rectangle_0, HightlightStyle hightlightStyle_0)
+        public void DrawActiveRectangle(Graphics graphics, Rectangle rectangle, HightlightStyle style)
         {
             Color color;
             Color color2;
-            if (hightlightStyle_0 == HightlightStyle.Office2003)
+            if (style == HightlightStyle.Office2003)
             {
                 color = Color.FromArgb(0xb6, 0xbd, 210);
             }
@@ -297,29 +297,29 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
             color2 = Color.FromArgb(10, 0x24, 0x6a);
             SolidBrush brush2 = new SolidBrush(color2);
             Pen pen = new Pen(brush2);
-            graphics_0.DrawRectangle(pen, rectangle_0);
+            graphics.DrawRectangle(pen, rectangle);
             pen.Dispose();
-            graphics_0.FillRectangle(brush, rectangle_0);
+            graphics.FillRectangle(brush, rectangle);
             brush.Dispose();
             brush2.Dispose();
         }
 
-        public void DrawActiveRectangle(Graphics graphics_0, Rectangle rectangle_0, HightlightStyle hightlightStyle_0, bool bool_0)
+        public void DrawActiveRectangle(Graphics graphics, Rectangle rectangle, HightlightStyle style, bool shrinkHeight)
         {
-            if (bool_0)
+            if (shrinkHeight)
             {
-                rectangle_0.Height--;
+                rectangle.Height--;
             }
             else
             {
-                rectangle_0.Width--;
+                rectangle.Width--;
             }
-            this.DrawActiveRectangle(graphics_0, rectangle_0, hightlightStyle_0);
+            this.DrawActiveRectangle(graphics, rectangle, style);
         }
 
-        public Rectangle FixRectangleHeightWidth(Rectangle rectangle_0)
+        public Rectangle FixRectangleHeightWidth(Rectangle rectangle)
         {
-            return new Rectangle(rectangle_0.X, rectangle_0.Y, rectangle_0.Width - 1, rectangle_0.Height - 1);
+            return new Rectangle(rectangle.X, rectangle.Y, rectangle.Width - 1, rectangle.Height - 1);
         }
 
         #endregion
@@ -329,23 +329,23 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.color_0;
+                return this.darkColor;
             }
             set
             {
-                if (value != this.color_0)
+                if (value != this.darkColor)
                 {
-                    this.color_0 = value;
-                    if (this.solidBrush_0 != null)
+                    this.darkColor = value;
+                    if (this.darkBrush != null)
                     {
-                        this.solidBrush_0.Dispose();
+                        this.darkBrush.Dispose();
                     }
-                    this.solidBrush_0 = new SolidBrush(this.color_0);
-                    if (this.pen_0 != null)
+                    this.darkBrush = new SolidBrush(this.darkColor);
+                    if (this.darkPen != null)
                     {
-                        this.pen_0.Dispose();
+                        this.darkPen.Dispose();
                     }
-                    this.pen_0 = new Pen(this.solidBrush_0);
+                    this.darkPen = new Pen(this.darkBrush);
                 }
             }
         }
@@ -354,7 +354,7 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.solidBrush_0;
+                return this.darkBrush;
             }
         }
 
@@ -362,23 +362,23 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.color_1;
+                return this.darkDarkColor;
             }
             set
             {
-                if (value != this.color_1)
+                if (value != this.darkDarkColor)
                 {
-                    this.color_1 = value;
-                    if (this.solidBrush_1 != null)
+                    this.darkDarkColor = value;
+                    if (this.darkDarkBrush != null)
                     {
-                        this.solidBrush_1.Dispose();
+                        this.darkDarkBrush.Dispose();
                     }
-                    this.solidBrush_1 = new SolidBrush(this.color_1);
-                    if (this.pen_1 != null)
+                    this.darkDarkBrush = new SolidBrush(this.darkDarkColor);
+                    if (this.darkDarkPen != null)
                     {
-                        this.pen_1.Dispose();
+                        this.darkDarkPen.Dispose();
                     }
-                    this.pen_1 = new Pen(this.solidBrush_1);
+                    this.darkDarkPen = new Pen(this.darkDarkBrush);
                 }
             }
         }
@@ -387,7 +387,7 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.solidBrush_1;
+                return this.darkDarkBrush;
             }
         }
 
@@ -395,7 +395,7 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.pen_1;
+                return this.darkDarkPen;
             }
         }
 
@@ -403,7 +403,7 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.pen_0;
+                return this.darkPen;
             }
         }
 
@@ -411,23 +411,23 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.color_2;
+                return this.lightColor;
             }
             set
             {
-                if (value != this.color_2)
+                if (value != this.lightColor)
                 {
-                    this.color_2 = value;
-                    if (this.solidBrush_2 != null)
+                    this.lightColor = value;
+                    if (this.lightBrush != null)
                     {
-                        this.solidBrush_2.Dispose();
+                        this.lightBrush.Dispose();
                     }
-                    this.solidBrush_2 = new SolidBrush(this.color_2);
-                    if (this.pen_2 != null)
+                    this.lightBrush = new SolidBrush(this.lightColor);
+                    if (this.lightPen != null)
                     {
-                        this.pen_2.Dispose();
+                        this.lightPen.Dispose();
                     }
-                    this.pen_2 = new Pen(this.solidBrush_2);
+                    this.lightPen = new Pen(this.lightBrush);
                 }
             }
         }
@@ -436,7 +436,7 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.solidBrush_2;
+                return this.lightBrush;
             }
         }
 
@@ -444,23 +444,23 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.color_3;
+                return this.lightLightColor;
             }
             set
             {
-                if (value != this.color_3)
+                if (value != this.lightLightColor)
                 {
-                    this.color_3 = value;
-                    if (this.solidBrush_3 != null)
+                    this.lightLightColor = value;
+                    if (this.lightLightBrush != null)
                     {
-                        this.solidBrush_3.Dispose();
+                        this.lightLightBrush.Dispose();
                     }
-                    this.solidBrush_3 = new SolidBrush(this.color_3);
-                    if (this.pen_3 != null)
+                    this.lightLightBrush = new SolidBrush(this.lightLightColor);
+                    if (this.lightLightPen != null)
                     {
-                        this.pen_3.Dispose();
+                        this.lightLightPen.Dispose();
                     }
-                    this.pen_3 = new Pen(this.solidBrush_3);
+                    this.lightLightPen = new Pen(this.lightLightBrush);
                 }
             }
         }
@@ -469,7 +469,7 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.solidBrush_3;
+                return this.lightLightBrush;
             }
         }
 
@@ -477,7 +477,7 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.pen_3;
+                return this.lightLightPen;
             }
         }
 
@@ -485,7 +485,7 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                return this.pen_2;
+                return this.lightPen;
             }
         }
 
@@ -493,12 +493,12 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                this.stringFormat_0.Alignment = StringAlignment.Center;
-                this.stringFormat_0.LineAlignment = StringAlignment.Center;
-                this.stringFormat_0.FormatFlags = StringFormatFlags.LineLimit;
-                this.stringFormat_0.Trimming = StringTrimming.EllipsisCharacter;
-                this.stringFormat_0.HotkeyPrefix = HotkeyPrefix.Show;
-                return this.stringFormat_0;
+                this.stringFormat.Alignment = StringAlignment.Center;
+                this.stringFormat.LineAlignment = StringAlignment.Center;
+                this.stringFormat.FormatFlags = StringFormatFlags.LineLimit;
+                this.stringFormat.Trimming = StringTrimming.EllipsisCharacter;
+                this.stringFormat.HotkeyPrefix = HotkeyPrefix.Show;
+                return this.stringFormat;
             }
         }
 
@@ -506,12 +506,12 @@ namespace SeldeNor.Control.Folder.FolderComboxTreeView.Wizards.Utility
         {
             get
             {
-                this.stringFormat_0.Alignment = StringAlignment.Center;
-                this.stringFormat_0.LineAlignment = StringAlignment.Center;
-                this.stringFormat_0.FormatFlags = StringFormatFlags.LineLimit;
-                this.stringFormat_0.Trimming = StringTrimming.None;
-                this.stringFormat_0.HotkeyPrefix = HotkeyPrefix.Show;
-                return this.stringFormat_0;
+                this.stringFormat.Alignment = StringAlignment.Center;
+                this.stringFormat.LineAlignment = StringAlignment.Center;
+                this.stringFormat.FormatFlags = StringFormatFlags.LineLimit;
+                this.stringFormat.Trimming = StringTrimming.None;
+                this.stringFormat.HotkeyPrefix = HotkeyPrefix.Show;
+                return this.stringFormat;
             }
         }
         #endregion
