@@ -193,8 +193,7 @@ namespace MyPhotoApplication
 
         private void timer2_Tick(object sender, EventArgs e)
         {
-            ThreadStart myThreadStart = new ThreadStart(this.showPicture);
-            myThreadStart();
+            this.showPicture();
         }
 
         public void showPicture()
