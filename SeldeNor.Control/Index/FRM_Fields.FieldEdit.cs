@@ -17,11 +17,11 @@ namespace SeldeNor.Control.Index
         {
             get
             {
-                return this.fields_0;
+                return this.selectedField;
             }
             set
             {
-                this.fields_0 = value;
+                this.selectedField = value;
             }
         }
 
@@ -172,45 +172,45 @@ namespace SeldeNor.Control.Index
         #region 选择事件
         private void txtFieldName_TextChanged(object sender, EventArgs e)
         {
-            if (this.fields_0 != null)
+            if (this.selectedField != null)
             {
-                this.fields_0.Name = this.txtFieldName.Text.Trim();
+                this.selectedField.Name = this.txtFieldName.Text.Trim();
             }
         }
 
         private void txtDefaultValue_TextChanged(object sender, EventArgs e)
         {
             string defValue = this.txtDefaultValue.Text.Trim();
-            if (this.fields_0 != null && defValue != "")
+            if (this.selectedField != null && defValue != "")
             {
-                clsTextFieldCtrol tmpFieldCtrol = (clsTextFieldCtrol)this.fields_0.FieldCtrol;
+                clsTextFieldCtrol tmpFieldCtrol = (clsTextFieldCtrol)this.selectedField.FieldCtrol;
                 tmpFieldCtrol.DefaultValue = defValue;
             }
         }
 
         private void nudLength_ValueChanged(object sender, EventArgs e)
         {
-            if (this.fields_0 != null)
+            if (this.selectedField != null)
             {
-                clsTextFieldCtrol tmpFieldCtrol = (clsTextFieldCtrol)this.fields_0.FieldCtrol;
+                clsTextFieldCtrol tmpFieldCtrol = (clsTextFieldCtrol)this.selectedField.FieldCtrol;
                 tmpFieldCtrol.MaxLength = Convert.ToInt32(this.nudLength.Value);
             }
         }
 
         private void nudMaxValue_ValueChanged(object sender, EventArgs e)
         {
-            if (this.fields_0 != null)
+            if (this.selectedField != null)
             {
-                clsIntTextFieldCtrol tmpFieldCtrol = (clsIntTextFieldCtrol)this.fields_0.FieldCtrol;
+                clsIntTextFieldCtrol tmpFieldCtrol = (clsIntTextFieldCtrol)this.selectedField.FieldCtrol;
                 tmpFieldCtrol.MaxValue = this.nudMaxValue.Value;
             }
         }
 
         private void nudMinValue_ValueChanged(object sender, EventArgs e)
         {
-            if (this.fields_0 != null)
+            if (this.selectedField != null)
             {
-                clsIntTextFieldCtrol tmpFieldCtrol = (clsIntTextFieldCtrol)this.fields_0.FieldCtrol;
+                clsIntTextFieldCtrol tmpFieldCtrol = (clsIntTextFieldCtrol)this.selectedField.FieldCtrol;
                 tmpFieldCtrol.MinValue = this.nudMinValue.Value;
             }
         }
@@ -232,7 +232,7 @@ namespace SeldeNor.Control.Index
                 if (this.Set_Item(itemText, (enmFieldType)this.cmbFieldControlType.SelectedIndex, e.Node.Index))
                 {
                     this.Cursor = Cursors.WaitCursor;
-                    this.Add_Item(this.fields_0, itemText);
+                    this.Add_Item(this.selectedField, itemText);
                     this.tvItems.SelectedNode = e.Node;
                     this.btnDeleteItem.Enabled = true;
                     this.btnAddItem.Enabled = true;
@@ -240,7 +240,7 @@ namespace SeldeNor.Control.Index
                 }
                 else
                 {
-                    this.Edit_Item(this.fields_0, itemText, e.Node.Index);
+                    this.Edit_Item(this.selectedField, itemText, e.Node.Index);
                 }
             }
             catch (Exception ex)
@@ -267,18 +267,18 @@ namespace SeldeNor.Control.Index
         #region 字段控件
         private void txtDBCString_TextChanged(object sender, EventArgs e)
         {
-            if (this.fields_0 != null)
+            if (this.selectedField != null)
             {
-                clsDBTextFieldCtrol tmpFieldCtrol = (clsDBTextFieldCtrol)this.fields_0.FieldCtrol;
+                clsDBTextFieldCtrol tmpFieldCtrol = (clsDBTextFieldCtrol)this.selectedField.FieldCtrol;
                 tmpFieldCtrol.DBConnectionString = this.txtDBCString.Text;
             }
         }
 
         private void txtDBSelectSql_TextChanged(object sender, EventArgs e)
         {
-            if (this.fields_0 != null)
+            if (this.selectedField != null)
             {
-                clsDBTextFieldCtrol tmpFieldCtrol = (clsDBTextFieldCtrol)this.fields_0.FieldCtrol;
+                clsDBTextFieldCtrol tmpFieldCtrol = (clsDBTextFieldCtrol)this.selectedField.FieldCtrol;
                 tmpFieldCtrol.SelectSql = this.txtDBSelectSql.Text;
             }
         }

@@ -41,14 +41,14 @@ namespace SeldeNor.Control.Index
       /// <param name="e">事件参数</param>
       private void intTxtDefaultValue_TextChanged(object sender, EventArgs e)
       {
-         bool isSelected = (this.fields_0 != null);
+         bool isSelected = (this.selectedField != null);
          string text = this.intTxtDefaultValue.Text.Trim();
          int intValue;
          bool isNum = FunctionTool.IsNumeric(text) && int.TryParse(text, out intValue);
 
          if (isSelected)
          {
-            clsIntTextFieldCtrol ctrol = (clsIntTextFieldCtrol)this.fields_0.FieldCtrol;
+            clsIntTextFieldCtrol ctrol = (clsIntTextFieldCtrol)this.selectedField.FieldCtrol;
             if (isNum)
             {
                ctrol.DefaultValue = System.Convert.ToInt32(text);

@@ -15,47 +15,47 @@ namespace SeldeNor.Control.Index
         private void cmbFieldControlType_SelectedIndexChanged(object sender, PositionChangedEventArgs e)
         {
             int index = this.cmbFieldControlType.SelectedIndex;
-            if (this.fields_0 == null || index < 0 || index > (int)enmFieldType.eDBTextBox)
+            if (this.selectedField == null || index < 0 || index > (int)enmFieldType.eDBTextBox)
             {
                 return;
             }
             enmFieldType fieldType = (enmFieldType)index;
-            if (this.fields_0.FieldCtrol != null && (this.isLoading || this.fields_0.FieldCtrolType == fieldType))
+            if (this.selectedField.FieldCtrol != null && (this.isLoading || this.selectedField.FieldCtrolType == fieldType))
             {
                 return;
             }
-            this.fields_0.FieldCtrolType = fieldType;
-            this.fields_0.FieldValueType = enmFieldValueType.strField;
+            this.selectedField.FieldCtrolType = fieldType;
+            this.selectedField.FieldValueType = enmFieldValueType.strField;
             switch (fieldType)
             {
                 case enmFieldType.TextBox:
-                    this.fields_0.FieldCtrol = new clsTextFieldCtrol();
+                    this.selectedField.FieldCtrol = new clsTextFieldCtrol();
                     break;
                 case enmFieldType.IntTextBox:
-                    this.fields_0.FieldCtrol = new clsIntTextFieldCtrol();
-                    this.fields_0.FieldValueType = enmFieldValueType.Int;
+                    this.selectedField.FieldCtrol = new clsIntTextFieldCtrol();
+                    this.selectedField.FieldValueType = enmFieldValueType.Int;
                     break;
                 case enmFieldType.ComboBox:
-                    this.fields_0.FieldCtrol = new clsComboxListFieldCtrol(5);
+                    this.selectedField.FieldCtrol = new clsComboxListFieldCtrol(5);
                     break;
                 case enmFieldType.OptionList:
-                    this.fields_0.FieldCtrol = new clsOptionFieldCtrol(5);
+                    this.selectedField.FieldCtrol = new clsOptionFieldCtrol(5);
                     break;
                 case enmFieldType.CheckList:
-                    this.fields_0.FieldCtrol = new clsCheckFieldCtrol(5);
+                    this.selectedField.FieldCtrol = new clsCheckFieldCtrol(5);
                     break;
                 case enmFieldType.Date:
-                    this.fields_0.FieldCtrol = new clsDateTimeFieldCtrol();
-                    this.fields_0.FieldValueType = enmFieldValueType.DateTimeField;
+                    this.selectedField.FieldCtrol = new clsDateTimeFieldCtrol();
+                    this.selectedField.FieldValueType = enmFieldValueType.DateTimeField;
                     break;
                 case enmFieldType.DBTextBox:
-                    this.fields_0.FieldCtrol = new clsDBTextFieldCtrol();
+                    this.selectedField.FieldCtrol = new clsDBTextFieldCtrol();
                     break;
             }
             if (!this.isLoading)
             {
                 this.isLoading = true;
-                this.SetFieldsDisplay(this.fields_0);
+                this.SetFieldsDisplay(this.selectedField);
                 this.isLoading = false;
             }
         }

@@ -24,18 +24,18 @@ namespace SeldeNor.Control.Index
 
         private void dtDefaultValue_ValueChanged(object sender, EventArgs e)
         {
-            if (this.fields_0 != null)
+            if (this.selectedField != null)
             {
-                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.fields_0.FieldCtrol;
+                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.selectedField.FieldCtrol;
                 fieldCtrol.DefaultValue = this.dtDefaultValue.Value;
             }
         }
 
         private void FRM_Fields_Shown(object sender, EventArgs e)
         {
-            this.fields_0 = new Fields();
+            this.selectedField = new Fields();
             this.isLoading = true;
-            this.SetFieldsDisplay(this.fields_0);
+            this.SetFieldsDisplay(this.selectedField);
             this.isLoading = false;
         }
     }

@@ -26,7 +26,7 @@ namespace SeldeNor.Control.Index
         private RadDropDownList cmbFieldControlType;
         private ContextMenuStrip cmLstFields;
         private RadDateTimePicker dtDefaultValue;
-        private Fields fields_0;
+        private Fields selectedField;
         private FlowLayoutPanel flowPanel;
         private RadGroupBox gbDateTime;
         private RadGroupBox gbDBText;
@@ -108,7 +108,7 @@ namespace SeldeNor.Control.Index
             {
                 this.btnAddItem.Enabled = true;
                 this.btnDeleteItem.Enabled = false;
-                this.Remove_Item(this.fields_0, this.tvItems.SelectedNode.Text, this.tvItems.SelectedNode.Index);
+                this.Remove_Item(this.selectedField, this.tvItems.SelectedNode.Text, this.tvItems.SelectedNode.Index);
                 this.tvItems.Nodes.Remove(this.tvItems.SelectedNode);
                 this.btnModifyItem.Enabled = false;
             }
@@ -132,14 +132,14 @@ namespace SeldeNor.Control.Index
             {
                 this.Cursor = Cursors.WaitCursor;
                 ReturnMessage returnMessage = null;
-                bool flag = FieldsProxy.IsExistField(((BaseObject) this.fields_0).ID);
+                bool flag = FieldsProxy.IsExistField(((BaseObject) this.selectedField).ID);
                 if (!flag)
                 {
-                    returnMessage = FieldsProxy.CreateField(this.fields_0);
+                    returnMessage = FieldsProxy.CreateField(this.selectedField);
                 }
                 else
                 {
-                    returnMessage = FieldsProxy.UpdateField(this.fields_0);
+                    returnMessage = FieldsProxy.UpdateField(this.selectedField);
                 }
 
                 if (returnMessage.ReturnResult)
@@ -164,18 +164,18 @@ namespace SeldeNor.Control.Index
 
         private void cboFormat_SelectedIndexChanged(object sender, PositionChangedEventArgs e)
         {
-            if ((this.cboFormat.SelectedIndex != -1) && (this.fields_0 != null))
+            if ((this.cboFormat.SelectedIndex != -1) && (this.selectedField != null))
             {
-                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.fields_0.FieldCtrol;
+                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.selectedField.FieldCtrol;
                 fieldCtrol.DateTimeFormat = this.cboFormat.Text;
             }
         }
 
         private void chkAutoPrompt_CheckedChanged(object sender, EventArgs e)
         {
-            if (this.fields_0 != null)
+            if (this.selectedField != null)
             {
-                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.fields_0.FieldCtrol;
+                clsDateTimeFieldCtrol fieldCtrol = (clsDateTimeFieldCtrol) this.selectedField.FieldCtrol;
                 fieldCtrol.IsAutoPrompt = this.chkAutoPrompt.Checked;
             }
         }
