@@ -40,7 +40,7 @@ namespace SeldeNor.Control
                 allFieldNode = tvFields.Nodes.Add(GlobalClass.CRgetStringGB("所有字段"));
                 allFieldNode.ImageIndex = 0;
 
-                fieldList_0 = new FieldList(0);
+                modifiedFields = new FieldList(0);
                 tmpFields = FieldsProxy.GetAllFields();
                 rsCounter = 0;
                 bHas = (rsCounter < tmpFields.Length);
@@ -96,7 +96,7 @@ namespace SeldeNor.Control
             }
         }
 
-        private void FieldsShow(Fields fields_0)
+        private void FieldsShow(Fields field)
         {
             clsOptionFieldCtrol tmpOptionControl;
             CO_RadioButtonList radioButtonList;
@@ -135,7 +135,7 @@ namespace SeldeNor.Control
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                if (fields_0 == null)
+                if (field == null)
                 {
                     return;
                 }
@@ -149,16 +149,16 @@ namespace SeldeNor.Control
                 gbDateTime.Visible = false;
                 gbDBText.Visible = false;
 
-                lblControlViewName.Text = ((BaseObject)fields_0).Name;
-                tmpEnmFieldType = fields_0.FieldCtrolType;
-                cmbFieldControlType.SelectedIndex = (int)fields_0.FieldCtrolType;
-                txtFieldName.Text = fields_0.Name;
+                lblControlViewName.Text = ((BaseObject)field).Name;
+                tmpEnmFieldType = field.FieldCtrolType;
+                cmbFieldControlType.SelectedIndex = (int)field.FieldCtrolType;
+                txtFieldName.Text = field.Name;
 
                 switch (tmpEnmFieldType)
                 {
                     case enmFieldType.DBText:
                         gbDBText.Visible = true;
-                        tmpDBTextControl = (clsDBTextFieldCtrol)fields_0.FieldCtrol;
+                        tmpDBTextControl = (clsDBTextFieldCtrol)field.FieldCtrol;
                         bDBText = (tmpDBTextControl != null);
                         if (bDBText)
                         {
@@ -172,7 +172,7 @@ namespace SeldeNor.Control
                         gbTextBox.Visible = true;
 
                         tmpTextBox = new RadTextBox();
-                        tmpTextCtrol = (clsTextFieldCtrol)fields_0.FieldCtrol;
+                        tmpTextCtrol = (clsTextFieldCtrol)field.FieldCtrol;
                         bValue = (tmpTextCtrol != null);
                         if (bValue)
                         {
@@ -188,7 +188,7 @@ namespace SeldeNor.Control
                         gbIntTextBox.Visible = true;
 
                         tmpIntTextBox = new RadTextBox();
-                        tmpIntTextControl = (clsIntTextFieldCtrol)fields_0.FieldCtrol;
+                        tmpIntTextControl = (clsIntTextFieldCtrol)field.FieldCtrol;
                         bValid = (tmpIntTextControl != null);
                         if (bValid)
                         {
@@ -206,7 +206,7 @@ namespace SeldeNor.Control
                         
                         tmpDateTimePicker = new RadDateTimePicker();
                         tmpDateTimePicker.Value = DateTime.Now;
-                        tmpDateTimeControl = (clsDateTimeFieldCtrol)fields_0.FieldCtrol;
+                        tmpDateTimeControl = (clsDateTimeFieldCtrol)field.FieldCtrol;
                         bDateTime = (tmpDateTimeControl != null);
                         if (bDateTime)
                         {
@@ -224,7 +224,7 @@ namespace SeldeNor.Control
 
                         cmbItem = new ComboBox();
 
-                        tmpComboxListControl = (clsComboxListFieldCtrol)fields_0.FieldCtrol;
+                        tmpComboxListControl = (clsComboxListFieldCtrol)field.FieldCtrol;
                         bValid = (tmpComboxListControl !=null);
                         rsCounter = 0;
                         bHas = bValid && (rsCounter < tmpComboxListControl.Length);
@@ -245,7 +245,7 @@ namespace SeldeNor.Control
                         gbItem.Visible = true;
                         tvItems.Nodes.Clear();
 
-                        tmpOptionControl = (clsOptionFieldCtrol)fields_0.FieldCtrol;
+                        tmpOptionControl = (clsOptionFieldCtrol)field.FieldCtrol;
                         radioButtonList = new CO_RadioButtonList();
 
                         bItem = (tmpOptionControl != null);
@@ -269,7 +269,7 @@ namespace SeldeNor.Control
 
                         ckklstItem = new CheckedListBox();
 
-                        tmpCheckControl = (clsCheckFieldCtrol)fields_0.FieldCtrol;
+                        tmpCheckControl = (clsCheckFieldCtrol)field.FieldCtrol;
                         bCheck = (tmpCheckControl !=null);
                         rsCounter = 0;
                         bHas = bCheck && (rsCounter < tmpCheckControl.Length);

@@ -76,12 +76,12 @@ namespace SeldeNor.Control
             if (field != null)
             {
                 field.ModifyType = enmObjectModifyType.EditDetail;
-                if (this.fieldList_0.IsExistField(field))
+                if (this.modifiedFields.IsExistField(field))
                 {
-                    this.fieldList_0[field.ID] = field;
+                    this.modifiedFields[field.ID] = field;
                     return;
                 }
-                this.fieldList_0.AddField(field);
+                this.modifiedFields.AddField(field);
             }
         }
 
@@ -197,15 +197,15 @@ namespace SeldeNor.Control
             if (this.tvFields.SelectedNode != null)
             {
                 Fields tag = (Fields)this.tvFields.SelectedNode.Tag;
-                bool flag = this.fieldList_0.IsExistField(tag);
+                bool flag = this.modifiedFields.IsExistField(tag);
                 tag.ModifyType = enmObjectModifyType.Delete;
                 if (flag)
                 {
-                    this.fieldList_0[tag.ID].ModifyType = enmObjectModifyType.Delete;
+                    this.modifiedFields[tag.ID].ModifyType = enmObjectModifyType.Delete;
                 }
                 else
                 {
-                    this.fieldList_0.AddField(tag);
+                    this.modifiedFields.AddField(tag);
                 }
                 this.tvFields.Nodes.Remove(this.tvFields.SelectedNode);
             }

@@ -21,10 +21,10 @@ namespace SeldeNor.Control
                     this.tvFields.SelectedNode = e.Node;
                     tag.ModifyType = enmObjectModifyType.ttUpdate;
                     tag.Name = e.Label.ToString();
-                    if (!this.fieldList_0.IsExistField(tag))
+                    if (!this.modifiedFields.IsExistField(tag))
                     {
                         this.FieldsShow(tag);
-                        this.fieldList_0[tag.ID] = tag;
+                        this.modifiedFields[tag.ID] = tag;
                         this.gbTextBox.Visible = true;
                         this.gbIntTextBox.Visible = true;
                         this.gbItem.Visible = true;
@@ -35,7 +35,7 @@ namespace SeldeNor.Control
                     }
                     else
                     {
-                        this.fieldList_0.AddField(tag);
+                        this.modifiedFields.AddField(tag);
                     }
                 }
                 else

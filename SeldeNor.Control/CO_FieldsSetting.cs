@@ -30,7 +30,7 @@ namespace SeldeNor.Control
         private ContextMenuStrip cmLstFields;
         private ContextMenuStrip cmLstItems;
         private RadDateTimePicker dtDefaultValue;
-        private FieldList fieldList_0;
+        private FieldList modifiedFields;
         private FlowLayoutPanel flowPanel;
         private RadGroupBox gbDateTime;
         private RadGroupBox gbDBText;
@@ -113,7 +113,7 @@ namespace SeldeNor.Control
         //取消保存
         private void btnCancle_Click(object sender, EventArgs e)
         {
-            bool _b_IsCancel = fieldList_0.Length > 0;
+            bool _b_IsCancel = modifiedFields.Length > 0;
             if (_b_IsCancel)
             {
                 if (MessageBox.Show(Function.ConfirmCancel, Function.Prompt, MessageBoxButtons.YesNo) == DialogResult.Yes)
@@ -167,9 +167,9 @@ namespace SeldeNor.Control
             {
                 this.Cursor = Cursors.WaitCursor;
 
-                for (int i = 0; i < fieldList_0.Length; i++)
+                for (int i = 0; i < modifiedFields.Length; i++)
                 {
-                    SeldeNor.Entity.Template.Fields fields = fieldList_0[i];
+                    SeldeNor.Entity.Template.Fields fields = modifiedFields[i];
 
                     bool IsAddField = ((SeldeNor.Entity.BaseObject)fields).ModifyType != enmObjectModifyType.Delete && !FieldsProxy.IsExistField(((SeldeNor.Entity.BaseObject)fields).ID);
                     if (IsAddField)
@@ -204,7 +204,7 @@ namespace SeldeNor.Control
                     #region 保存成功的字段从待保存列表中移除
                     if (returnMessage.ReturnResult)
                     {
-                        fieldList_0.RemoveField(fields, -10);
+                        modifiedFields.RemoveField(fields, -10);
                         i--;
                     }
                     #endregion
