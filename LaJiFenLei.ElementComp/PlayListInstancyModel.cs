@@ -1,26 +1,69 @@
 using System;
-using System.Collections.Generic;
-
+using System.Xml.Serialization;
 namespace LaJiFenLei
 {
-    public interface IPlayListInstancyDAO
+    /// <summary>
+    /// 应急播表
+    /// </summary>
+    public class PlayListInstancyModel
     {
-        string Add(PlayListInstancyModel playlistInstancyModel, System.Data.Common.DbConnection conn);
+        public PlayListInstancyModel()
+        {
+        }
 
-        bool Delete(string id, System.Data.Common.DbConnection conn);
+        public string Bak1;
 
-        List<PlayListInstancyModel> FindAll(System.Data.Common.DbConnection conn);
+        public string Bak2;
+        private string createUserId;
+        public System.DateTime CreateTime = System.DateTime.Now;
+        public System.DateTime EndDay = System.DateTime.Now;
+        public System.DateTime EndTime = System.DateTime.Now;
+        public int InstancyType;
+        public System.DateTime ModifyTime = System.DateTime.Now;
+        private string modifyUserId;
+        public System.DateTime StartDay = System.DateTime.Now;
+        public System.DateTime StartTime = System.DateTime.Now;
+        public string PlaylistInstancy_name;
 
-        List<PlayListInstancyModel> FindByCreateTime(DateTime start, DateTime end, System.Data.Common.DbConnection conn);
+        /// <summary>
+        /// 应急播表 ID
+        /// </summary>
+        public string PlaylistInstancyId;
+        /// <summary>
+        /// 节目ID
+        /// </summary>
+        public string ProgramId;
+        /// <summary>
+        /// 节目名称
+        /// </summary>
+        public string ProgramName;
+        public string Remark;
+        public string State;
 
-        PlayListInstancyModel FindById(string id, System.Data.Common.DbConnection conn);
+        public string CreateUserId
+        {
+            set
+            {
+                createUserId = value;
+            }
+            get
+            {
+                return createUserId;
 
-        List<PlayListInstancyModel> FindByModifyTime(DateTime start, DateTime end, System.Data.Common.DbConnection conn);
+            }
+        }
 
-        PlayListInstancyModel FindByName(string name, System.Data.Common.DbConnection conn);
+        public string ModifyUserId
+        {
+            set
+            {
+                modifyUserId = value;
+            }
+            get
+            {
+                return modifyUserId;
 
-        List<PlayListInstancyModel> FindInsertListByID(string PlayListID, int ProgramType, System.Data.Common.DbConnection conn);
-
-        bool Modify(PlayListInstancyModel playlistInstancyModel, System.Data.Common.DbConnection conn);
+            }
+        }
     }
 }
