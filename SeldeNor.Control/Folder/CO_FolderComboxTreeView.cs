@@ -62,9 +62,9 @@ namespace SeldeNor.Control.Folder
         {
             this.groupBox1.SuspendLayout();
             this.groupBox1.Controls.Clear();
+            this.cboTreeView_1 = new TreeCombo(DepartmentID, editable);//初始化窗体
             this.cboTreeView_1.TabIndex = 0;
             this.cboTreeView_1.TreeImageList = null;
-            this.cboTreeView_1 = new TreeCombo(DepartmentID, editable);//初始化窗体
             this.groupBox1.Controls.Add(cboTreeView_1);//将TreeCombo添加到GroupBox控件
             this.cboTreeView_1.Dock = DockStyle.Fill;
             this.cboTreeView_1.Name = "cboTreeView_1";

@@ -140,6 +140,9 @@ namespace SeldeNor.Control.Tests
                 // 新文件夹的路径：树中显示的与存入目录表（按文件夹限定检索所读）的都是“上级路径\名称”
                 Assert.Equal(@"\财务", added.PathString);
                 Assert.Equal(@"\财务", stored.FolderPath);
+
+                // 文件夹下拉树：如设计器那样无参建立后再初始化
+                new CO_FolderComboxTreeView().InitFolderComboxTreeView(root.ID, false);
             });
         }
 
