@@ -100,6 +100,7 @@ namespace SeldeNor.Control
                         flag = saveFileDialog.ShowDialog() == DialogResult.OK;
                         if (!flag)
                         {
+                            DocumentProxy.UndoCheckOutDocument(documentProperty);
                             return false;
                         }
                         fileName = Path.Combine(saveFileDialog.InitialDirectory, saveFileDialog.FileName);
@@ -114,6 +115,7 @@ namespace SeldeNor.Control
                     }
                     else
                     {
+                        DocumentProxy.UndoCheckOutDocument(documentProperty);
                         MessageBox.Show(message.Message, "签出文档", MessageBoxButtons.OK, MessageBoxIcon.Error);
                     }
                 }

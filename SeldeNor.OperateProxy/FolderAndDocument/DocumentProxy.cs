@@ -67,6 +67,14 @@ namespace SeldeNor.OperateProxy.FolderAndDocument
             return ReturnMessage.Result(new ImpDocOperate().CheckOutDocument(documentProperty.ID), "文档“" + documentProperty.Name + "”签出失败。");
         }
 
+        /// <summary>
+        /// 撤销签出文档
+        /// </summary>
+        public static bool UndoCheckOutDocument(DocumentProperty documentProperty)
+        {
+            return new ImpDocOperate().UndoCheckOutDocument(documentProperty.ID);
+        }
+
         public static void AddDocumentReadNums(DocumentProperty documentProperty)
         {
             new ImpDocOperate().AddDocumentReadNums(documentProperty.ID);

@@ -333,7 +333,8 @@ namespace SeldeNor.Control.Tests
         }
 
         /// <summary>
-        /// 链接到另一个文件夹的文档在那里列出（标为链接，删除只去掉链接），扫描的页数随文档保存，图像导出到所选的文件夹中
+        /// 链接到另一个文件夹的文档在那里列出（标为链接，删除只去掉链接），扫描的页数随文档保存，图像导出到所选的文件夹中；
+        /// 签出时文件复制不出来，文档不留在签出状态
         /// </summary>
         [Fact]
         public void Documents_LinkListedInTarget_PageCountKept_ExportedIntoChosenFolder()
@@ -361,6 +362,12 @@ namespace SeldeNor.Control.Tests
                 Assert.True(DocumentHelper.OutputDocument_JPG(stored, chosen).ReturnResult);
                 Assert.True(DocumentHelper.OutputDocument_PDF(stored, chosen).ReturnResult);
                 Assert.Equal(new[] { "扫描件.jpg", "扫描件.pdf" }, Directory.GetFiles(chosen).Select(Path.GetFileName).OrderBy(n => n, StringComparer.Ordinal));
+
+                DocumentSettings.Version.UsedCheckOutSaveOptiond = true;
+                DocumentSettings.Version.CheckOutSavePath = chosen;
+                File.Delete(FileManager.GetDocumentStoreRootPath(stored.ID) + FileManager.GetDocumentName(stored));
+                AppFolder.Dismissing(() => Assert.False(DocumentHelper.CheckOut(stored, null)));
+                Assert.Equal(enmDocumentState.eGeneral, FolderDocumentProxy.GetFolderDocument(source.ID)[0].DocumentState);
 
                 Assert.True(FolderDocumentProxy.DeleteDocument(targetDocs[0], targetDocs).ReturnResult);
                 Assert.Equal(0, FolderDocumentProxy.GetFolderDocument(target.ID).DocumentsCount);
